@@ -16,6 +16,7 @@ using BrariVan.Core.DirectoryImporter;
 using BrariVan.Utility.Common;
 using BrariVan.Utility.Threading;
 using SearchScope = System.DirectoryServices.Protocols.SearchScope;
+using Logging = BrariVan.Utility.Common.Logging;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {

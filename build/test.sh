@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Installs what is missing, builds everything and runs all tests under Mono and Xvfb.
+# Prints "N passed, N failed" last and exits non-zero when the build or a test fails.
+set -eu
+cd "$(dirname "$0")/.."
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
+	apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth >/dev/null
+fi
+dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
+rm -f tests/results.xml
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -xml tests/results.xml -parallel none >tests/run.log 2>&1 || true
+tail -n 30 tests/run.log
+python3 - <<'PY'
+import re, sys
+x = open("tests/results.xml").read()
+p = sum(int(n) for n in re.findall(r'<assembly [^>]*?passed="(\d+)"', x))
+f = sum(int(n) for n in re.findall(r'<assembly [^>]*?failed="(\d+)"', x))
+e = sum(int(n) for n in re.findall(r'<assembly [^>]*?errors="(\d+)"', x))
+print(f"{p} passed, {f + e} failed")
+sys.exit(1 if f + e or p == 0 else 0)
+PY

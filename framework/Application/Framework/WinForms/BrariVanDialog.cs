@@ -1,0 +1,291 @@
+namespace BrariVan.Application.Framework.WinForms
+{
+	using System;
+	using System.ComponentModel;
+	using System.Text;
+	using System.Windows.Forms;
+	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Core.DataAccess;
+	using BrariVan.Framework.ErrorHandling;
+
+	/// <summary>
+	/// A dialog that edits one object: <see cref="SaveAndClose"/> validates the controls (their validators through
+	/// <see cref="ValidatorManager"/>), persists the object in a transaction of <see cref="BrariVanForm.DBSession"/> and
+	/// closes; <see cref="CancelAndClose"/> drops the edits; closing with unsaved changes asks whether to save.
+	/// </summary>
+	public class BrariVanDialog : BrariVanForm
+	{
+		#region Fields
+
+		private const int MaxMessageLines = 10;
+		private const string SaveChangesPrompt = "Do you want to save your changes?";
+
+		private EditableObjectChangeType _editableObjectChangeType;
+		private bool _closingHandled;
+		private bool _tracksChanges;
+
+		#endregion
+
+		#region Constructors
+
+		/// <summary>Creates a dialog that edits nothing.</summary>
+		public BrariVanDialog()
+		{
+			MinimizeBox = false;
+			ShowInTaskbar = false;
+		}
+
+		/// <summary>Creates a dialog for <paramref name="editableObject"/>; it saves through a session of its own.</summary>
+		public BrariVanDialog(IEditableObject editableObject, EditableObjectChangeType editableObjectChangeType)
+			: this()
+		{
+			EditableObject = editableObject;
+			_editableObjectChangeType = editableObjectChangeType;
+		}
+
+		/// <summary>Creates a dialog for <paramref name="editableObject"/> that saves through <paramref name="dbSession"/>.</summary>
+		public BrariVanDialog(IEditableObject editableObject, DBSession dbSession)
+			: this()
+		{
+			EditableObject = editableObject;
+			DBSession = dbSession;
+			_editableObjectChangeType = EditableObjectChangeType.Update;
+		}
+
+		#endregion
+
+		#region Properties
+
+		/// <summary>Whether the edited object is being created or updated.</summary>
+		public EditableObjectChangeType EditableObjectChangeType
+		{
+			get { return _editableObjectChangeType; }
+		}
+
+		/// <summary>The error code of a failed save.</summary>
+		protected virtual ErrorCode SaveErrorCode
+		{
+			get { return null; }
+		}
+
+		/// <summary>The error code of a failed close.</summary>
+		protected virtual ErrorCode CloseErrorCode
+		{
+			get { return null; }
+		}
+
+		/// <summary>The text boxes checked as the user types.</summary>
+		protected virtual Keyoti.RapidSpell.IAYTTextBox[] AsYouTypeControlsToSpellCheck
+		{
+			get { return new Keyoti.RapidSpell.IAYTTextBox[0]; }
+		}
+
+		/// <summary>The text boxes checked by the spell checker.</summary>
+		protected virtual TextBoxBase[] ControlsToSpellCheck
+		{
+			get { return new TextBoxBase[0]; }
+		}
+
+		#endregion
+
+		#region Save and close
+
+		/// <summary>Saves; closes with OK when the save succeeded.</summary>
+		public void SaveAndClose()
+		{
+			if (Save())
+			{
+				_closingHandled = true;
+				DialogResult = DialogResult.OK;
+				Close();
+			}
+		}
+
+		/// <summary>Drops the edits and closes with Cancel.</summary>
+		public void CancelAndClose()
+		{
+			try
+			{
+				if (EditableObject != null)
+					EditableObject.CancelEdit();
+			}
+			catch (Exception exception)
+			{
+				if (CloseErrorCode == null)
+					throw;
+				throw new ApplicationErrorException(exception, CloseErrorCode);
+			}
+			_closingHandled = true;
+			IsDirty = false;
+			DialogResult = DialogResult.Cancel;
+			Close();
+		}
+
+		/// <summary>
+		/// Validates the form and persists it in one transaction; shows the validation errors and returns false when
+		/// the form is not valid.
+		/// </summary>
+		public virtual bool Save()
+		{
+			if (!IsFormValid())
+			{
+				ShowValidationErrorDialog();
+				return false;
+			}
+			try
+			{
+				if (EditableObject != null)
+					EditableObject.EndEdit();
+				using (DBSession dbSession = DBSession.Connect())
+				{
+					dbSession.BeginTransaction();
+					try
+					{
+						Persist();
+						dbSession.CommitTransaction();
+					}
+					catch
+					{
+						dbSession.RollbackTransaction();
+						throw;
+					}
+				}
+			}
+			catch (Exception exception)
+			{
+				if (SaveErrorCode == null || exception is BaseException)
+					throw;
+				throw new ApplicationErrorException(exception, SaveErrorCode);
+			}
+			NotifyEditableObjectChanged(_editableObjectChangeType);
+			IsDirty = false;
+			return true;
+		}
+
+		/// <summary>Writes the edited data through <see cref="BrariVanForm.DBSession"/>; derived dialogs save their object here.</summary>
+		public virtual void Persist()
+		{
+		}
+
+		/// <summary>Called after a successful save; derived dialogs tell listeners here.</summary>
+		public virtual void NotifyEditableObjectChanged(EditableObjectChangeType editableObjectChangeType)
+		{
+			if (_editableObjectChangeType == EditableObjectChangeType.Create)
+				_editableObjectChangeType = EditableObjectChangeType.Update;
+		}
+
+		/// <summary>True when every control and every registered validator accepts its value.</summary>
+		protected virtual bool IsFormValid()
+		{
+			bool childrenValid = ValidateChildren();
+			return ValidateRegisteredValidators() && childrenValid;
+		}
+
+		/// <summary>Shows the messages of the validators that failed.</summary>
+		public virtual void ShowValidationErrorDialog()
+		{
+			StringBuilder text = new StringBuilder();
+			int lines = 0;
+			foreach (BaseValidator validator in Validators)
+			{
+				if (!validator.IsValid && !string.IsNullOrEmpty(validator.ErrorMessage) && lines++ < MaxMessageLines)
+					text.AppendLine(validator.ErrorMessage);
+			}
+			if (text.Length > 0)
+				TDE.ShowDialog(text.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		/// <summary>True when closing should ask whether to save: the dialog holds changes, or it creates a new object and <paramref name="shouldAlwaysPromptToSaveNew"/> is set.</summary>
+		public virtual bool ShouldPromptToSave(bool shouldAlwaysPromptToSaveNew)
+		{
+			return IsDirty || (shouldAlwaysPromptToSaveNew && _editableObjectChangeType == EditableObjectChangeType.Create);
+		}
+
+		/// <summary>Asks whether to save before closing: Yes saves (and keeps the dialog open if that fails), No drops the edits, Cancel keeps the dialog open.</summary>
+		public void PromptToSave(FormClosingEventArgs e)
+		{
+			_closingHandled = true;
+			switch (TDE.ShowDialog(SaveChangesPrompt, Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+			{
+				case DialogResult.Yes:
+					e.Cancel = !Save();
+					if (!e.Cancel)
+						DialogResult = DialogResult.OK;
+					break;
+				case DialogResult.No:
+					if (EditableObject != null)
+						EditableObject.CancelEdit();
+					e.Cancel = false;
+					break;
+				default:
+					e.Cancel = true;
+					break;
+			}
+			_closingHandled = !e.Cancel;
+		}
+
+
+		#endregion
+
+		#region Overrides
+
+		/// <summary>Starts the edit of the object, then loads and starts tracking changes.</summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			if (EditableObject != null)
+				EditableObject.BeginEdit();
+			base.OnLoad(e);
+			if (!_tracksChanges)
+			{
+				_tracksChanges = true;
+				TrackChanges(this);
+			}
+			IsDirty = false;
+		}
+
+		/// <summary>Closing by the caption button with unsaved changes asks whether to save.</summary>
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			if (!_closingHandled && e.CloseReason == CloseReason.UserClosing && ShouldPromptToSave(false))
+				PromptToSave(e);
+			else if (!_closingHandled && EditableObject != null && DialogResult != DialogResult.OK)
+				EditableObject.CancelEdit();
+			base.OnFormClosing(e);
+			if (e.Cancel)
+				_closingHandled = false;
+		}
+
+		#endregion
+
+		#region Private methods
+
+		private void TrackChanges(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				if (control is DialogButtonBar || control is Label || control is ButtonBase && !(control is CheckBox || control is RadioButton))
+					continue;
+				control.TextChanged += OnControlChanged;
+				if (control is CheckBox)
+					((CheckBox)control).CheckedChanged += OnControlChanged;
+				else if (control is RadioButton)
+					((RadioButton)control).CheckedChanged += OnControlChanged;
+				else if (control is ListControl)
+					((ListControl)control).SelectedValueChanged += OnControlChanged;
+				else if (control is NumericUpDown)
+					((NumericUpDown)control).ValueChanged += OnControlChanged;
+				else if (control is DateTimePicker)
+					((DateTimePicker)control).ValueChanged += OnControlChanged;
+				TrackChanges(control);
+			}
+		}
+
+		private void OnControlChanged(object sender, EventArgs e)
+		{
+			if (_tracksChanges && Visible)
+				IsDirty = true;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,298 @@
+namespace BrariVan.Application.Framework.WinForms
+{
+	using System;
+	using System.Collections.Generic;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Core.DataAccess;
+
+	/// <summary>
+	/// The base of the client's forms: shows the localised texts of its metadata ids when it loads, binds its data,
+	/// keeps the validators of its controls, and raises <see cref="ApplicationHelpRequested"/> on F1.
+	/// </summary>
+	public class BrariVanForm : Form, IMetadataHost
+	{
+		#region Fields
+
+		private readonly MetadataIdCollection _metadataIds = new MetadataIdCollection();
+		private readonly List<BaseValidator> _validators = new List<BaseValidator>();
+		private ErrorProvider _errorProvider;
+		private DBSession _dbSession;
+		private IEditableObject _editableObject;
+		private int _formMetadataId = -1;
+		private int _helpContextId = -1;
+		private bool _isDirty;
+		private bool _readOnly;
+
+		#endregion
+
+		#region Events
+
+		/// <summary>Raised, with the form as sender, when the user asks for help (F1 or the help button).</summary>
+		public static event EventHandler<ApplicationHelpRequestedEventArgs> ApplicationHelpRequested;
+
+		#endregion
+
+		#region Constructors
+
+		/// <summary>Creates the form.</summary>
+		public BrariVanForm()
+		{
+			KeyPreview = true;
+		}
+
+		/// <summary>Creates the form for <paramref name="editableObject"/>, saved through <paramref name="dbSession"/>.</summary>
+		public BrariVanForm(IEditableObject editableObject, DBSession dbSession)
+			: this()
+		{
+			_editableObject = editableObject;
+			_dbSession = dbSession;
+		}
+
+		#endregion
+
+		#region Properties
+
+		/// <summary>The metadata entries of the form's components.</summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public MetadataIdCollection MetadataIds
+		{
+			get { return _metadataIds; }
+		}
+
+		/// <summary>The metadata id of the form's caption.</summary>
+		[DefaultValue(-1)]
+		public int FormMetadataId
+		{
+			get { return _formMetadataId; }
+			set { _formMetadataId = value; }
+		}
+
+		/// <summary>The help map id passed with <see cref="ApplicationHelpRequested"/>.</summary>
+		[DefaultValue(-1)]
+		public virtual int HelpContextId
+		{
+			get { return _helpContextId; }
+			set { _helpContextId = value; }
+		}
+
+		/// <summary>The key under which the form is known to the client (unused by the form itself).</summary>
+		public string FormKey { get; set; }
+
+		/// <summary>The object the form edits, or null.</summary>
+		public IEditableObject EditableObject
+		{
+			get { return _editableObject; }
+			protected set { _editableObject = value; }
+		}
+
+		/// <summary>The database session the form reads and saves through; a new one is opened on first use.</summary>
+		[Browsable(false)]
+		public DBSession DBSession
+		{
+			get
+			{
+				if (_dbSession == null)
+					_dbSession = DBSession.OpenNew(TDE.Credentials);
+				return _dbSession;
+			}
+			protected set { _dbSession = value; }
+		}
+
+		/// <summary>True when the form holds changes that are not saved.</summary>
+		[Browsable(false)]
+		public virtual bool IsDirty
+		{
+			get { return _isDirty; }
+			set { _isDirty = value; }
+		}
+
+		/// <summary>True when the form only shows its data: text boxes become read-only and other editors disabled.</summary>
+		[DefaultValue(false)]
+		public virtual bool ReadOnly
+		{
+			get { return _readOnly; }
+			set
+			{
+				_readOnly = value;
+				SetReadOnly(this, value);
+			}
+		}
+
+		/// <summary>The validators registered on the form's controls.</summary>
+		internal List<BaseValidator> Validators
+		{
+			get { return _validators; }
+		}
+
+		#endregion
+
+		#region Metadata
+
+		/// <summary>Resolves the metadata entries that only name their component.</summary>
+		public void ConsolidateMetadataIds()
+		{
+			MetadataHelper.Consolidate(this, _metadataIds);
+		}
+
+		/// <summary>Shows the texts of <paramref name="metadataIds"/> on their components.</summary>
+		public void ApplyMetadata(MetadataIdCollection metadataIds)
+		{
+			MetadataHelper.Apply(this, metadataIds);
+		}
+
+		/// <summary>Shows the text of <paramref name="metadataId"/> on <paramref name="component"/>.</summary>
+		public void ApplyMetadata(object component, int metadataId)
+		{
+			MetadataHelper.ApplyText(component, metadataId);
+		}
+
+		/// <summary>Gives <paramref name="component"/> the metadata id <paramref name="metadataId"/> and shows its text.</summary>
+		public void SetMetadataId(object component, int metadataId)
+		{
+			MetadataHelper.SetMetadataId(_metadataIds, component, metadataId);
+		}
+
+		/// <summary>Called before the metadata texts are applied.</summary>
+		protected virtual void PreApplyMetadata()
+		{
+		}
+
+		/// <summary>Called after the metadata texts are applied.</summary>
+		protected virtual void PostApplyMetadata()
+		{
+		}
+
+		#endregion
+
+		#region Data binding
+
+		/// <summary>Called before the form binds its data.</summary>
+		protected virtual void PreBindFormToData()
+		{
+		}
+
+		/// <summary>Binds the form's controls to its data.</summary>
+		protected virtual void BindFormToData()
+		{
+		}
+
+		/// <summary>Called after the form binds its data.</summary>
+		protected virtual void PostBindFormToData()
+		{
+		}
+
+		#endregion
+
+		#region Help and validation
+
+		/// <summary>Raises <see cref="ApplicationHelpRequested"/> with the form's <see cref="HelpContextId"/>.</summary>
+		public virtual void Help()
+		{
+			RaiseApplicationHelpRequested(this, HelpContextId);
+		}
+
+		/// <summary>Raises <see cref="ApplicationHelpRequested"/> for <paramref name="sender"/> and help topic <paramref name="helpContextId"/>.</summary>
+		internal static void RaiseApplicationHelpRequested(object sender, int helpContextId)
+		{
+			EventHandler<ApplicationHelpRequestedEventArgs> handler = ApplicationHelpRequested;
+			if (handler != null)
+				handler(sender, new ApplicationHelpRequestedEventArgs(helpContextId));
+		}
+
+		/// <summary>Adds <paramref name="value"/> to <paramref name="list"/> when it is missing, so a bound list can select it.</summary>
+		protected void EnsureValueIsInList(System.Collections.IList list, object value)
+		{
+			if (list != null && value != null && !list.Contains(value))
+				list.Add(value);
+		}
+
+		/// <summary>Runs the form's validators; true when all pass.</summary>
+		protected bool ValidateRegisteredValidators()
+		{
+			return ValidatorManager.Validate(this);
+		}
+
+		/// <summary>Shows <paramref name="message"/> next to <paramref name="control"/>; an empty message clears it.</summary>
+		internal void SetValidationError(Control control, string message)
+		{
+			if (_errorProvider == null)
+			{
+				if (string.IsNullOrEmpty(message))
+					return;
+				_errorProvider = new ErrorProvider();
+				_errorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
+			}
+			_errorProvider.SetError(control, message);
+		}
+
+		#endregion
+
+		#region Overrides
+
+		/// <summary>Applies the metadata texts, then binds the data.</summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			PreApplyMetadata();
+			MetadataHelper.ApplyText(this, _formMetadataId);
+			MetadataHelper.Apply(this, _metadataIds);
+			PostApplyMetadata();
+			PreBindFormToData();
+			BindFormToData();
+			PostBindFormToData();
+			base.OnLoad(e);
+		}
+
+		/// <summary>F1 asks for help.</summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.F1 && !e.Handled)
+			{
+				e.Handled = true;
+				Help();
+			}
+			base.OnKeyDown(e);
+		}
+
+		/// <summary>The help button of the caption asks for help.</summary>
+		protected override void OnHelpButtonClicked(CancelEventArgs e)
+		{
+			e.Cancel = true;
+			Help();
+			base.OnHelpButtonClicked(e);
+		}
+
+		/// <summary>Releases the error provider.</summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && _errorProvider != null)
+			{
+				_errorProvider.Dispose();
+				_errorProvider = null;
+			}
+			base.Dispose(disposing);
+		}
+
+		#endregion
+
+		#region Private methods
+
+		private static void SetReadOnly(Control parent, bool readOnly)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				if (control is DialogButtonBar)
+					((DialogButtonBar)control).AcceptButton.Enabled = !readOnly;
+				else if (control is TextBoxBase)
+					((TextBoxBase)control).ReadOnly = readOnly;
+				else if (control is ContainerControl || control is Panel || control is TabControl || control is GroupBox || control is SplitContainer)
+					SetReadOnly(control, readOnly);
+				else if (!(control is Label) && !(control is BrariVanCheckBox && !((BrariVanCheckBox)control).InheritReadOnly))
+					control.Enabled = !readOnly;
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,54 @@
+namespace BrariVan.Application.Framework.WinForms
+{
+	using System;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+
+	/// <summary>A number box with a caption; bind <see cref="Value"/>.</summary>
+	public class BrariVanLabeledNumericUpDown : BrariVanLabeledControl
+	{
+		/// <summary>Raised when <see cref="Value"/> changes.</summary>
+		public event EventHandler ValueChanged;
+
+		/// <summary>Creates the control.</summary>
+		public BrariVanLabeledNumericUpDown()
+			: base(new NumericUpDown())
+		{
+			NumericUpDown.ValueChanged += delegate(object sender, EventArgs e) { if (ValueChanged != null) ValueChanged(this, e); };
+		}
+
+		private NumericUpDown NumericUpDown
+		{
+			get { return (NumericUpDown)Control; }
+		}
+
+		/// <summary>The number.</summary>
+		[Bindable(true)]
+		public decimal Value
+		{
+			get { return NumericUpDown.Value; }
+			set { NumericUpDown.Value = Math.Max(NumericUpDown.Minimum, Math.Min(NumericUpDown.Maximum, value)); }
+		}
+
+		/// <summary>The smallest number.</summary>
+		public decimal Minimum
+		{
+			get { return NumericUpDown.Minimum; }
+			set { NumericUpDown.Minimum = value; }
+		}
+
+		/// <summary>The largest number.</summary>
+		public decimal Maximum
+		{
+			get { return NumericUpDown.Maximum; }
+			set { NumericUpDown.Maximum = value; }
+		}
+
+		/// <summary>The step of the arrows.</summary>
+		public decimal Increment
+		{
+			get { return NumericUpDown.Increment; }
+			set { NumericUpDown.Increment = value; }
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace BrariVan.Application.Framework.WinForms
+{
+	using DevExpress.XtraNavBar;
+
+	/// <summary>A link item of a navigation bar; its caption comes from its metadata id.</summary>
+	public class BrariVanNavBarItem : NavBarItem
+	{
+	}
+}

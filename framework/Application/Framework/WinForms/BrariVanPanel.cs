@@ -1,0 +1,134 @@
+namespace BrariVan.Application.Framework.WinForms
+{
+	using System;
+	using System.Collections;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+
+	/// <summary>
+	/// The base of the client's panels: when it loads it shows the localised texts of its metadata ids and binds its
+	/// data. It belongs to a <see cref="BrariVanForm"/> (given, or the form it sits on).
+	/// </summary>
+	public class BrariVanPanel : UserControl, IMetadataHost
+	{
+		#region Fields
+
+		/// <summary>The form given to the panel, if any.</summary>
+		protected BrariVanForm _parentBrariVanForm;
+
+		private readonly MetadataIdCollection _metadataIds = new MetadataIdCollection();
+
+		#endregion
+
+		#region Constructors
+
+		/// <summary>Creates the panel.</summary>
+		public BrariVanPanel()
+		{
+		}
+
+		/// <summary>Creates the panel for <paramref name="parentBrariVanForm"/>.</summary>
+		public BrariVanPanel(BrariVanForm parentBrariVanForm)
+		{
+			_parentBrariVanForm = parentBrariVanForm;
+		}
+
+		#endregion
+
+		#region Properties
+
+		/// <summary>The metadata entries of the panel's components.</summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public MetadataIdCollection MetadataIds
+		{
+			get { return _metadataIds; }
+		}
+
+		/// <summary>The form the panel belongs to: the one given, else the form it sits on.</summary>
+		[Browsable(false)]
+		public BrariVanForm ParentBrariVanForm
+		{
+			get { return _parentBrariVanForm ?? FindForm() as BrariVanForm; }
+			set { _parentBrariVanForm = value; }
+		}
+
+		#endregion
+
+		#region Metadata
+
+		/// <summary>Resolves the metadata entries that only name their component.</summary>
+		public void ConsolidateMetadataIds()
+		{
+			MetadataHelper.Consolidate(this, _metadataIds);
+		}
+
+		/// <summary>Gives <paramref name="component"/> the metadata id <paramref name="metadataId"/> and shows its text.</summary>
+		public void SetMetadataId(object component, int metadataId)
+		{
+			MetadataHelper.SetMetadataId(_metadataIds, component, metadataId);
+		}
+
+		/// <summary>Shows the texts of the panel's metadata entries.</summary>
+		public void ApplyMetadata()
+		{
+			BeginApplyMetadata();
+			MetadataHelper.Apply(this, _metadataIds);
+			EndApplyMetadata();
+		}
+
+		/// <summary>Called before the metadata texts are applied.</summary>
+		protected virtual void BeginApplyMetadata()
+		{
+		}
+
+		/// <summary>Called after the metadata texts are applied.</summary>
+		protected virtual void EndApplyMetadata()
+		{
+		}
+
+		#endregion
+
+		#region Data binding
+
+		/// <summary>Called before the panel binds its data.</summary>
+		protected virtual void PreBindPanelToData()
+		{
+		}
+
+		/// <summary>Binds the panel's controls to its data.</summary>
+		protected virtual void BindPanelToData()
+		{
+		}
+
+		/// <summary>Called after the panel binds its data.</summary>
+		protected virtual void PostBindPanelToData()
+		{
+		}
+
+		/// <summary>Adds <paramref name="value"/> to <paramref name="list"/> when it is missing, so a bound list can select it.</summary>
+		protected void EnsureValueIsInList(IList list, object value)
+		{
+			if (list != null && value != null && !list.Contains(value))
+				list.Add(value);
+		}
+
+		#endregion
+
+		#region Overrides
+
+		/// <summary>Applies the metadata texts, then binds the data (not in the designer).</summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			if (!DesignMode)
+			{
+				ApplyMetadata();
+				PreBindPanelToData();
+				BindPanelToData();
+				PostBindPanelToData();
+			}
+			base.OnLoad(e);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,19 @@
+namespace BrariVan.Application.Framework.WinForms
+{
+	using System.Collections.ObjectModel;
+
+	/// <summary>The metadata entries of a form, panel or container.</summary>
+	public class MetadataIdCollection : Collection<MetadataLeaf>
+	{
+		/// <summary>The entry of <paramref name="component"/>, or null.</summary>
+		public MetadataLeaf Find(object component)
+		{
+			foreach (MetadataLeaf leaf in this)
+			{
+				if (leaf.ThisComponent == component)
+					return leaf;
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace BrariVan.Core.BOM.Administration
+{
+	/// <summary>A department of the organisation.</summary>
+	public class Department : EditableObject
+	{
+		/// <summary>The name.</summary>
+		public string Name { get; set; }
+
+		/// <summary>The department number.</summary>
+		public string Number { get; set; }
+
+		/// <summary>Free comments.</summary>
+		public string Comments { get; set; }
+
+		/// <summary>The location.</summary>
+		public LocationInfo Location { get; set; }
+
+		/// <summary>The head of the department.</summary>
+		public UserInfo DepartmentHead { get; set; }
+
+		/// <summary>The telephone number.</summary>
+		public PhoneContact Phone { get; set; } = new PhoneContact();
+
+		/// <summary>The fax number.</summary>
+		public FaxContact Fax { get; set; } = new FaxContact();
+	}
+}

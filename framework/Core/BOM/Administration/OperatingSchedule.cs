@@ -1,0 +1,60 @@
+namespace BrariVan.Core.BOM.Administration
+{
+	using System;
+	using System.ComponentModel;
+
+	/// <summary>The help desk's operating hours: the working time of day, the working weekdays and the non-working days.</summary>
+	public class OperatingSchedule : EditableObject, INotifyPropertyChanged
+	{
+		private DateTime _startTime = DateTime.Today.AddHours(8);
+		private DateTime _endTime = DateTime.Today.AddHours(17);
+		private readonly OperatingDayCollection _operatingDays = new OperatingDayCollection();
+		private readonly ScheduledHolidayCollection _scheduledHolidays = new ScheduledHolidayCollection();
+
+		/// <summary>Creates the schedule of a new store: 8:00 to 17:00, Monday to Friday.</summary>
+		public OperatingSchedule()
+		{
+			foreach (OperatingDayOfWeek day in Enum.GetValues(typeof(OperatingDayOfWeek)))
+				_operatingDays[day].IsOperatingDay = day != OperatingDayOfWeek.Saturday && day != OperatingDayOfWeek.Sunday;
+		}
+
+		/// <summary>Raised when <see cref="StartTime"/> or <see cref="EndTime"/> changes.</summary>
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		/// <summary>When the working day begins (only the time of day counts).</summary>
+		public DateTime StartTime
+		{
+			get { return _startTime; }
+			set { SetTime(ref _startTime, value, "StartTime"); }
+		}
+
+		/// <summary>When the working day ends (only the time of day counts).</summary>
+		public DateTime EndTime
+		{
+			get { return _endTime; }
+			set { SetTime(ref _endTime, value, "EndTime"); }
+		}
+
+		/// <summary>The weekdays, indexed by day.</summary>
+		public OperatingDayCollection OperatingDays
+		{
+			get { return _operatingDays; }
+		}
+
+		/// <summary>The non-working days.</summary>
+		public ScheduledHolidayCollection ScheduledHolidays
+		{
+			get { return _scheduledHolidays; }
+		}
+
+		private void SetTime(ref DateTime field, DateTime value, string name)
+		{
+			if (field == value)
+				return;
+			field = value;
+			PropertyChangedEventHandler handler = PropertyChanged;
+			if (handler != null)
+				handler(this, new PropertyChangedEventArgs(name));
+		}
+	}
+}

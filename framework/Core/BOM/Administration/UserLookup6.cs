@@ -1,0 +1,9 @@
+namespace BrariVan.Core.BOM.Administration
+{
+	/// <summary>A value of user lookup list 6 (a custom list a user is given a value from).</summary>
+	public class UserLookup6 : EditableObject
+	{
+		/// <summary>The value.</summary>
+		public string Value { get; set; }
+	}
+}

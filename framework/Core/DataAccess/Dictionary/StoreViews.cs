@@ -1,0 +1,101 @@
+namespace BrariVan.Core.DataAccess.Dictionary
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Data;
+	using Stubs.Database;
+
+	/// <summary>
+	/// The data dictionary of the grids: which store table stands behind each database view or table name the
+	/// grids list (e.g. "TIUSER", "vStaff$Session"), the name of its key column, and extra columns named as the
+	/// product's tables name them. Names not registered list the store table of that name, key "Id".
+	/// </summary>
+	public static class StoreViews
+	{
+		private sealed class View
+		{
+			public string Table;
+			public string KeyColumn;
+			public string[] Columns;
+		}
+
+		private static readonly Dictionary<string, View> _views = new Dictionary<string, View>(StringComparer.OrdinalIgnoreCase);
+
+		static StoreViews()
+		{
+			Register("vStaff$Session", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address");
+			Register("STAF", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address");
+			Register("TIUSER", "User", "USERID", "LOGIN=Login", "FULLNAME=FullName", "EMAIL=Email.Address", "PHONE=Phone.Number", "EMPLOYEE_ID=EmployeeId", "IMAGEPATH=ImagePath");
+			Register("DEPT", "Department", "DEPT_ID", "NAME=Name", "DEPT_NUM=Number");
+			Register("LOCATION", "Location", "ID", "NAME=Name");
+			Register("POLICY", "Policy", "POLICYID", "NAME=Name", "DESCRIPTION=Description", "ISPUBLIC=IsPublic");
+			Register("VENDOR", "Vendor", "ID", "NAME=Name");
+			Register("NETWORK", "Network", "ID", "NAME=Name");
+			for (int i = 1; i <= 8; i++)
+				Register("USERLOOKUP" + i, "UserLookup" + i, "ID", "VALUE=Value");
+			Register("vSystemLog", "vSystemLog", "SystemLogId");
+			Register("vReportSchedules", "ReportSchedule", "Id");
+		}
+
+		/// <summary>
+		/// Lists the store table <paramref name="table"/> under <paramref name="viewName"/>, with its ids in
+		/// <paramref name="keyColumn"/> and the extra columns <paramref name="columns"/> ("COLUMN=Field"; a bool field gives 0/1).
+		/// </summary>
+		public static void Register(string viewName, string table, string keyColumn, params string[] columns)
+		{
+			lock (_views)
+				_views[viewName] = new View { Table = table, KeyColumn = keyColumn, Columns = columns };
+		}
+
+		/// <summary>The store table behind <paramref name="viewName"/>.</summary>
+		public static string GetTable(string viewName)
+		{
+			return Find(viewName).Table;
+		}
+
+		/// <summary>The key column of <paramref name="viewName"/>.</summary>
+		public static string GetKeyColumn(string viewName)
+		{
+			return Find(viewName).KeyColumn;
+		}
+
+		/// <summary>The rows of <paramref name="viewName"/>: the key column, a column per record field and the extra columns.</summary>
+		public static DataTable GetView(ObjectStore store, string viewName)
+		{
+			View view = Find(viewName);
+			DataTable table = store.GetDataTable(view.Table);
+			table.TableName = viewName;
+			table.PrimaryKey = null;
+			DataColumn id = table.Columns["Id"];
+			DataColumn key = table.Columns[view.KeyColumn];
+			if (key != null && key != id)
+				table.Columns.Remove(id);
+			else
+				id.ColumnName = view.KeyColumn;
+			foreach (string column in view.Columns)
+			{
+				string[] parts = column.Split('=');
+				if (table.Columns.Contains(parts[0]))
+					continue;
+				DataColumn source = table.Columns[parts[1]];
+				bool flag = source != null && source.DataType == typeof(bool);
+				DataColumn target = table.Columns.Add(parts[0], source == null ? typeof(string) : flag ? typeof(int) : source.DataType);
+				if (source != null)
+					foreach (DataRow row in table.Rows)
+						row[target] = flag && row[source] != DBNull.Value ? ((bool)row[source] ? 1 : 0) : row[source];
+			}
+			table.PrimaryKey = new[] { table.Columns[view.KeyColumn] };
+			table.AcceptChanges();
+			return table;
+		}
+
+		private static View Find(string viewName)
+		{
+			lock (_views)
+			{
+				View view;
+				return _views.TryGetValue(viewName, out view) ? view : new View { Table = viewName, KeyColumn = "Id", Columns = new string[0] };
+			}
+		}
+	}
+}

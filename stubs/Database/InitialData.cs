@@ -1,0 +1,48 @@
+// Stands in for the initial data the product's database setup writes: what a new store holds (ObjectStore.cs).
+// Tables and fields are those the framework's business objects map to (BrariVan.Core.DataAccess.DBSession).
+namespace Stubs.Database
+{
+	/// <summary>Fills a new store with the product's initial data in its plainest form.</summary>
+	internal static class InitialData
+	{
+		/// <summary>Writes the initial records into <paramref name="store"/>.</summary>
+		public static void Fill(ObjectStore store)
+		{
+			// The built-in security policies (roles): 1 is the default one, 2 the administrators' one.
+			store.Insert("Policy", new Record { Id = 1, ["Name"] = "Default", ["Description"] = "The policy new technicians get.", ["IsPublic"] = true });
+			store.Insert("Policy", new Record { Id = 2, ["Name"] = "Administrator", ["Description"] = "Full access to every operation.", ["IsPublic"] = true });
+			store.Insert("SecurityRole", new Record { Id = 1, ["IsAdministrator"] = false, ["Operations"] = "", ["Data"] = "" });
+			store.Insert("SecurityRole", new Record { Id = 2, ["IsAdministrator"] = true, ["Operations"] = "", ["Data"] = "" });
+
+			// The administrator technician, signing in as "admin" with the administrator policy.
+			store.Insert("Technician", new Record { Id = 1, ["Name"] = "Administrator", ["Login"] = "admin", ["PolicyId"] = 2, ["AuthorizationType"] = 0 });
+
+			// The licence types (ids are the LicenseTypeValue numbers).
+			AddLicenseType(store, 1, "Named");
+			AddLicenseType(store, 2, "Concurrent");
+			AddLicenseType(store, 3, "Current");
+			AddLicenseType(store, 4, "Self Service");
+
+			// The work order fields notification templates can hold, by group.
+			string[] groups = { "General", "Assignments", "Change Management" };
+			for (int i = 0; i < groups.Length; i++)
+				store.Insert("ContentElementGroup", new Record { Id = i + 1, ["Name"] = groups[i], ["LocalizedName"] = groups[i] });
+			AddElements(store, 1, true, "WORKORDERNUMBER", "SUMMARY", "STATUS", "PRIORITY", "REQUESTOR", "LOCATION", "WORKORDERTYPE", "SUBTYPE", "CATEGORY", "DUEDATE", "SERVICELEVELAGREEMENTNAME");
+			AddElements(store, 1, false, "DESCRIPTION", "TECHNICIANNOTES", "RESOLUTION");
+			AddElements(store, 2, true, "ASSIGNEDTECHNICIAN", "ASSIGNMENTS");
+			AddElements(store, 3, true, "CHANGEMANAGEMENTPOLICYNAME", "CHANGEMANAGEMENTPOLICYTYPE", "REQUESTFORCHANGESTATUS", "DECISIONDUEDATE", "DECISIONCOMPLETEDDATE", "REQUIREDNUMBEROFAPPROVALS");
+			AddElements(store, 3, false, "REQUESTFORCHANGEINSTRUCTIONS");
+		}
+
+		private static void AddLicenseType(ObjectStore store, int value, string name)
+		{
+			store.Insert("LicenseType", new Record { Id = value, ["Value"] = value, ["Name"] = name, ["LocalizedName"] = name });
+		}
+
+		private static void AddElements(ObjectStore store, int groupId, bool availableForSubject, params string[] names)
+		{
+			foreach (string name in names)
+				store.Insert("ContentElement", new Record { ["Name"] = name, ["LocalizedName"] = name, ["IsAvailableForSubject"] = availableForSubject, ["GroupId"] = groupId });
+		}
+	}
+}

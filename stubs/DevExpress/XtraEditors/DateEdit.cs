@@ -1,0 +1,57 @@
+// Stands in for DevExpress XtraEditors (DateEdit).
+namespace DevExpress.XtraEditors
+{
+	using System;
+	using System.Windows.Forms;
+	using DevExpress.Utils;
+	using DevExpress.XtraEditors.Repository;
+
+	/// <summary>A date editor shown by a DateTimePicker; a null value shows an unchecked picker when nulls are allowed.</summary>
+	public class DateEdit : PopupBaseEdit
+	{
+		/// <summary>The settings.</summary>
+		public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+
+		/// <summary>The date; DateTime.MinValue when null.</summary>
+		public DateTime DateTime
+		{
+			get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
+			set { EditValue = value; }
+		}
+
+		/// <inheritdoc/>
+		protected override RepositoryItem CreateRepositoryItem()
+		{
+			return new RepositoryItemDateEdit();
+		}
+
+		/// <inheritdoc/>
+		protected override Control CreateInnerControl()
+		{
+			DateTimePicker picker = new DateTimePicker();
+			picker.Format = DateTimePickerFormat.Short;
+			picker.ValueChanged += (s, e) => { if (!IsUpdatingInner) SetValueFromInner(picker.ShowCheckBox && !picker.Checked ? null : (object)picker.Value.Date); };
+			return picker;
+		}
+
+		/// <inheritdoc/>
+		protected override void UpdateInnerControl(Control inner)
+		{
+			DateTimePicker picker = (DateTimePicker)inner;
+			picker.ShowCheckBox = Properties.AllowNullInput == DefaultBoolean.True;
+			picker.Enabled = !Properties.ReadOnly && Enabled;
+			if (EditValue is DateTime)
+			{
+				picker.Value = (DateTime)EditValue < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : (DateTime)EditValue;
+				picker.Checked = true;
+			}
+			else if (picker.ShowCheckBox)
+				picker.Checked = false;
+		}
+
+		/// <inheritdoc/>
+		protected override void OnInnerSelectionChanged(ComboBox box)
+		{
+		}
+	}
+}

@@ -1,0 +1,12 @@
+// Stands in for DevExpress XtraGrid (BandedGridColumn).
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+	using DevExpress.XtraGrid.Columns;
+
+	/// <summary>A column that sits under a band.</summary>
+	public class BandedGridColumn : GridColumn
+	{
+		/// <summary>The band holding the column.</summary>
+		public GridBand OwnerBand { get; internal set; }
+	}
+}

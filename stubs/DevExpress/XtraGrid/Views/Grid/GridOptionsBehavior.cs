@@ -1,0 +1,22 @@
+// Stands in for DevExpress XtraGrid (GridOptionsBehavior).
+namespace DevExpress.XtraGrid.Views.Grid
+{
+	/// <summary>How a grid view behaves.</summary>
+	public class GridOptionsBehavior
+	{
+		/// <summary>Cells may be edited.</summary>
+		public bool Editable { get; set; } = true;
+
+		/// <summary>The data may not be changed.</summary>
+		public bool ReadOnly { get; set; }
+
+		/// <summary>Rows may be deleted.</summary>
+		public bool AllowDeleteRows { get; set; }
+
+		/// <summary>Rows are focused as a whole.</summary>
+		public bool FocusLeaveOnTab { get; set; }
+
+		/// <summary>Automatically selects all cells of the focused row.</summary>
+		public bool AutoSelectAllInEditor { get; set; } = true;
+	}
+}

@@ -1,0 +1,19 @@
+// Stands in for DevExpress XtraGrid (GridOptionsSelection).
+namespace DevExpress.XtraGrid.Views.Grid
+{
+	/// <summary>How rows are selected.</summary>
+	public class GridOptionsSelection
+	{
+		/// <summary>Several rows may be selected.</summary>
+		public bool MultiSelect { get; set; }
+
+		/// <summary>The focused cell is painted as focused.</summary>
+		public bool EnableAppearanceFocusedCell { get; set; } = true;
+
+		/// <summary>The focused row is painted as focused.</summary>
+		public bool EnableAppearanceFocusedRow { get; set; } = true;
+
+		/// <summary>The focus rectangle is painted when the grid has no focus.</summary>
+		public bool EnableAppearanceHideSelection { get; set; } = true;
+	}
+}
