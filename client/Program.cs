@@ -1,11 +1,10 @@
 namespace BrariVan.Application.TechnicianClient
 {
 	using System;
-	using System.Drawing;
 	using System.Linq;
-	using System.Windows.Forms;
 
 	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Application.TechnicianClient.TechnicianClient;
 	using BrariVan.Application.TechnicianClient.AddIn.Administration;
 	using BrariVan.Core.BOM.Administration;
 	using BrariVan.Core.Credential;
@@ -46,9 +45,10 @@ namespace BrariVan.Application.TechnicianClient
 			}
 
 			SignIn(technician);
-			using (Form window = CreateMainWindow())
+			using (ConsoleWindow window = new ConsoleWindow())
 			{
 				TDE.LoadAddIn(new AdministrationAddIn());
+				ActivateStartupModule();
 				System.Windows.Forms.Application.Run(window);
 				TDE.UnloadAddIns();
 			}
@@ -57,6 +57,26 @@ namespace BrariVan.Application.TechnicianClient
 				sessions.CloseSession(TDE.Session.Identifier);
 			}
 			return 0;
+		}
+
+		/// <summary>
+		/// Activates the technician's start-up module, or else the first module with an explorer.
+		/// </summary>
+		private static void ActivateStartupModule()
+		{
+			string startup = BrariVan.Business.Administration.Administration.ConfigurationManager.GetTechnicianPreferencesConfiguration(TDE.Session.PrincipalName).StartupModuleName;
+			ApplicationModule module;
+			if (startup != null && TDE.Modules.TryGetValue(startup, out module) && module.IsVisible && TDE.ActivateModule(module) != null)
+			{
+				return;
+			}
+			foreach (ApplicationModule each in TDE.Modules.Values)
+			{
+				if (each.IsVisible && TDE.ActivateModule(each) != null)
+				{
+					return;
+				}
+			}
 		}
 
 		/// <summary>
@@ -74,40 +94,6 @@ namespace BrariVan.Application.TechnicianClient
 			TDE.ProductDeploymentValues = new ProductDeploymentValues();
 			TDE.IsClientRunningOnServerHost = true;
 			TDE.IsRunning = true;
-		}
-
-		/// <summary>
-		/// Creates the main window: the main menu bar, the navigation bar on the left and the area
-		/// where the active explorer shows.
-		/// </summary>
-		private static Form CreateMainWindow()
-		{
-			Form window = new Form();
-			window.Text = "BrariVan Technician Client - " + TDE.Credentials.FullName;
-			window.Size = new Size(1024, 720);
-
-			Panel browseArea = new Panel();
-			browseArea.Dock = DockStyle.Fill;
-			window.Controls.Add(browseArea);
-
-			TDE.CreateCommandBars(window);
-			Control navigation = TDE.MainNavigationBar.Control;
-			navigation.Dock = DockStyle.Left;
-			navigation.Width = 200;
-			window.Controls.Add(navigation);
-			window.MainMenuStrip = TDE.MainMenuBar.MenuStrip;
-			window.Controls.Add(TDE.MainMenuBar.MenuStrip);
-
-			TDE.ActiveExplorerChanged += delegate(object sender, ExplorerEventArgs e)
-			{
-				browseArea.Controls.Clear();
-				if (e.Explorer != null && e.Explorer.BrowseControl != null)
-				{
-					e.Explorer.BrowseControl.Dock = DockStyle.Fill;
-					browseArea.Controls.Add(e.Explorer.BrowseControl);
-				}
-			};
-			return window;
 		}
 	}
 }

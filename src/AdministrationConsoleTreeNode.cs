@@ -10,6 +10,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
     {
         #region Fields
 
+        /// <summary>
+        /// The columns of the console tree; the node's title is in ItemName.
+        /// </summary>
+        internal enum __AdministrationConsoleTreeColumnNames
+        {
+            ItemName
+        }
+
         private bool _dirty;
         private ConfigurationPanelDescriptor _configurationPanelDescriptor;
 

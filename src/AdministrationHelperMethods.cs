@@ -67,6 +67,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         #endregion
 
         /// <summary>
+        /// The id of the business object; 0 when there is none.
+        /// </summary>
+        static int GetIDOfBOMObject(IBOMObject bomObject)
+        {
+            return bomObject == null ? 0 : bomObject.Id;
+        }
+
+        /// <summary>
         /// Login names must be unique across users and technicians together. An empty name, or an
         /// object that is neither a User nor a Technician, returns false.
         /// </summary>

@@ -54,7 +54,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         #region Public Methods
 
-        internal static BrariVan.Application.Framework.WinForms.ConfigurationPanelDescriptor GetDescriptor()
+        internal static ConfigurationPanelDescriptor GetDescriptor()
         {
             return new ConfigurationPanelDescriptor
                 (AdministrationConfigurationPanelFactory.Instance,

@@ -96,6 +96,15 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration {
                 new CustomValidator.ValidatingEventHandler(this.departmentNoValidator_Validating));
         }
 
+        private void departmentNoValidator_Validating(object sender, ValidatingCancelEventArgs e) {
+            // Blank numbers skip the lookup; the current Id is passed so an edited number is not
+            // reported as a duplicate of itself.
+            string number = this.departmentNoTextBox.Text.Trim();
+            if (number != String.Empty && AdministrationAddIn.Instance.AdministrationModule.Service.IsDuplicateDepartmentNumber(number, this._departmentNumber.Id)) {
+                e.ValidationStatus = ControlValidationStatus.Invalid;
+            }
+        }
+
         protected override ErrorCode SaveErrorCode {
             get {
                 return AdministrationModuleErrorCode.SaveDepartmentNumber;

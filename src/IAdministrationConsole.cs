@@ -15,5 +15,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// </summary>
         Boolean NeedRestartForSettingToTakeEffect { get; set; }
         Int32 HelpContextId { get; set; }
+        void Help(Int32 helpContextId);
     }
 }

@@ -39,6 +39,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			this.CheckLicense();
 		}
 
+		/// <summary>
+		/// The panel only shows the import's results; it has nothing to save.
+		/// </summary>
+		public void Save() { }
+
+		public void Cancel() { }
+
 		private void CheckLicense()
 		{
 			// Named & Concurrent (Technician)

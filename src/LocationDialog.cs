@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BrariVan.Application.Framework.AOM;
-using BrariVan.Application.Framework.AOM.TDE;
+using static BrariVan.Application.Framework.AOM.TDE;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Framework.ErrorHandling;

@@ -52,7 +52,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         private const int CommonPurgeSystemLogDialogTitleMetadataId = 5095;
 
 
-        private Context _systemLogContext = null;
+        private Context _systemLogContext;
 
         #endregion
        

@@ -10,7 +10,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
   using DevExpress.XtraNavBar.ViewInfo;
 
   using BrariVan.Application.Framework.AOM;
-  using BrariVan.Application.Framework.AOM.TDE;
+  using static BrariVan.Application.Framework.AOM.TDE;
   using BrariVan.Application.Framework.WinForms;
   using BrariVan.Application.TechnicianClient.AddIn.Administration.Properties;
 

@@ -9,7 +9,6 @@ using BrariVan.Business.Administration;
 using BrariVan.Core.BOM;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.Search;
-using BrariVan.Core.Session;
 using BrariVan.Framework.ErrorHandling;
 using BrariVan.Utility.Common;
 using BrariVan.Utility.Threading;
@@ -66,7 +65,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			// Each search runs in its own database session, opened with the current credentials
 			// and closed in the finally block even when the search, the dialog or the result load
 			// throws.
-			using (Administration administration = AdministrationFactory.GetInstance(TDE.Credentials))
+			using (BrariVan.Business.Administration.Administration administration = AdministrationFactory.GetInstance(TDE.Credentials))
 			{
 				DBSession dbSession = DBSession.OpenNew(TDE.Credentials);
 				try
@@ -169,7 +168,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			}
 
 			DataSet dsSearchResults = null;
-			using (Administration administration = AdministrationFactory.GetInstance(TDE.Credentials))
+			using (BrariVan.Business.Administration.Administration administration = AdministrationFactory.GetInstance(TDE.Credentials))
 			{
 				DBSession dbSession = DBSession.OpenNew(TDE.Credentials);
 				try
@@ -261,7 +260,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			}
 
 			DataSet dsSearchResults = null;
-			using (Administration administration = AdministrationFactory.GetInstance(TDE.Credentials))
+			using (BrariVan.Business.Administration.Administration administration = AdministrationFactory.GetInstance(TDE.Credentials))
 			{
 				DBSession dbSession = DBSession.OpenNew(TDE.Credentials);
 				try

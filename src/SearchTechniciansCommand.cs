@@ -53,7 +53,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			}
 			DataSet results			= null;
 			
-			using(Administration administration = AdministrationFactory.GetInstance(TDE.Credentials))
+			using(BrariVan.Business.Administration.Administration administration = AdministrationFactory.GetInstance(TDE.Credentials))
 			{
 				DBSession dbSession					= DBSession.OpenNew(TDE.Credentials);
 

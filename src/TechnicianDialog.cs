@@ -13,6 +13,7 @@ using BrariVan.Framework.ErrorHandling;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Licensing;
 using BrariVan.Application.Framework.WinForms.Common;
+using AOM = BrariVan.Application.Framework.AOM;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {

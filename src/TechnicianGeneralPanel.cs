@@ -198,6 +198,28 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             }
         }
 
+        private void loginNameValidator_Validating(object sender, ValidatingCancelEventArgs e)
+        {
+            // The Windows account is checked only while Windows authentication is on: it is
+            // required, and must be written as DOMAIN\user.
+            string loginName = loginNameTextBox.Text.Trim();
+            e.ValidationStatus = ControlValidationStatus.Valid;
+            if (!authenticationCheckBox.Checked)
+            {
+                return;
+            }
+            if (loginName == String.Empty)
+            {
+                e.ValidationStatus = ControlValidationStatus.Invalid;
+                ((CustomValidator)sender).ErrorMessage = AdministrationAddIn.Instance.Localizer[WindowsLoginRequiredErrorMessageId];
+            }
+            else if (loginName.IndexOf('\\') <= 0)
+            {
+                e.ValidationStatus = ControlValidationStatus.Invalid;
+                ((CustomValidator)sender).ErrorMessage = AdministrationAddIn.Instance.Localizer[WindowsLoginNameNotValidErrorMessageId];
+            }
+        }
+
         private void nameValidator_Validating(object sender, ValidatingCancelEventArgs e)
         {
             string name = nameLabeledTextBox.Text.Trim();

@@ -89,7 +89,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             base.SmallIcon = Properties.Resources.technician_16;
             _helpContextId = PanelHelpContextId;
 
-            this.itemSelectionPanel.DirectoryLocation = this.DirectoryLocation;
+            this.itemSelectionPanel.DirectoryLocation = DirectoryLocation;
             BeforeSave += OnBeforeSave;
         }
 

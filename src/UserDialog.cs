@@ -17,7 +17,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 	/// <summary>
 	/// Provides the ability to create and edit User entities.
 	/// </summary>
-	public class UserDialog : BrariVanDialog, IGuidedStepHost
+	public partial class UserDialog : BrariVanDialog, IGuidedStepHost
 	{
 		private const int GeneralTabCaptionId = 940;
 		private const int SelfServiceTabCaptionId = 6104;

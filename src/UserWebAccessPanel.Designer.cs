@@ -198,6 +198,28 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         
         }
 
+        private void loginNameValidator_Validating(object sender, BrariVan.Application.Framework.WinForms.ValidatingCancelEventArgs e)
+        {
+            // The Windows account is checked only while Windows authentication is on: it is
+            // required, and must be written as DOMAIN\user.
+            string loginName = loginNameTextBox.Text.Trim();
+            e.ValidationStatus = BrariVan.Application.Framework.WinForms.ControlValidationStatus.Valid;
+            if (!this.authenticationCheckBox.Checked)
+            {
+                return;
+            }
+            if (loginName.Length == 0)
+            {
+                ((BrariVan.Application.Framework.WinForms.CustomValidator)sender).ErrorMessage = AdministrationAddIn.Instance.Localizer.GetLabelLocalized(WindowsLoginRequiredErrorMessageId);
+                e.ValidationStatus = BrariVan.Application.Framework.WinForms.ControlValidationStatus.Error;
+            }
+            else if (loginName.IndexOf('\\') <= 0)
+            {
+                ((BrariVan.Application.Framework.WinForms.CustomValidator)sender).ErrorMessage = AdministrationAddIn.Instance.Localizer.GetLabelLocalized(WindowsLoginNameNotValidErrorMessageId);
+                e.ValidationStatus = BrariVan.Application.Framework.WinForms.ControlValidationStatus.Error;
+            }
+        }
+
         private void loginValidator_Validating(object sender, BrariVan.Application.Framework.WinForms.ValidatingCancelEventArgs e)
         {
             string userName = loginTextBox.Text.Trim();

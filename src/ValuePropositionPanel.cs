@@ -9,7 +9,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using BrariVan.Framework.ErrorHandling;
-using BrariVan.Framework.ErrorHandling.Exceptions;
 using BrariVan.Utility.Common;
 using BrariVan.Utility.Common.Logging;
 using BrariVan.Core.BOM;

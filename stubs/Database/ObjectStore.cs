@@ -18,10 +18,10 @@
 //   GetDataTable(table[, pred])    the records as a DataTable (column "Id" plus one column per field).
 //   TableNames                     the tables that hold records.
 //   GetVersion(table)              a number that changes (never repeating) whenever a record of the table changes.
-//   BeginTransaction/CommitTransaction/RollbackTransaction, InTransaction: nestable; rollback of the outermost
-//                                  transaction restores every table as it was at its begin; nothing is written
-//                                  to the file until the outermost commit. Outside a transaction each change is
-//                                  written at once.
+//   BeginTransaction/CommitTransaction/RollbackTransaction, InTransaction: one store-wide transaction, nestable;
+//                                  a rollback (at any depth) restores every table as it was at the outermost begin
+//                                  and ends the transaction; nothing is written to the file until the outermost
+//                                  commit. Outside a transaction each change is written at once.
 //   Flush()                        writes the file.
 // Tables are created on first insert. Reads and writes are thread-safe.
 namespace Stubs.Database

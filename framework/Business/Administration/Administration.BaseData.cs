@@ -104,6 +104,12 @@ namespace BrariVan.Business.Administration
 			session.Delete(departmentNumber);
 		}
 
+		/// <summary>True if a department number other than <paramref name="id"/> is <paramref name="number"/>.</summary>
+		public bool IsDuplicateDepartmentNumber(string number, int id)
+		{
+			return IsDuplicate<DepartmentNumber>(d => d.Number, number, id);
+		}
+
 		#endregion
 
 		#region Locations

@@ -13,16 +13,17 @@
 //   s.GetView(name)       a grid view or table ("TIUSER", "vStaff$Session", "DEPT", ...) as a DataTable, see StoreViews.
 //   DBSession.EvictFromProviderCache(type, id): drops a cached info object, so it is read again (cached info
 //                         objects are also read again whenever their table changed in the store).
-// Mapping (EntityMap): the table is the class name without "Info"/"XPO" (or [StoredIn("Table")]); public read/write
-// properties of simple types (string, numbers, bool, DateTime, Guid, enums, byte[], nullables) are fields of the
-// same name; a property whose type has an int Id (another business object) is the field "<Name>Id"; a list of such
-// objects or of ints is a comma-separated id list; [NotStored] excludes a property; a list marked [ReferencedBy("Field")]
-// is read from the element records whose Field holds the owner's id. Info objects (InfoObject) read
-// the table of their entity and are kept in the provider cache until a save or delete of that record.
+// Mapping (EntityMap): the table is the class name without "XPO" and "Info" (or [StoredIn("Table")]); public
+// properties of simple types (string, numbers, bool, DateTime, Guid, enums as int, byte[], nullables) are fields of
+// the same name ([StoredIn("Field")] renames; read-only ones are written for the grid views, not read); a property
+// whose type has an int Id (another business object) is the field "<Name>Id"; a list of such objects or of ints is a
+// comma-separated id list; a BrariVan class without Id (contact, settings) is kept in its owner's record as fields
+// "<Name>.<Field>"; [NotStored] excludes a property; a list marked [ReferencedBy("Field")] is read from the element
+// records whose Field holds the owner's id. Info objects (InfoObject) read the table of their entity and are kept in
+// the provider cache until that table changes.
 namespace BrariVan.Core.DataAccess
 {
 	using System;
-	using System.Collections;
 	using System.Collections.Generic;
 	using System.Data;
 	using System.Linq;
@@ -189,7 +190,8 @@ namespace BrariVan.Core.DataAccess
 			return true;
 		}
 
-		/// <summary>Writes the queued inserts, updates and deletes to the store.</summary>
+		/// <summary>Writes the queued inserts, updates and deletes to the store; when that fails, nothing of them is written (outside a transaction) and the queue is dropped.</summary>
+		/// <exception cref="ProviderException">The changes could not be written.</exception>
 		public void SaveChanges()
 		{
 			CheckOpen();
@@ -221,6 +223,8 @@ namespace BrariVan.Core.DataAccess
 			{
 				if (own)
 					_store.RollbackTransaction();
+				_pendingSaves.Clear();
+				_pendingDeletes.Clear();
 				throw new ProviderException("The changes could not be written to the database.", exception);
 			}
 			_pendingSaves.Clear();

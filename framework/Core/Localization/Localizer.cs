@@ -8,7 +8,7 @@ namespace BrariVan.Core.Localization
 
 	/// <summary>
 	/// Gives the English text of metadata ids from the metadata file shipped with the framework
-	/// (Metadata.txt: the embedded resource, else the file next to the assembly). Each line is
+	/// (Metadata.txt, an embedded resource). Each line is
 	/// "id&lt;TAB&gt;text", or "Kind:id&lt;TAB&gt;text" for a text of one <see cref="LocalizerDataType"/>;
 	/// "\n" and "\t" in a text stand for a line break and a tab; lines starting with # are comments.
 	/// An unknown id gives the id itself as text.
@@ -37,6 +37,18 @@ namespace BrariVan.Core.Localization
 		public string GetLabelLocalized(int metadataId)
 		{
 			return GetLocalizedString(metadataId, LocalizerDataType.Label);
+		}
+
+		/// <summary>The label text of <paramref name="metadataId"/>, or <paramref name="defaultString"/>.</summary>
+		public string GetLabelLocalized(int metadataId, string defaultString)
+		{
+			return GetLocalizedString(metadataId, LocalizerDataType.Label, defaultString);
+		}
+
+		/// <summary>The label text of <paramref name="metadataId"/>.</summary>
+		public string GetLocalizedString(int metadataId)
+		{
+			return GetLabelLocalized(metadataId);
 		}
 
 		/// <summary>The text of <paramref name="metadataId"/> of the given kind; the id itself when unknown.</summary>
@@ -89,23 +101,7 @@ namespace BrariVan.Core.Localization
 		{
 			Dictionary<string, string> texts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 			Assembly assembly = typeof(Localizer).Assembly;
-			Stream stream = null;
-			foreach (string name in assembly.GetManifestResourceNames())
-			{
-				if (name.EndsWith(MetadataFileName, StringComparison.OrdinalIgnoreCase))
-				{
-					stream = assembly.GetManifestResourceStream(name);
-					break;
-				}
-			}
-			if (stream == null)
-			{
-				string path = Path.Combine(Path.GetDirectoryName(assembly.Location) ?? ".", MetadataFileName);
-				if (!File.Exists(path))
-					return texts;
-				stream = File.OpenRead(path);
-			}
-			using (StreamReader reader = new StreamReader(stream))
+			using (StreamReader reader = new StreamReader(assembly.GetManifestResourceStream(typeof(Localizer).Namespace + "." + MetadataFileName)))
 			{
 				string line;
 				while ((line = reader.ReadLine()) != null)

@@ -9,11 +9,5 @@ namespace DevExpress.LookAndFeel
 
 		/// <summary>Use the Windows XP theme.</summary>
 		public bool UseWindowsXPTheme { get; set; }
-
-		/// <summary>Use the application's default look and feel.</summary>
-		public bool UseDefaultLookAndFeel { get; set; } = true;
-
-		/// <summary>Skin name.</summary>
-		public string SkinName { get; set; }
 	}
 }

@@ -21,9 +21,6 @@ namespace DevExpress.Utils
 		/// <summary>Fore colour.</summary>
 		public Color ForeColor { get { return _foreColor; } set { _foreColor = value; _options.UseForeColor = true; } }
 
-		/// <summary>Border colour.</summary>
-		public Color BorderColor { get; set; }
-
 		/// <summary>Font; null uses the owner's.</summary>
 		public Font Font { get { return _font; } set { _font = value; _options.UseFont = true; } }
 

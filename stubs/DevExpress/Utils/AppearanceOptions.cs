@@ -15,8 +15,5 @@ namespace DevExpress.Utils
 
 		/// <summary>The text options are used.</summary>
 		public bool UseTextOptions { get; set; }
-
-		/// <summary>The border colour is used.</summary>
-		public bool UseBorderColor { get; set; }
 	}
 }

@@ -32,19 +32,6 @@ namespace DevExpress.Xpo
 		/// <summary>A filter always applied (kept for the owner, which lists the records).</summary>
 		public CriteriaOperator FixedFilterCriteria { get; set; }
 
-		/// <summary>The fixed filter as text.</summary>
-		public string FixedFilterString
-		{
-			get { return CriteriaOperator.ToString(FixedFilterCriteria); }
-			set { FixedFilterCriteria = CriteriaOperator.Parse(value); }
-		}
-
-		/// <summary>Sort order, e.g. "Name ASC" (kept for the owner).</summary>
-		public string DefaultSorting { get; set; }
-
-		/// <summary>Whether bound controls may add records.</summary>
-		public bool AllowNew { get; set; }
-
 		/// <summary>Whether bound controls may edit records.</summary>
 		public bool AllowEdit { get; set; }
 

@@ -17,9 +17,14 @@ namespace DevExpress.XtraEditors
 		private bool _updating;
 
 		/// <summary>An editor with settings from <see cref="CreateRepositoryItem"/>.</summary>
-		protected BaseEdit()
+		protected BaseEdit() : this(null)
 		{
-			_properties = CreateRepositoryItem();
+		}
+
+		/// <summary>An editor with the given settings (a grid cell's editor), or its own when null.</summary>
+		internal BaseEdit(RepositoryItem properties)
+		{
+			_properties = properties ?? CreateRepositoryItem();
 			_properties.OwnerEdit = this;
 			Size = new Size(100, 20);
 		}
@@ -38,10 +43,7 @@ namespace DevExpress.XtraEditors
 			{
 				if (object.Equals(_editValue, value))
 					return;
-				if (!_properties.RaiseEditValueChanging(_editValue, value))
-					return;
 				_editValue = value;
-				IsModified = true;
 				ShowValue();
 				_properties.RaiseEditValueChanged(EventArgs.Empty);
 				OnEditValueChanged();
@@ -50,9 +52,6 @@ namespace DevExpress.XtraEditors
 
 		/// <summary>Whether the value may not be changed.</summary>
 		public bool ReadOnly { get { return _properties.ReadOnly; } set { _properties.ReadOnly = value; } }
-
-		/// <summary>Whether the value changed since the last reset.</summary>
-		public bool IsModified { get; set; }
 
 		/// <summary>Border style.</summary>
 		public BorderStyles BorderStyle { get; set; }
@@ -73,6 +72,7 @@ namespace DevExpress.XtraEditors
 				{
 					_inner = CreateInnerControl();
 					_inner.Dock = DockStyle.Fill;
+					_inner.KeyDown += (s, e) => OnKeyDown(e);
 					Controls.Add(_inner);
 					ShowValue();
 				}
@@ -89,9 +89,6 @@ namespace DevExpress.XtraEditors
 
 		/// <summary>Raised when the value changes.</summary>
 		public event EventHandler EditValueChanged { add { _properties.EditValueChanged += value; } remove { _properties.EditValueChanged -= value; } }
-
-		/// <summary>Raised while the value changes.</summary>
-		public event ChangingEventHandler EditValueChanging { add { _properties.EditValueChanging += value; } remove { _properties.EditValueChanging -= value; } }
 
 		/// <summary>Raised to let the handler change the text shown.</summary>
 		public event CustomDisplayTextEventHandler CustomDisplayText { add { _properties.CustomDisplayText += value; } remove { _properties.CustomDisplayText -= value; } }
@@ -153,12 +150,11 @@ namespace DevExpress.XtraEditors
 			ShowValue();
 		}
 
-		/// <summary>Validates the value; false when a Validating handler cancelled.</summary>
-		public bool DoValidate()
+		/// <summary>Sets the value without raising events (a grid cell editor starting on the cell's value).</summary>
+		internal void InitEditValue(object value)
 		{
-			CancelEventArgs e = new CancelEventArgs();
-			_properties.RaiseValidating(e);
-			return !e.Cancel;
+			_editValue = value;
+			ShowValue();
 		}
 
 		/// <inheritdoc/>

@@ -2,12 +2,21 @@
 namespace DevExpress.XtraEditors
 {
 	using System.Windows.Forms;
-	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraEditors.Repository;
 
 	/// <summary>A combo box editor: the value is one of Properties.Items or typed text.</summary>
 	public class ComboBoxEdit : PopupBaseEdit
 	{
+		/// <summary>A combo box editor.</summary>
+		public ComboBoxEdit()
+		{
+		}
+
+		/// <summary>An editor with the given settings (a grid cell's editor).</summary>
+		internal ComboBoxEdit(RepositoryItemComboBox properties) : base(properties)
+		{
+		}
+
 		/// <summary>The settings.</summary>
 		public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 
@@ -31,7 +40,7 @@ namespace DevExpress.XtraEditors
 		protected override void UpdateInnerControl(Control inner)
 		{
 			ComboBox box = (ComboBox)inner;
-			box.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+			box.DropDownStyle = ComboBoxStyle.DropDown;
 			box.MaxDropDownItems = System.Math.Max(1, Properties.DropDownRows);
 			bool same = box.Items.Count == Properties.Items.Count;
 			for (int i = 0; same && i < box.Items.Count; i++)

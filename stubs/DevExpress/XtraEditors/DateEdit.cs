@@ -2,6 +2,7 @@
 namespace DevExpress.XtraEditors
 {
 	using System;
+	using System.Globalization;
 	using System.Windows.Forms;
 	using DevExpress.Utils;
 	using DevExpress.XtraEditors.Repository;
@@ -29,8 +30,7 @@ namespace DevExpress.XtraEditors
 		protected override Control CreateInnerControl()
 		{
 			DateTimePicker picker = new DateTimePicker();
-			picker.Format = DateTimePickerFormat.Short;
-			picker.ValueChanged += (s, e) => { if (!IsUpdatingInner) SetValueFromInner(picker.ShowCheckBox && !picker.Checked ? null : (object)picker.Value.Date); };
+			picker.ValueChanged += (s, e) => { if (!IsUpdatingInner) SetValueFromInner(picker.ShowCheckBox && !picker.Checked ? null : (object)picker.Value); };
 			return picker;
 		}
 
@@ -38,6 +38,10 @@ namespace DevExpress.XtraEditors
 		protected override void UpdateInnerControl(Control inner)
 		{
 			DateTimePicker picker = (DateTimePicker)inner;
+			string format = Properties.DisplayFormat.FormatString;
+			picker.Format = string.IsNullOrEmpty(format) ? DateTimePickerFormat.Short : DateTimePickerFormat.Custom;
+			if (!string.IsNullOrEmpty(format))
+				picker.CustomFormat = format.Length == 1 ? CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(format[0])[0] : format;
 			picker.ShowCheckBox = Properties.AllowNullInput == DefaultBoolean.True;
 			picker.Enabled = !Properties.ReadOnly && Enabled;
 			if (EditValue is DateTime)

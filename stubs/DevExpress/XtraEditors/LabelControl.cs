@@ -11,7 +11,7 @@ namespace DevExpress.XtraEditors
 		private LabelAutoSizeMode _autoSizeMode = LabelAutoSizeMode.Default;
 
 		/// <summary>How the label sizes itself.</summary>
-		public new LabelAutoSizeMode AutoSizeMode
+		public LabelAutoSizeMode AutoSizeMode
 		{
 			get { return _autoSizeMode; }
 			set
@@ -24,9 +24,6 @@ namespace DevExpress.XtraEditors
 
 		/// <summary>Appearance of the text.</summary>
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
-
-		/// <summary>Whether links in the text may be clicked (kept only).</summary>
-		public bool AllowHtmlString { get; set; }
 
 		/// <inheritdoc/>
 		protected override void OnTextChanged(System.EventArgs e)

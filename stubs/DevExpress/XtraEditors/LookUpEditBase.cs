@@ -20,12 +20,6 @@ namespace DevExpress.XtraEditors
 			return Properties.GetDataSourceRowByKeyValue(EditValue);
 		}
 
-		/// <summary>The row whose value is <paramref name="keyValue"/>.</summary>
-		public object GetDataSourceRowByKeyValue(object keyValue)
-		{
-			return Properties.GetDataSourceRowByKeyValue(keyValue);
-		}
-
 		/// <inheritdoc/>
 		protected override void UpdateInnerControl(Control inner)
 		{

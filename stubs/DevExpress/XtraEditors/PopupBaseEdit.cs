@@ -8,25 +8,18 @@ namespace DevExpress.XtraEditors
 	/// <summary>An editor with a drop-down list, shown by a ComboBox.</summary>
 	public abstract class PopupBaseEdit : ButtonEdit
 	{
+		/// <summary>An editor with a drop-down.</summary>
+		protected PopupBaseEdit()
+		{
+		}
+
+		/// <summary>An editor with the given settings.</summary>
+		internal PopupBaseEdit(RepositoryItem properties) : base(properties)
+		{
+		}
+
 		/// <summary>The settings.</summary>
 		public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
-
-		/// <summary>Whether the drop-down is open.</summary>
-		public bool IsPopupOpen { get { return InnerControl is ComboBox && ((ComboBox)InnerControl).DroppedDown; } }
-
-		/// <summary>Opens the drop-down.</summary>
-		public void ShowPopup()
-		{
-			if (Properties.RaiseQueryPopUp() && InnerControl is ComboBox)
-				((ComboBox)InnerControl).DroppedDown = true;
-		}
-
-		/// <summary>Closes the drop-down.</summary>
-		public void ClosePopup()
-		{
-			if (InnerControl is ComboBox)
-				((ComboBox)InnerControl).DroppedDown = false;
-		}
 
 		/// <inheritdoc/>
 		protected override Control CreateInnerControl()
@@ -40,7 +33,6 @@ namespace DevExpress.XtraEditors
 				else
 					BeginInvoke(new MethodInvoker(() => box.DroppedDown = false));
 			};
-			box.DropDownClosed += (s, e) => Properties.RaiseClosed();
 			box.SelectedIndexChanged += (s, e) => OnInnerSelectionChanged(box);
 			box.TextChanged += (s, e) => { if (box.DropDownStyle == ComboBoxStyle.DropDown && box.SelectedIndex < 0) OnInnerTextChanged(box); };
 			return box;

@@ -7,6 +7,16 @@ namespace DevExpress.XtraEditors
 	/// <summary>A text editor shown by a TextBox.</summary>
 	public class TextEdit : BaseEdit
 	{
+		/// <summary>A text editor.</summary>
+		public TextEdit()
+		{
+		}
+
+		/// <summary>An editor with the given settings.</summary>
+		internal TextEdit(RepositoryItem properties) : base(properties)
+		{
+		}
+
 		/// <summary>The settings.</summary>
 		public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
 
@@ -31,7 +41,6 @@ namespace DevExpress.XtraEditors
 			box.ReadOnly = Properties.ReadOnly;
 			box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
 			box.PasswordChar = Properties.PasswordChar;
-			box.CharacterCasing = Properties.CharacterCasing;
 			if (box.Text != Text)
 				box.Text = Text;
 		}

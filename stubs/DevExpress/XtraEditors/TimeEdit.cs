@@ -2,6 +2,7 @@
 namespace DevExpress.XtraEditors
 {
 	using System;
+	using System.Globalization;
 	using System.Windows.Forms;
 	using DevExpress.XtraEditors.Repository;
 
@@ -44,7 +45,8 @@ namespace DevExpress.XtraEditors
 		protected override void UpdateInnerControl(Control inner)
 		{
 			DateTimePicker picker = (DateTimePicker)inner;
-			picker.CustomFormat = string.IsNullOrEmpty(Properties.EditMask) ? "HH:mm" : Properties.EditMask;
+			string mask = Properties.Mask.EditMask;
+			picker.CustomFormat = string.IsNullOrEmpty(mask) ? "HH:mm" : mask.Length == 1 ? CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(mask[0])[0] : mask;
 			picker.Enabled = !Properties.ReadOnly && Enabled;
 			picker.Value = Time < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : Time;
 		}

@@ -13,6 +13,7 @@ namespace DevExpress.XtraGrid
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraEditors.ViewInfo;
 	using DevExpress.XtraGrid.Columns;
+	using DevExpress.XtraGrid.Views.BandedGrid;
 	using DevExpress.XtraGrid.Views.Base;
 	using DevExpress.XtraGrid.Views.Grid;
 	using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -23,12 +24,6 @@ namespace DevExpress.XtraGrid
 		/// <summary>The handle of no row.</summary>
 		public const int InvalidRowHandle = int.MinValue;
 
-		/// <summary>The handle of the new-item row.</summary>
-		public const int NewItemRowHandle = int.MinValue + 1;
-
-		/// <summary>The handle of the auto filter row.</summary>
-		public const int AutoFilterRowHandle = int.MinValue + 2;
-
 		#region Fields
 
 		private readonly DataGridView _table = new DataGridView();
@@ -38,6 +33,7 @@ namespace DevExpress.XtraGrid
 		private readonly List<RepositoryItem> _repositoryItems = new List<RepositoryItem>();
 		private object _dataSource;
 		private BaseView _mainView;
+		private BaseView _defaultView;
 		private bool _syncing;
 
 		#endregion
@@ -61,12 +57,8 @@ namespace DevExpress.XtraGrid
 			_table.CurrentCellDirtyStateChanged += (s, e) => { if (_table.IsCurrentCellDirty && _table.CurrentCell is DataGridViewCheckBoxCell) _table.CommitEdit(DataGridViewDataErrorContexts.Commit); };
 			_table.SelectionChanged += OnTableSelectionChanged;
 			_table.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
-			_table.CellMouseClick += OnCellMouseClick;
 			_table.CellContentClick += OnCellContentClick;
 			_table.CellDoubleClick += (s, e) => { if (_mainView != null && e.RowIndex >= 0) _mainView.RaiseDoubleClick(EventArgs.Empty); };
-			_table.MouseDown += (s, e) => { if (_mainView != null) _mainView.RaiseMouseDown(e); };
-			_table.MouseUp += (s, e) => { if (_mainView != null) _mainView.RaiseMouseUp(e); };
-			_table.Click += (s, e) => { if (_mainView != null) _mainView.RaiseClick(e); };
 			_table.KeyDown += (s, e) => { if (_mainView != null) _mainView.RaiseKeyDown(e); };
 			_table.DataError += (s, e) => e.ThrowException = false;
 			_filterPanel.Dock = DockStyle.Bottom;
@@ -74,12 +66,13 @@ namespace DevExpress.XtraGrid
 			_filterPanel.AutoEllipsis = true;
 			Controls.Add(_table);
 			Controls.Add(_filterPanel);
-			MainView = new GridView();
+			_defaultView = new GridView();
+			MainView = _defaultView;
 		}
 
 		#region Properties
 
-		/// <summary>The data shown: an IList, DataTable, DataView, DataSet (with DataMember) or IListSource.</summary>
+		/// <summary>The data shown: an IList (a DataView too), a DataTable, an IListSource (server-mode sources) or an IEnumerable.</summary>
 		public object DataSource
 		{
 			get { return _dataSource; }
@@ -91,9 +84,6 @@ namespace DevExpress.XtraGrid
 			}
 		}
 
-		/// <summary>The table of a DataSet shown.</summary>
-		public string DataMember { get; set; }
-
 		/// <summary>The view shown.</summary>
 		public BaseView MainView
 		{
@@ -102,8 +92,12 @@ namespace DevExpress.XtraGrid
 			{
 				if (_mainView == value || value == null)
 					return;
-				if (_mainView != null && _mainView.GridControl == this && !_viewCollection.Contains(_mainView))
-					_mainView.GridControl = null;
+				if (_mainView != null && _mainView == _defaultView)
+				{
+					_viewCollection.Remove(_defaultView);
+					_defaultView.GridControl = null;
+					_defaultView = null;
+				}
 				_mainView = value;
 				if (!_viewCollection.Contains(value))
 					_viewCollection.Add(value);
@@ -114,12 +108,6 @@ namespace DevExpress.XtraGrid
 				RebuildColumns();
 			}
 		}
-
-		/// <summary>The view that has focus: the main view.</summary>
-		public BaseView FocusedView { get { return _mainView; } set { MainView = value; } }
-
-		/// <summary>The main view.</summary>
-		public BaseView DefaultView { get { return _mainView; } }
 
 		/// <summary>The views of the grid.</summary>
 		public List<BaseView> ViewCollection { get { return _viewCollection; } }
@@ -132,12 +120,6 @@ namespace DevExpress.XtraGrid
 
 		/// <summary>The record navigator (never shown).</summary>
 		public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-
-		/// <summary>Whether the navigator shows (it never does).</summary>
-		public bool UseEmbeddedNavigator { get; set; }
-
-		/// <summary>The WinForms table the rows are drawn in.</summary>
-		protected DataGridView Table { get { return _table; } }
 
 		#endregion
 
@@ -156,18 +138,34 @@ namespace DevExpress.XtraGrid
 			{
 				DataGridViewColumn tableColumn = column.RealColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn()
 					: column.RealColumnEdit is RepositoryItemHyperLinkEdit ? new DataGridViewLinkColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
-				tableColumn.HeaderText = column.OptionsColumn.ShowCaption ? column.Caption : string.Empty;
+				tableColumn.HeaderText = HeaderText(view, column);
 				tableColumn.Width = Math.Max(column.Width, 5);
 				tableColumn.FillWeight = Math.Max(column.Width, 1);
 				tableColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
 				tableColumn.ReadOnly = !view.IsEditable || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly;
 				tableColumn.Resizable = column.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
-				tableColumn.ToolTipText = column.ToolTip;
 				tableColumn.HeaderCell.SortGlyphDirection = column.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? SortOrder.Ascending : column.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
 				_shownColumns.Add(column);
 				_table.Columns.Add(tableColumn);
 			}
 			RebuildRows();
+		}
+
+		/// <summary>The header of a column: its caption, under its band's caption in banded views.</summary>
+		private string HeaderText(ColumnView view, GridColumn column)
+		{
+			string caption = column.OptionsColumn.ShowCaption ? column.Caption : string.Empty;
+			BandedGridView banded = view as BandedGridView;
+			if (banded != null)
+				foreach (GridBand band in banded.Bands)
+					if (band.Columns.Contains(column as BandedGridColumn))
+					{
+						_table.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
+						_table.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+						_table.ColumnHeadersHeight = 2 * Font.Height + 10;
+						return band.Caption + Environment.NewLine + caption;
+					}
+			return caption;
 		}
 
 		/// <summary>Applies the view's display options to the table.</summary>
@@ -177,7 +175,6 @@ namespace DevExpress.XtraGrid
 			if (gridView != null)
 			{
 				_table.RowHeadersVisible = gridView.OptionsView.ShowIndicator;
-				_table.ColumnHeadersVisible = gridView.OptionsView.ShowColumnHeaders;
 				_table.MultiSelect = gridView.OptionsSelection.MultiSelect;
 				_table.CellBorderStyle = gridView.OptionsView.ShowHorzLines && gridView.OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single : gridView.OptionsView.ShowHorzLines ? DataGridViewCellBorderStyle.SingleHorizontal : gridView.OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
 				_table.AutoSizeColumnsMode = gridView.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -250,28 +247,6 @@ namespace DevExpress.XtraGrid
 			}
 		}
 
-		/// <summary>Fills <paramref name="info"/> from the table.</summary>
-		internal void FillHitInfo(GridHitInfo info)
-		{
-			DataGridView.HitTestInfo hit = _table.HitTest(info.HitPoint.X, info.HitPoint.Y);
-			if (hit.ColumnIndex >= 0 && hit.ColumnIndex < _shownColumns.Count)
-				info.Column = _shownColumns[hit.ColumnIndex];
-			if (hit.Type == DataGridViewHitTestType.Cell)
-			{
-				info.HitTest = GridHitTest.RowCell;
-				info.RowHandle = hit.RowIndex;
-			}
-			else if (hit.Type == DataGridViewHitTestType.ColumnHeader)
-				info.HitTest = GridHitTest.Column;
-			else if (hit.Type == DataGridViewHitTestType.RowHeader)
-			{
-				info.HitTest = GridHitTest.RowIndicator;
-				info.RowHandle = hit.RowIndex;
-			}
-			else if (hit.Type == DataGridViewHitTestType.None)
-				info.HitTest = GridHitTest.EmptyRow;
-		}
-
 		#endregion
 
 		#region Table handlers
@@ -283,10 +258,7 @@ namespace DevExpress.XtraGrid
 				return;
 			GridColumn column = _shownColumns[e.ColumnIndex];
 			if (_table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
-			{
-				object value = view.GetRowCellValue(e.RowIndex, column);
-				e.Value = value is bool ? value : false;
-			}
+				e.Value = CellCheckEdit(view, e.RowIndex, column).IsChecked(view.GetRowCellValue(e.RowIndex, column));
 			else
 				e.Value = view.GetRowCellDisplayText(e.RowIndex, column);
 		}
@@ -294,8 +266,24 @@ namespace DevExpress.XtraGrid
 		private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
 		{
 			ColumnView view = _mainView as ColumnView;
-			if (view != null && e.ColumnIndex < _shownColumns.Count)
-				view.SetRowCellValue(e.RowIndex, _shownColumns[e.ColumnIndex], e.Value);
+			if (view == null || e.ColumnIndex >= _shownColumns.Count)
+				return;
+			GridColumn column = _shownColumns[e.ColumnIndex];
+			object value = e.Value;
+			if (_table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+			{
+				RepositoryItemCheckEdit edit = CellCheckEdit(view, e.RowIndex, column);
+				value = true.Equals(value) ? edit.ValueChecked : edit.ValueUnchecked;
+			}
+			view.SetRowCellValue(e.RowIndex, column, value);
+		}
+
+		/// <summary>The check editor of a cell: the one CustomRowCellEdit chose, or the column's.</summary>
+		private static RepositoryItemCheckEdit CellCheckEdit(ColumnView view, int rowHandle, GridColumn column)
+		{
+			GridView gridView = view as GridView;
+			RepositoryItem item = gridView == null ? column.RealColumnEdit : gridView.GetRowCellRepositoryItem(rowHandle, column);
+			return item as RepositoryItemCheckEdit ?? column.RealColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit();
 		}
 
 		private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -313,8 +301,54 @@ namespace DevExpress.XtraGrid
 		private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
 			ColumnView view = _mainView as ColumnView;
-			if (view != null && e.ColumnIndex < _shownColumns.Count)
-				e.Cancel = !view.CanEditCell(e.RowIndex, _shownColumns[e.ColumnIndex]);
+			if (view == null || e.ColumnIndex >= _shownColumns.Count)
+				return;
+			GridColumn column = _shownColumns[e.ColumnIndex];
+			e.Cancel = !view.CanEditCell(e.RowIndex, column);
+			GridView gridView = view as GridView;
+			BaseEdit editor = e.Cancel || gridView == null ? null : gridView.GetRowCellRepositoryItem(e.RowIndex, column).CreateInPlaceEditor();
+			if (editor == null)
+				return;
+			e.Cancel = true;
+			ShowEditor(view, editor, e.RowIndex, column, _table.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false));
+		}
+
+		/// <summary>Edits a cell with <paramref name="editor"/> placed over it: the value is stored when
+		/// the editor validated, dropped on Escape.</summary>
+		private void ShowEditor(ColumnView view, BaseEdit editor, int rowHandle, GridColumn column, Rectangle bounds)
+		{
+			bool done = false;
+			Action close = () =>
+			{
+				if (done)
+					return;
+				done = true;
+				editor.Properties.OwnerEdit = null;
+				_table.Controls.Remove(editor);
+				editor.Dispose();
+				_table.Focus();
+			};
+			object original = view.GetRowCellValue(rowHandle, column);
+			editor.InitEditValue(original);
+			editor.Bounds = bounds;
+			editor.Validated += (s, e) =>
+			{
+				if (done)
+					return;
+				object value = editor.EditValue;
+				close();
+				if (!object.Equals(value, original))
+					view.SetRowCellValue(rowHandle, column, value);
+			};
+			editor.KeyDown += (s, e) =>
+			{
+				if (e.KeyCode == Keys.Escape)
+					close();
+				else if (e.KeyCode == Keys.Enter)
+					_table.Focus();
+			};
+			_table.Controls.Add(editor);
+			editor.Focus();
 		}
 
 		private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -408,28 +442,24 @@ namespace DevExpress.XtraGrid
 				view.SortBy(column, column.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? DevExpress.Data.ColumnSortOrder.Descending : DevExpress.Data.ColumnSortOrder.Ascending);
 		}
 
-		private void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
-		{
-			GridView view = _mainView as GridView;
-			if (view == null || e.Button != MouseButtons.Right || e.RowIndex < 0)
-				return;
-			view.FocusedRowHandle = e.RowIndex;
-			Point point = _table.PointToClient(Cursor.Position);
-			DXPopupMenu menu = view.CreateRowMenu(e.RowIndex, point);
-			if (menu != null)
-				menu.ShowPopup(_table, point);
-		}
-
 		#endregion
+
+		/// <inheritdoc/>
+		protected override void OnContextMenuStripChanged(EventArgs e)
+		{
+			base.OnContextMenuStripChanged(e);
+			_table.ContextMenuStrip = ContextMenuStrip;
+		}
 
 		private IEnumerable<BaseView> AllViews()
 		{
-			List<BaseView> views = new List<BaseView>(_viewCollection);
-			if (_mainView != null && !views.Contains(_mainView))
+			List<BaseView> views = new List<BaseView>();
+			foreach (BaseView view in _viewCollection)
+				if (view.GridControl == this && !views.Contains(view))
+					views.Add(view);
+			if (_mainView != null && _mainView.GridControl == this && !views.Contains(_mainView))
 				views.Add(_mainView);
-			foreach (BaseView view in views)
-				if (view.GridControl == this)
-					yield return view;
+			return views;
 		}
 
 		/// <summary>Begins initialisation: holds back updates.</summary>
@@ -442,13 +472,6 @@ namespace DevExpress.XtraGrid
 		public void EndInit()
 		{
 			EndUpdate();
-		}
-
-		/// <summary>Refreshes the main view's data.</summary>
-		public void RefreshDataSource()
-		{
-			if (_mainView != null)
-				_mainView.RefreshData();
 		}
 
 		/// <summary>Holds back repainting.</summary>

@@ -9,7 +9,7 @@ namespace DevExpress.XtraNavBar
 	using DevExpress.XtraNavBar.ViewInfo;
 
 	/// <summary>A navigation bar: group headers with their links below, painted by the control itself.
-	/// Clicking a header expands or collapses the group; clicking a link raises LinkClicked.</summary>
+	/// Clicking a header expands or collapses the group; clicking a link raises its item's LinkClicked.</summary>
 	public class NavBarControl : ScrollableControl, System.ComponentModel.ISupportInitialize
 	{
 		private const int GroupHeight = 24;
@@ -62,14 +62,8 @@ namespace DevExpress.XtraNavBar
 
 		#region Events
 
-		/// <summary>Raised when a link is clicked.</summary>
-		public event NavBarLinkEventHandler LinkClicked;
-
 		/// <summary>Raised after a link is painted, to let the handler paint over it.</summary>
 		public event CustomDrawNavBarElementEventHandler CustomDrawLink;
-
-		/// <summary>Raised when a group is expanded or collapsed.</summary>
-		public event EventHandler GroupExpanded;
 
 		#endregion
 
@@ -98,8 +92,7 @@ namespace DevExpress.XtraNavBar
 			EndUpdate();
 		}
 
-		/// <summary>The link at <paramref name="point"/> (in content coordinates), or null.</summary>
-		public NavBarItemLink GetLinkAt(Point point)
+		private NavBarItemLink GetLinkAt(Point point)
 		{
 			foreach (KeyValuePair<Rectangle, object> entry in _layout)
 				if (entry.Key.Contains(point))
@@ -117,7 +110,7 @@ namespace DevExpress.XtraNavBar
 			foreach (NavBarGroup group in _groups)
 			{
 				foreach (NavBarItemLink link in group.ItemLinks)
-					link.Bounds = Rectangle.Empty;
+					link.ContentBounds = Rectangle.Empty;
 				if (!group.Visible)
 					continue;
 				_layout.Add(new KeyValuePair<Rectangle, object>(new Rectangle(0, y, Math.Max(1, ClientSize.Width), GroupHeight), group));
@@ -128,20 +121,14 @@ namespace DevExpress.XtraNavBar
 				{
 					if (!link.Visible)
 						continue;
-					link.Bounds = new Rectangle(8, y, Math.Max(1, ClientSize.Width - 8), LinkHeight);
-					_layout.Add(new KeyValuePair<Rectangle, object>(link.Bounds, link));
+					link.ContentBounds = new Rectangle(8, y, Math.Max(1, ClientSize.Width - 8), LinkHeight);
+					_layout.Add(new KeyValuePair<Rectangle, object>(link.ContentBounds, link));
 					y += LinkHeight;
 				}
 				y += 6;
 			}
 			AutoScrollMinSize = new Size(0, y);
 			Invalidate();
-		}
-
-		internal void RaiseLinkClicked(NavBarLinkEventArgs e)
-		{
-			if (LinkClicked != null)
-				LinkClicked(this, e);
 		}
 
 		#region Painting and mouse
@@ -176,8 +163,7 @@ namespace DevExpress.XtraNavBar
 			int x = bounds.X + 2;
 			if (image != null)
 			{
-				info.ImageRectangle = new Rectangle(x, bounds.Y + (bounds.Height - 16) / 2, 16, 16);
-				graphics.DrawImage(image, info.ImageRectangle);
+				graphics.DrawImage(image, new Rectangle(x, bounds.Y + (bounds.Height - 16) / 2, 16, 16));
 				x += 20;
 			}
 			AppearanceObject appearance = new AppearanceObject();
@@ -214,8 +200,6 @@ namespace DevExpress.XtraNavBar
 					group.Expanded = !group.Expanded;
 					if (group.Expanded)
 						_activeGroup = group;
-					if (GroupExpanded != null)
-						GroupExpanded(this, EventArgs.Empty);
 				}
 				else
 					((NavBarItemLink)entry.Value).PerformClick();

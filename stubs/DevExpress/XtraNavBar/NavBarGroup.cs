@@ -26,14 +26,5 @@ namespace DevExpress.XtraNavBar
 
 		/// <summary>Whether the links show.</summary>
 		public bool Expanded { get { return _expanded; } set { _expanded = value; Changed(); } }
-
-		/// <summary>Whether the group has a control instead of links (kept only).</summary>
-		public NavBarGroupControlContainer ControlContainer { get; set; }
-
-		/// <summary>Adds a link showing a new item.</summary>
-		public NavBarItemLink AddItem()
-		{
-			return ItemLinks.Add(new NavBarItem());
-		}
 	}
 }

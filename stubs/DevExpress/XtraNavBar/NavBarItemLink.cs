@@ -31,18 +31,27 @@ namespace DevExpress.XtraNavBar
 		/// <summary>Whether the link can be clicked.</summary>
 		public bool Enabled { get { return Item.Enabled; } }
 
-		/// <summary>Where the link is drawn in the bar; empty when not shown.</summary>
-		public Rectangle Bounds { get; internal set; }
+		/// <summary>Where the link is drawn in the bar's client area; empty when not shown.</summary>
+		public Rectangle Bounds
+		{
+			get
+			{
+				Rectangle bounds = ContentBounds;
+				if (!bounds.IsEmpty && NavBar != null)
+					bounds.Offset(NavBar.AutoScrollPosition);
+				return bounds;
+			}
+		}
 
-		/// <summary>Clicks the link: raises the item's and the bar's LinkClicked.</summary>
+		/// <summary>Where the link lies in the bar's scrolled content.</summary>
+		internal Rectangle ContentBounds { get; set; }
+
+		/// <summary>Clicks the link: raises the item's LinkClicked.</summary>
 		public void PerformClick()
 		{
 			if (!Item.Enabled)
 				return;
-			NavBarLinkEventArgs e = new NavBarLinkEventArgs(this);
-			Item.RaiseLinkClicked(e);
-			if (NavBar != null)
-				NavBar.RaiseLinkClicked(e);
+			Item.RaiseLinkClicked(new NavBarLinkEventArgs(this));
 		}
 	}
 }

@@ -23,9 +23,6 @@ namespace DevExpress.XtraNavBar
 		/// <summary>Text shown.</summary>
 		public string Caption { get { return _caption; } set { _caption = value ?? string.Empty; Changed(); } }
 
-		/// <summary>Tool tip.</summary>
-		public string Hint { get; set; }
-
 		/// <summary>Whether it shows.</summary>
 		public bool Visible { get { return _visible; } set { _visible = value; Changed(); } }
 
@@ -49,9 +46,6 @@ namespace DevExpress.XtraNavBar
 
 		/// <summary>Accessible default action.</summary>
 		public string AccessibleDefaultActionDescription { get; set; }
-
-		/// <summary>Free data.</summary>
-		public object Tag { get; set; }
 
 		/// <summary>Relays the bar out.</summary>
 		protected void Changed()

@@ -11,11 +11,10 @@ namespace DevExpress.XtraTreeList
 	public class CreateCustomNodeEventArgs : EventArgs
 	{
 		/// <summary>Node <paramref name="nodeId"/> among <paramref name="owner"/>.</summary>
-		public CreateCustomNodeEventArgs(int nodeId, TreeListNodes owner, object tag)
+		public CreateCustomNodeEventArgs(int nodeId, TreeListNodes owner)
 		{
 			NodeID = nodeId;
 			Owner = owner;
-			Tag = tag;
 		}
 
 		/// <summary>The new node's id.</summary>
@@ -23,9 +22,6 @@ namespace DevExpress.XtraTreeList
 
 		/// <summary>The collection the node goes into.</summary>
 		public TreeListNodes Owner { get; private set; }
-
-		/// <summary>Data handed to AppendNode.</summary>
-		public object Tag { get; private set; }
 
 		/// <summary>The node to use; null for a plain node.</summary>
 		public TreeListNode Node { get; set; }

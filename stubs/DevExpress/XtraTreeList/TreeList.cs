@@ -80,9 +80,6 @@ namespace DevExpress.XtraTreeList
 			}
 		}
 
-		/// <summary>Visits nodes with operations.</summary>
-		public TreeListNodesIterator NodesIterator { get { return new TreeListNodesIterator(this); } }
-
 		/// <summary>What the tree list shows.</summary>
 		public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
 
@@ -101,9 +98,6 @@ namespace DevExpress.XtraTreeList
 			get { return _view.ImageList; }
 			set { _view.ImageList = value as ImageList; }
 		}
-
-		/// <summary>State images.</summary>
-		public object StateImageList { get; set; }
 
 		/// <summary>Border style.</summary>
 		public BorderStyles BorderStyle
@@ -144,12 +138,6 @@ namespace DevExpress.XtraTreeList
 		/// <summary>Raised before a node expands; may keep it collapsed.</summary>
 		public event BeforeExpandEventHandler BeforeExpand;
 
-		/// <summary>Raised after a node expanded.</summary>
-		public event NodeEventHandler AfterExpand;
-
-		/// <summary>Raised after a node collapsed.</summary>
-		public event NodeEventHandler AfterCollapse;
-
 		/// <summary>Raised before a node cell is painted.</summary>
 		public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
 
@@ -163,15 +151,8 @@ namespace DevExpress.XtraTreeList
 		/// <summary>Adds a node below <paramref name="parentNode"/> (null: a root node). <paramref name="nodeData"/> is an object[] of cell values, or null.</summary>
 		public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
 		{
-			return AppendNode(nodeData, parentNode, null);
-		}
-
-		/// <summary>Adds a node below <paramref name="parentNode"/> with <paramref name="tag"/>.</summary>
-		public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
-		{
 			TreeListNodes owner = parentNode == null ? _nodes : parentNode.Nodes;
-			TreeListNode node = CreateNode(_nextId++, owner, tag);
-			node.Tag = tag;
+			TreeListNode node = CreateNode(_nextId++, owner);
 			object[] values = nodeData as object[];
 			if (values != null)
 				for (int i = 0; i < values.Length; i++)
@@ -187,43 +168,21 @@ namespace DevExpress.XtraTreeList
 		}
 
 		/// <summary>Creates a node: CreateCustomNode's node, or a plain one.</summary>
-		protected virtual TreeListNode CreateNode(int nodeId, TreeListNodes owner, object tag)
+		protected virtual TreeListNode CreateNode(int nodeId, TreeListNodes owner)
 		{
-			CreateCustomNodeEventArgs e = new CreateCustomNodeEventArgs(nodeId, owner, tag);
+			CreateCustomNodeEventArgs e = new CreateCustomNodeEventArgs(nodeId, owner);
 			if (CreateCustomNode != null)
 				CreateCustomNode(this, e);
 			return e.Node ?? new TreeListNode(nodeId, owner);
 		}
 
 		/// <summary>The node with <paramref name="id"/>, or null.</summary>
-		public TreeListNode FindNodeByID(int id)
+		private TreeListNode FindNodeByID(int id)
 		{
 			foreach (TreeListNode node in AllNodes(_nodes))
 				if (node.Id == id)
 					return node;
 			return null;
-		}
-
-		/// <summary>The first node whose <paramref name="fieldName"/> cell equals <paramref name="value"/>, or null.</summary>
-		public TreeListNode FindNodeByFieldValue(string fieldName, object value)
-		{
-			foreach (TreeListNode node in AllNodes(_nodes))
-				if (object.Equals(node.GetValue(fieldName), value))
-					return node;
-			return null;
-		}
-
-		/// <summary>Removes <paramref name="node"/>.</summary>
-		public void DeleteNode(TreeListNode node)
-		{
-			if (node != null && node.Owner != null)
-				node.Owner.Remove(node);
-		}
-
-		/// <summary>Removes all nodes.</summary>
-		public void ClearNodes()
-		{
-			_nodes.Clear();
 		}
 
 		/// <summary>Focuses <paramref name="node"/>, expanding its parents.</summary>
@@ -232,20 +191,6 @@ namespace DevExpress.XtraTreeList
 			for (TreeListNode parent = node == null ? null : node.ParentNode; parent != null; parent = parent.ParentNode)
 				parent.Expanded = true;
 			FocusedNode = node;
-		}
-
-		/// <summary>Expands all nodes.</summary>
-		public void ExpandAll()
-		{
-			foreach (TreeListNode node in _nodes)
-				node.ExpandAll();
-		}
-
-		/// <summary>Collapses all nodes.</summary>
-		public void CollapseAll()
-		{
-			foreach (TreeListNode node in AllNodes(_nodes))
-				node.Expanded = false;
 		}
 
 		/// <summary>Holds back repainting while nodes are added.</summary>
@@ -367,11 +312,7 @@ namespace DevExpress.XtraTreeList
 
 		private void OnViewExpandedChanged(TreeNode viewNode, bool expanded)
 		{
-			TreeListNode node = (TreeListNode)viewNode.Tag;
-			node.SetExpandedState(expanded);
-			NodeEventHandler handler = expanded ? AfterExpand : AfterCollapse;
-			if (handler != null)
-				handler(this, new NodeEventArgs(node));
+			((TreeListNode)viewNode.Tag).SetExpandedState(expanded);
 		}
 
 		private void OnViewDrawNode(object sender, DrawTreeNodeEventArgs e)

@@ -6,8 +6,5 @@ namespace DevExpress.XtraTreeList
 	{
 		/// <summary>Cells may be edited.</summary>
 		public bool Editable { get; set; } = true;
-
-		/// <summary>Nodes may be dragged.</summary>
-		public bool DragNodes { get; set; }
 	}
 }

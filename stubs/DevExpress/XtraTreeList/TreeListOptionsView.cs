@@ -16,13 +16,7 @@ namespace DevExpress.XtraTreeList
 		/// <summary>The indicator column shows.</summary>
 		public bool ShowIndicator { get; set; } = true;
 
-		/// <summary>Lines join root nodes.</summary>
-		public bool ShowRoot { get; set; } = true;
-
 		/// <summary>Expand buttons show.</summary>
 		public bool ShowButtons { get; set; } = true;
-
-		/// <summary>Tree lines show.</summary>
-		public bool ShowTreeLines { get; set; } = true;
 	}
 }

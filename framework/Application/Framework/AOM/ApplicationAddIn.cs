@@ -99,8 +99,8 @@ namespace BrariVan.Application.Framework.AOM
 		public abstract void LoadModules();
 
 		/// <summary>
-		/// Adds <paramref name="module"/> to this add-in and to <see cref="TDE.Modules"/>,
-		/// initialises it and loads its commands; returns it.
+		/// Adds <paramref name="module"/> to this add-in and to <see cref="TDE.Modules"/>; returns it.
+		/// The host initialises the modules once <see cref="LoadModules"/> has added them all.
 		/// </summary>
 		protected ApplicationModule AddModule(ApplicationModule module)
 		{
@@ -108,7 +108,6 @@ namespace BrariVan.Application.Framework.AOM
 
 			_modules[module.Key] = module;
 			TDE.Modules[module.Key] = module;
-			module.Initialize();
 			return module;
 		}
 

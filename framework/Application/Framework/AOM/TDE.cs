@@ -2,7 +2,7 @@
 //
 //   TDE.Credentials = credentials;                       // the signed-in technician
 //   TDE.Session = new TechnicianSession(...);
-//   TDE.Security = ...;                                  // BrariVan.Core.Security, answers for TDE.Credentials
+//   TDE.Security = SecurityFactory.GetInstance(TDE.Credentials);
 //   TDE.Licensing = LicensingFactory.GetInstance(TDE.Credentials);
 //   TDE.ProductDeploymentValues = new ProductDeploymentValues { ShareDirectory = ..., ... };
 //   TDE.ClientDataCacheRootPath = ...;                   // optional (default: local application data)
@@ -21,9 +21,14 @@
 //                                               // AddCommonMenuItems(bars), CreateNavigationBarItem()
 //   Clicking a navigation bar item calls TDE.ActivateModule(module): the module's CreateExplorer
 //   explorer is created once, initialised, and activated (BeforeActiveExplorerChanged,
-//   previous explorer deactivated, ActiveExplorerChanged).
-//   At exit: TDE.UnloadAddIns().
+//   previous explorer deactivated, ActiveExplorerChanged). Activate one at start too (e.g. the
+//   first item of TDE.MainNavigationBar.Items): Help > Getting Started needs TDE.ActiveExplorer.
+//   At exit (the main window's FormClosed): TDE.UnloadAddIns().
 //
+// The add-in's guided tasks start on the main window (GuidedTaskListControl passes FindForm() as
+// IGuidedStepHost) and look it up by the type name
+// "BrariVan.Application.TechnicianClient.TechnicianClient.ConsoleWindow": name the main window
+// class so and let it implement BrariVan.Application.Framework.WinForms.IGuidedStepHost.
 // Dialogs go through TDE.ShowDialog/ShowErrorDialog; a host without a screen (tests) sets
 // TDE.MessageHandler to answer them.
 namespace BrariVan.Application.Framework.AOM
@@ -59,6 +64,7 @@ namespace BrariVan.Application.Framework.AOM
 		private static IExplorer _activeExplorer;
 		private static string _clientDataCacheRootPath;
 		private static Version _productVersion;
+		private static bool _unloading;
 
 		#endregion
 
@@ -265,7 +271,7 @@ namespace BrariVan.Application.Framework.AOM
 		/// <summary>Makes <paramref name="explorer"/> the active explorer.</summary>
 		public static void ActivateExplorer(IExplorer explorer)
 		{
-			if (explorer == _activeExplorer)
+			if (explorer == null || explorer == _activeExplorer)
 			{
 				return;
 			}
@@ -278,13 +284,10 @@ namespace BrariVan.Application.Framework.AOM
 
 			_activeExplorer = explorer;
 			ActiveWindow = explorer;
-			if (explorer != null)
+			explorer.Activate();
+			if (MainNavigationBar != null && explorer.NavigationBarItem != null)
 			{
-				explorer.Activate();
-				if (MainNavigationBar != null && explorer.NavigationBarItem != null)
-				{
-					MainNavigationBar.Select(explorer.NavigationBarItem);
-				}
+				MainNavigationBar.Select(explorer.NavigationBarItem);
 			}
 			Raise(ActiveExplorerChanged, explorer);
 		}
@@ -292,18 +295,32 @@ namespace BrariVan.Application.Framework.AOM
 		/// <summary>Closes the explorers and disposes the add-ins.</summary>
 		public static void UnloadAddIns()
 		{
-			ActivateExplorer(null);
-			foreach (IExplorer explorer in _explorers.ToArray())
+			// An explorer closing its window may bring the host back here.
+			if (_unloading)
+			{
+				return;
+			}
+			_unloading = true;
+
+			if (_activeExplorer != null)
+			{
+				_activeExplorer.Deactivate();
+				_activeExplorer = null;
+				ActiveWindow = null;
+			}
+			IExplorer[] explorers = _explorers.ToArray();
+			_explorers.Clear();
+			foreach (IExplorer explorer in explorers)
 			{
 				explorer.Close();
 			}
-			_explorers.Clear();
 
 			foreach (ApplicationAddIn addIn in new List<ApplicationAddIn>(_addIns.Values))
 			{
 				addIn.Dispose();
 			}
 			_addIns.Clear();
+			_unloading = false;
 		}
 
 		/// <summary>Tells the client the technician's preferences changed.</summary>

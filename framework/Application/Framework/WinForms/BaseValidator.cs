@@ -11,7 +11,7 @@ namespace BrariVan.Application.Framework.WinForms
 		#region Fields
 
 		private readonly BrariVanForm _parentBrariVanForm;
-		private ControlValidationStatus _status = ControlValidationStatus.Ok;
+		private ControlValidationStatus _status = ControlValidationStatus.Valid;
 
 		#endregion
 
@@ -40,7 +40,7 @@ namespace BrariVan.Application.Framework.WinForms
 		public string ErrorMessage { get; set; }
 
 		/// <summary>The outcome of the last <see cref="Validate"/>.</summary>
-		public ControlValidationStatus Status
+		public ControlValidationStatus ValidationStatus
 		{
 			get { return _status; }
 		}
@@ -58,7 +58,7 @@ namespace BrariVan.Application.Framework.WinForms
 		/// <summary>Checks the control now, shows or clears its error and returns the outcome.</summary>
 		public ControlValidationStatus Validate()
 		{
-			_status = ControlToValidate == null || ControlToValidate.IsDisposed ? ControlValidationStatus.Ok : ValidateCore();
+			_status = ControlToValidate == null || ControlToValidate.IsDisposed ? ControlValidationStatus.Valid : ValidateCore();
 			if (_parentBrariVanForm != null && ControlToValidate != null)
 				_parentBrariVanForm.SetValidationError(ControlToValidate, IsValid ? string.Empty : (ErrorMessage ?? string.Empty));
 			return _status;

@@ -15,6 +15,26 @@ namespace BrariVan.Application.Framework.WinForms
 			get { return _metadataIds; }
 		}
 
+		/// <summary>The one control the box shows, filling it; setting it replaces the previous one.</summary>
+		[Browsable(false)]
+		public Control InnerControl
+		{
+			get { return _innerControl; }
+			set
+			{
+				if (_innerControl != null)
+					Controls.Remove(_innerControl);
+				_innerControl = value;
+				if (value != null)
+				{
+					value.Dock = DockStyle.Fill;
+					Controls.Add(value);
+				}
+			}
+		}
+
+		private Control _innerControl;
+
 		/// <summary>Resolves the metadata entries that only name their component.</summary>
 		public void ConsolidateMetadataIds()
 		{

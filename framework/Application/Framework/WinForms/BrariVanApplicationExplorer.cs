@@ -4,6 +4,7 @@ namespace BrariVan.Application.Framework.WinForms
 	using System.Drawing;
 	using System.Windows.Forms;
 	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Application.Framework.WinForms.AOM;
 
 	/// <summary>
 	/// The base of a module's explorer. The host calls <see cref="Initialize"/>, <see cref="Activate"/>,

@@ -101,9 +101,23 @@ namespace BrariVan.Application.Framework.WinForms
 			}
 		}
 
-		/// <summary>Drops the edits and closes with Cancel.</summary>
+		/// <summary>
+		/// Closes with Cancel; when the dialog should ask (<see cref="ShouldPromptToSave"/>) it first asks whether to
+		/// save: Yes saves and closes with OK, No drops the edits, Cancel keeps the dialog open.
+		/// </summary>
 		public void CancelAndClose()
 		{
+			if (ShouldPromptToSave(false))
+			{
+				switch (TDE.ShowDialog(SaveChangesPrompt, Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+				{
+					case DialogResult.Yes:
+						SaveAndClose();
+						return;
+					case DialogResult.Cancel:
+						return;
+				}
+			}
 			try
 			{
 				if (EditableObject != null)
@@ -229,7 +243,7 @@ namespace BrariVan.Application.Framework.WinForms
 
 		#region Overrides
 
-		/// <summary>Starts the edit of the object, then loads and starts tracking changes.</summary>
+		/// <summary>Starts the edit of the object, loads, then marks the dialog changed whenever a bound control writes to its data.</summary>
 		protected override void OnLoad(EventArgs e)
 		{
 			if (EditableObject != null)
@@ -243,16 +257,12 @@ namespace BrariVan.Application.Framework.WinForms
 			IsDirty = false;
 		}
 
-		/// <summary>Closing by the caption button with unsaved changes asks whether to save.</summary>
+		/// <summary>Drops the edits of an object that was not saved when the dialog closes.</summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
-			if (!_closingHandled && e.CloseReason == CloseReason.UserClosing && ShouldPromptToSave(false))
-				PromptToSave(e);
-			else if (!_closingHandled && EditableObject != null && DialogResult != DialogResult.OK)
-				EditableObject.CancelEdit();
 			base.OnFormClosing(e);
-			if (e.Cancel)
-				_closingHandled = false;
+			if (!e.Cancel && !_closingHandled && EditableObject != null && DialogResult != DialogResult.OK)
+				EditableObject.CancelEdit();
 		}
 
 		#endregion
@@ -263,26 +273,15 @@ namespace BrariVan.Application.Framework.WinForms
 		{
 			foreach (Control control in parent.Controls)
 			{
-				if (control is DialogButtonBar || control is Label || control is ButtonBase && !(control is CheckBox || control is RadioButton))
-					continue;
-				control.TextChanged += OnControlChanged;
-				if (control is CheckBox)
-					((CheckBox)control).CheckedChanged += OnControlChanged;
-				else if (control is RadioButton)
-					((RadioButton)control).CheckedChanged += OnControlChanged;
-				else if (control is ListControl)
-					((ListControl)control).SelectedValueChanged += OnControlChanged;
-				else if (control is NumericUpDown)
-					((NumericUpDown)control).ValueChanged += OnControlChanged;
-				else if (control is DateTimePicker)
-					((DateTimePicker)control).ValueChanged += OnControlChanged;
+				foreach (Binding binding in control.DataBindings)
+					binding.BindingComplete += OnBindingComplete;
 				TrackChanges(control);
 			}
 		}
 
-		private void OnControlChanged(object sender, EventArgs e)
+		private void OnBindingComplete(object sender, BindingCompleteEventArgs e)
 		{
-			if (_tracksChanges && Visible)
+			if (e.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate && e.BindingCompleteState == BindingCompleteState.Success)
 				IsDirty = true;
 		}
 

@@ -32,6 +32,9 @@ namespace BrariVan.Application.Framework.WinForms
 		/// <summary>Raised, with the form as sender, when the user asks for help (F1 or the help button).</summary>
 		public static event EventHandler<ApplicationHelpRequestedEventArgs> ApplicationHelpRequested;
 
+		/// <summary>Raised, with the form as sender, when a form of the client is activated.</summary>
+		public static event EventHandler FormActivated;
+
 		#endregion
 
 		#region Constructors
@@ -40,14 +43,6 @@ namespace BrariVan.Application.Framework.WinForms
 		public BrariVanForm()
 		{
 			KeyPreview = true;
-		}
-
-		/// <summary>Creates the form for <paramref name="editableObject"/>, saved through <paramref name="dbSession"/>.</summary>
-		public BrariVanForm(IEditableObject editableObject, DBSession dbSession)
-			: this()
-		{
-			_editableObject = editableObject;
-			_dbSession = dbSession;
 		}
 
 		#endregion
@@ -118,6 +113,12 @@ namespace BrariVan.Application.Framework.WinForms
 				_readOnly = value;
 				SetReadOnly(this, value);
 			}
+		}
+
+		/// <summary>The localiser of the client's texts.</summary>
+		protected BrariVan.Core.Localization.Localizer Localizer
+		{
+			get { return BrariVan.Core.Localization.Localization.GetDefaultLocalizer(); }
 		}
 
 		/// <summary>The validators registered on the form's controls.</summary>
@@ -193,6 +194,12 @@ namespace BrariVan.Application.Framework.WinForms
 			RaiseApplicationHelpRequested(this, HelpContextId);
 		}
 
+		/// <summary>Raises <see cref="ApplicationHelpRequested"/> with help topic <paramref name="helpContextId"/>.</summary>
+		public void Help(int helpContextId)
+		{
+			RaiseApplicationHelpRequested(this, helpContextId);
+		}
+
 		/// <summary>Raises <see cref="ApplicationHelpRequested"/> for <paramref name="sender"/> and help topic <paramref name="helpContextId"/>.</summary>
 		internal static void RaiseApplicationHelpRequested(object sender, int helpContextId)
 		{
@@ -214,17 +221,33 @@ namespace BrariVan.Application.Framework.WinForms
 			return ValidatorManager.Validate(this);
 		}
 
+		/// <summary>The error provider that shows the errors next to the form's controls.</summary>
+		[Browsable(false)]
+		public ErrorProvider ErrorProvider
+		{
+			get
+			{
+				if (_errorProvider == null)
+				{
+					_errorProvider = new ErrorProvider();
+					_errorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
+				}
+				return _errorProvider;
+			}
+		}
+
+		/// <summary>Shows <paramref name="message"/> next to <paramref name="control"/>; an empty message clears it.</summary>
+		public void SetError(Control control, string message)
+		{
+			if (_errorProvider == null && string.IsNullOrEmpty(message))
+				return;
+			ErrorProvider.SetError(control, message ?? string.Empty);
+		}
+
 		/// <summary>Shows <paramref name="message"/> next to <paramref name="control"/>; an empty message clears it.</summary>
 		internal void SetValidationError(Control control, string message)
 		{
-			if (_errorProvider == null)
-			{
-				if (string.IsNullOrEmpty(message))
-					return;
-				_errorProvider = new ErrorProvider();
-				_errorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-			}
-			_errorProvider.SetError(control, message);
+			SetError(control, message);
 		}
 
 		#endregion
@@ -242,6 +265,15 @@ namespace BrariVan.Application.Framework.WinForms
 			BindFormToData();
 			PostBindFormToData();
 			base.OnLoad(e);
+		}
+
+		/// <summary>Raises <see cref="FormActivated"/>.</summary>
+		protected override void OnActivated(EventArgs e)
+		{
+			base.OnActivated(e);
+			EventHandler handler = FormActivated;
+			if (handler != null)
+				handler(this, e);
 		}
 
 		/// <summary>F1 asks for help.</summary>

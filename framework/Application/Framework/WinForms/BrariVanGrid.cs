@@ -108,6 +108,9 @@ namespace BrariVan.Application.Framework.WinForms
 
 		#region Properties
 
+		/// <summary>True when grid views may be published to other users (set by the client from licence and security).</summary>
+		public static bool AllowPublishing { get; set; }
+
 		/// <summary>The view of the grid.</summary>
 		[Browsable(false)]
 		public BrariVanGridView ActiveView
@@ -281,6 +284,92 @@ namespace BrariVan.Application.Framework.WinForms
 			}
 		}
 
+		/// <summary>The focused row of a table source, or null.</summary>
+		[Browsable(false)]
+		public BrariVanDataRow SelectedDataRow
+		{
+			get { return _view.GetDataRow(_view.FocusedRowHandle) as BrariVanDataRow; }
+		}
+
+		/// <summary>The number of selected rows.</summary>
+		[Browsable(false)]
+		public int SelectedDataRowCount
+		{
+			get { return _view.GetSelectedRows().Length; }
+		}
+
+		/// <summary>The grouped fields, outermost first; empty when the rows are not grouped.</summary>
+		[Browsable(false)]
+		public FieldObject[] GroupedBy
+		{
+			get
+			{
+				List<GridColumn> columns = new List<GridColumn>();
+				foreach (GridColumn column in _view.Columns)
+				{
+					if (column.GroupIndex >= 0)
+						columns.Add(column);
+				}
+				columns.Sort((a, b) => a.GroupIndex.CompareTo(b.GroupIndex));
+				return columns.ConvertAll(c => new FieldObject(c.FieldName)).ToArray();
+			}
+		}
+
+		/// <summary>The sorts of the rows, first sort first.</summary>
+		[Browsable(false)]
+		public SortInfo[] SortedBy
+		{
+			get
+			{
+				List<GridColumn> columns = new List<GridColumn>();
+				foreach (GridColumn column in _view.Columns)
+				{
+					if (column.SortOrder != ColumnSortOrder.None)
+						columns.Add(column);
+				}
+				columns.Sort((a, b) => a.SortIndex.CompareTo(b.SortIndex));
+				return columns.ConvertAll(c => new SortInfo(c.FieldName, c.SortOrder)).ToArray();
+			}
+		}
+
+		/// <summary>The filters of the rows, one per field, read from the view's active filter.</summary>
+		[Browsable(false)]
+		public FilterInfo[] FilteredBy
+		{
+			get
+			{
+				List<FilterInfo> filters = new List<FilterInfo>();
+				string filter = _view.ActiveFilterEnabled ? _view.ActiveFilterString : null;
+				if (string.IsNullOrEmpty(filter))
+					return filters.ToArray();
+				ExpressionOperator join = null;
+				foreach (System.Text.RegularExpressions.Match match in ConditionPattern.Matches(filter))
+				{
+					if (match.Groups["join"].Success)
+					{
+						join = match.Groups["join"].Value.Trim().ToUpperInvariant() == "OR" ? ExpressionHelper.Or : ExpressionHelper.And;
+						continue;
+					}
+					string fieldName = match.Groups["field"].Value;
+					FilterInfo info = filters.Find(f => f.FieldName == fieldName);
+					if (info == null)
+					{
+						GridColumn column = _view.Columns.ColumnByFieldName(fieldName);
+						info = new FilterInfo(fieldName, column == null ? typeof(string) : column.ColumnType);
+						filters.Add(info);
+					}
+					string value = match.Groups["text"].Success ? match.Groups["text"].Value.Replace("''", "'") : match.Groups["value"].Value;
+					info.Expressions.Add(new Expression(ExpressionHelper.Find(match.Groups["op"].Value), value, info.Expressions.Count == 0 ? null : join));
+					join = null;
+				}
+				return filters.ToArray();
+			}
+		}
+
+		private static readonly System.Text.RegularExpressions.Regex ConditionPattern = new System.Text.RegularExpressions.Regex(
+			@"\[(?<field>[^\]]+)\]\s*(?<op>Is\s+Not\s+Null|Is\s+Null|Not\s+Like|Like|<>|!=|>=|<=|=|>|<)\s*(?:'(?<text>(?:[^']|'')*)'|(?<value>(?!(?:And|Or)\b)[^\s()]+))?|(?<join>\s(?:And|Or)\s)",
+			System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+
 		/// <summary>The selected row objects.</summary>
 		[Browsable(false)]
 		public object[] SelectedRows
@@ -351,6 +440,16 @@ namespace BrariVan.Application.Framework.WinForms
 				FocusKey(key);
 		}
 
+		/// <summary>Shows the rows of <paramref name="dataSource"/> (a list or table) instead of the ones shown.</summary>
+		public void RefreshData(object dataSource)
+		{
+			_listSource = dataSource;
+			if (dataSource == null)
+				_gridControl.DataSource = null;
+			else
+				LoadRows(null);
+		}
+
 		/// <summary>Loads the rows again and focuses the first of the rows with <paramref name="ids"/> still there.</summary>
 		public void RefreshData(int[] ids)
 		{
@@ -368,6 +467,12 @@ namespace BrariVan.Application.Framework.WinForms
 		public object GetRowCellValue(int rowHandle, string fieldName)
 		{
 			return _view.GetRowCellValue(rowHandle, fieldName);
+		}
+
+		/// <summary>The value of <paramref name="column"/> in the row <paramref name="rowHandle"/>.</summary>
+		public BrariVanCellValue GetRowCellValue(int rowHandle, GridColumn column)
+		{
+			return new BrariVanCellValue(_view.GetRowCellValue(rowHandle, column));
 		}
 
 		/// <summary>True when <paramref name="rowHandle"/> is a data row.</summary>

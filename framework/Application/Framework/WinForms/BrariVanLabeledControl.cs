@@ -21,7 +21,7 @@ namespace BrariVan.Application.Framework.WinForms
 		private readonly Button _addButton = new Button();
 		private readonly Control _editor;
 		private LabelPosition _labelPosition = LabelPosition.Top;
-		private Size _fixedLabelSize = Size.Empty;
+		private int _fixedLabelSize;
 		private bool _hasPaddingForErrorIcon;
 		private bool _isHyperLink;
 		private bool _isAddOnTheFlyButtonEnabled = true;
@@ -102,21 +102,22 @@ namespace BrariVan.Application.Framework.WinForms
 			{
 				_labelPosition = value;
 				_label.Dock = value == LabelPosition.Left ? DockStyle.Left : DockStyle.Top;
-				_label.AutoSize = value == LabelPosition.Top || _fixedLabelSize.IsEmpty;
+				_label.AutoSize = value == LabelPosition.Top || _fixedLabelSize <= 0;
 			}
 		}
 
-		/// <summary>The size of a caption shown left of the editor.</summary>
-		public Size FixedLabelSize
+		/// <summary>The width of a caption shown left of the editor; 0 sizes it to its text.</summary>
+		[DefaultValue(0)]
+		public int FixedLabelSize
 		{
 			get { return _fixedLabelSize; }
 			set
 			{
 				_fixedLabelSize = value;
-				if (!value.IsEmpty)
+				if (value > 0)
 				{
 					_label.AutoSize = _labelPosition == LabelPosition.Top;
-					_label.Width = value.Width;
+					_label.Width = value;
 				}
 			}
 		}

@@ -2,92 +2,68 @@ namespace BrariVan.Application.Framework.WinForms
 {
 	using System;
 	using System.ComponentModel;
-	using System.Windows.Forms;
+	using DevExpress.Utils;
+	using DevExpress.XtraEditors;
 
-	/// <summary>A date picker with a caption; bind <see cref="DateTime"/>.</summary>
+	/// <summary>A date editor with a caption; bind <see cref="EditValue"/> (or <see cref="DateTime"/>).</summary>
 	public class BrariVanLabeledDateTimePicker : BrariVanLabeledControl
 	{
-		/// <summary>Raised when <see cref="DateTime"/> changes.</summary>
-		public event EventHandler DateTimeChanged;
-
-		/// <summary>Raised when <see cref="EditValue"/> changes.</summary>
+		/// <summary>Raised when the date changes.</summary>
 		public event EventHandler EditValueChanged;
 
 		/// <summary>Creates the control.</summary>
 		public BrariVanLabeledDateTimePicker()
-			: this(DateTimePickerFormat.Short)
+			: base(new DateEdit())
 		{
+			DateEdit.EditValueChanged += delegate(object sender, EventArgs e) { if (EditValueChanged != null) EditValueChanged(this, e); };
 		}
 
-		/// <summary>Creates the control with the picker format <paramref name="format"/>.</summary>
-		protected BrariVanLabeledDateTimePicker(DateTimePickerFormat format)
-			: base(new DateTimePicker { Format = format })
+		/// <summary>The date editor.</summary>
+		[Browsable(false)]
+		public DateEdit DateEdit
 		{
-			Picker.ValueChanged += delegate(object sender, EventArgs e)
-			{
-				if (DateTimeChanged != null)
-					DateTimeChanged(this, e);
-				if (EditValueChanged != null)
-					EditValueChanged(this, e);
-			};
+			get { return (DateEdit)Control; }
 		}
 
-		/// <summary>The picker.</summary>
-		protected DateTimePicker Picker
-		{
-			get { return (DateTimePicker)Control; }
-		}
-
-		/// <summary>The date and time shown.</summary>
-		[Bindable(true)]
+		/// <summary>The date shown.</summary>
+		[Browsable(false)]
 		public DateTime DateTime
 		{
-			get { return Picker.Value; }
-			set { Picker.Value = value < Picker.MinDate ? Picker.MinDate : value; }
+			get { return DateEdit.DateTime; }
+			set { DateEdit.DateTime = value; }
 		}
 
-		/// <summary>The date shown as an object (null shows the earliest date); bound like <see cref="DateTime"/>.</summary>
-		[Bindable(true)]
+		/// <summary>The date shown as an object (null for none).</summary>
+		[Bindable(true), Browsable(false)]
 		public object EditValue
 		{
-			get { return DateTime; }
-			set { DateTime = value is DateTime ? (DateTime)value : Picker.MinDate; }
+			get { return DateEdit.EditValue; }
+			set { DateEdit.EditValue = value; }
 		}
 
-		/// <summary>The display format: a standard one-letter .NET date format ("d", "D", "t") or a custom one.</summary>
+		/// <summary>The display format (a .NET date format string, e.g. "d").</summary>
 		public string DisplayFormatString
 		{
-			get { return _displayFormatString; }
+			get { return DateEdit.Properties.DisplayFormat.FormatString; }
 			set
 			{
-				_displayFormatString = value;
-				switch (value ?? string.Empty)
-				{
-					case "":
-					case "d":
-						Picker.Format = DateTimePickerFormat.Short;
-						break;
-					case "D":
-						Picker.Format = DateTimePickerFormat.Long;
-						break;
-					case "t":
-					case "T":
-						Picker.Format = DateTimePickerFormat.Time;
-						break;
-					default:
-						Picker.CustomFormat = value;
-						Picker.Format = DateTimePickerFormat.Custom;
-						break;
-				}
+				DateEdit.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+				DateEdit.Properties.DisplayFormat.FormatString = value;
 			}
 		}
 
-		private string _displayFormatString;
+		/// <summary>The edit format (a .NET date format string).</summary>
+		public string EditFormatString
+		{
+			get { return DateEdit.Properties.EditFormat.FormatString; }
+			set
+			{
+				DateEdit.Properties.EditFormat.FormatType = FormatType.DateTime;
+				DateEdit.Properties.EditFormat.FormatString = value;
+			}
+		}
 
-		/// <summary>The edit format; the picker edits in its display format.</summary>
-		public string EditFormatString { get; set; }
-
-		/// <summary>The edit mask; the picker edits in its display format.</summary>
+		/// <summary>The edit mask (the editor edits in its edit format).</summary>
 		public string EditMask { get; set; }
 	}
 }

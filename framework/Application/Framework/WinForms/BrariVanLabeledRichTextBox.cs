@@ -10,5 +10,12 @@ namespace BrariVan.Application.Framework.WinForms
 			: base(new RichTextBox())
 		{
 		}
+
+		/// <summary>The rich text box.</summary>
+		[System.ComponentModel.Browsable(false)]
+		public new RichTextBox TextBox
+		{
+			get { return (RichTextBox)Control; }
+		}
 	}
 }

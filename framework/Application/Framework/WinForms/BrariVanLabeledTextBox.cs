@@ -41,6 +41,16 @@ namespace BrariVan.Application.Framework.WinForms
 			set { TextBox.ReadOnly = value; }
 		}
 
+		/// <summary>Shows <paramref name="toolTip"/> when the pointer rests on the text box.</summary>
+		public void SetToolTip(string toolTip)
+		{
+			if (_toolTip == null)
+				_toolTip = new ToolTip();
+			_toolTip.SetToolTip(TextBox, toolTip);
+		}
+
+		private ToolTip _toolTip;
+
 		/// <summary>True when Enter adds a new line (multi-line boxes).</summary>
 		[DefaultValue(false)]
 		public bool AcceptsReturn

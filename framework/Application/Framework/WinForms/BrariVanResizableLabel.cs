@@ -1,64 +1,45 @@
 namespace BrariVan.Application.Framework.WinForms
 {
 	using System.ComponentModel;
-	using System.Drawing;
-	using System.Windows.Forms;
+	using DevExpress.XtraEditors;
 
-	/// <summary>A label that wraps its text to its width and grows in height to show all of it.</summary>
-	public class BrariVanResizableLabel : UserControl
+	/// <summary>A label that wraps its text and grows in height to show all of it; a required field's label is marked.</summary>
+	public class BrariVanResizableLabel : LabelControl
 	{
-		private readonly BrariVanLabel _label = new BrariVanLabel();
+		private bool _isRequired;
 
-		/// <summary>Creates the label.</summary>
+		/// <summary>Creates the label, growing vertically.</summary>
 		public BrariVanResizableLabel()
 		{
-			_label.Dock = DockStyle.Fill;
-			Controls.Add(_label);
+			AutoSizeMode = LabelAutoSizeMode.Vertical;
 		}
 
-		/// <summary>The inner label.</summary>
+		/// <summary>The text of the label.</summary>
 		[Browsable(false)]
-		public BrariVanLabel Label
+		public string Label
 		{
-			get { return _label; }
+			get { return Text; }
+			set { Text = value; }
 		}
 
-		/// <summary>The text.</summary>
-		[Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-		public override string Text
-		{
-			get { return _label.Text; }
-			set
-			{
-				_label.Text = value;
-				FitHeight();
-			}
-		}
-
-		/// <summary>True when the field it labels is required.</summary>
+		/// <summary>True when the field it labels is required; the text ends with an asterisk.</summary>
 		[DefaultValue(false)]
 		public bool IsRequired
 		{
-			get { return _label.IsRequired; }
-			set { _label.IsRequired = value; }
+			get { return _isRequired; }
+			set
+			{
+				_isRequired = value;
+				Invalidate();
+			}
 		}
 
-		/// <summary>Fits the height to the wrapped text.</summary>
-		protected override void OnSizeChanged(System.EventArgs e)
+		/// <summary>Draws the asterisk of a required field.</summary>
+		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
-			base.OnSizeChanged(e);
-			FitHeight();
-		}
-
-		private void FitHeight()
-		{
-			if (Width <= 0)
-				return;
-			int width = System.Math.Max(1, Width - Padding.Horizontal);
-			Size size = TextRenderer.MeasureText(Text ?? string.Empty, Font, new Size(width, int.MaxValue), TextFormatFlags.WordBreak);
-			int height = size.Height + Padding.Vertical;
-			if (height != Height && Dock != DockStyle.Fill && Dock != DockStyle.Left && Dock != DockStyle.Right)
-				Height = height;
+			base.OnPaint(e);
+			if (_isRequired)
+				System.Windows.Forms.TextRenderer.DrawText(e.Graphics, "*", Font, new System.Drawing.Point(System.Math.Max(0, Width - 8), 0), System.Drawing.Color.Red);
 		}
 	}
 }

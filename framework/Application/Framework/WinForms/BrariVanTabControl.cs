@@ -46,6 +46,36 @@ namespace BrariVan.Application.Framework.WinForms
 
 		#region Methods
 
+		/// <summary>How the control sizes itself when it sizes to its content.</summary>
+		[DefaultValue(System.Windows.Forms.AutoSizeMode.GrowOnly)]
+		public System.Windows.Forms.AutoSizeMode AutoSizeMode { get; set; }
+
+		/// <summary>The pages of the control, shown or hidden.</summary>
+		[Browsable(false)]
+		public System.Collections.Generic.IEnumerable<BrariVanTabPage> AvailableTabPages
+		{
+			get
+			{
+				foreach (System.Windows.Forms.TabPage page in TabPages)
+				{
+					if (page is BrariVanTabPage)
+						yield return (BrariVanTabPage)page;
+				}
+			}
+		}
+
+		/// <summary>Moves <paramref name="page"/> to position <paramref name="index"/> (the end when past it).</summary>
+		public void MovePage(int index, BrariVanTabPage page)
+		{
+			if (!TabPages.Contains(page))
+				return;
+			TabPages.Remove(page);
+			if (index < 0 || index >= TabPages.Count)
+				TabPages.Add(page);
+			else
+				TabPages.Insert(index, page);
+		}
+
 		/// <summary>Adds <paramref name="page"/>, shown or hidden.</summary>
 		public void AddPage(BrariVanTabPage page, bool visible)
 		{

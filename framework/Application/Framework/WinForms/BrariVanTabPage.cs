@@ -6,6 +6,9 @@ namespace BrariVan.Application.Framework.WinForms
 	/// <summary>A tab page that shows one control (a panel) filling the page.</summary>
 	public class BrariVanTabPage : XtraTabPage
 	{
+		/// <summary>The control the page shows.</summary>
+		public Control PageContent { get; private set; }
+
 		/// <summary>Creates an empty page.</summary>
 		public BrariVanTabPage()
 		{
@@ -16,6 +19,7 @@ namespace BrariVan.Application.Framework.WinForms
 		{
 			Text = text;
 			Name = name;
+			PageContent = content;
 			if (content != null)
 			{
 				content.Dock = DockStyle.Fill;

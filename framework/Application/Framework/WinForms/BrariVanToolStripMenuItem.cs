@@ -12,6 +12,12 @@ namespace BrariVan.Application.Framework.WinForms
 		{
 		}
 
+		/// <summary>Creates the item with its text.</summary>
+		public BrariVanToolStripMenuItem(string text)
+			: base(text)
+		{
+		}
+
 		/// <summary>Creates the item with its text, image and click handler.</summary>
 		public BrariVanToolStripMenuItem(string text, Image image, EventHandler onClick)
 			: base(text, image, onClick)

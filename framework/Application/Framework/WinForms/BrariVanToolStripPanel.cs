@@ -1,6 +1,6 @@
 namespace BrariVan.Application.Framework.WinForms
 {
-	/// <summary>A panel that holds a tool strip an explorer shows in the main window (see <see cref="ToolbarManager"/>).</summary>
+	/// <summary>A panel that holds a tool strip an explorer shows in the main window (see <see cref="AOM.ToolbarManager"/>).</summary>
 	public class BrariVanToolStripPanel : BrariVanPanel
 	{
 		/// <summary>The tool strip; null for none.</summary>

@@ -163,6 +163,9 @@ namespace BrariVan.Application.Framework.WinForms
 			GuidedStep step = _currentNode.Value;
 			_currentHost = host;
 
+			// The host's window is watched before the host registers, so a host may detach it
+			// (DetachTargetForm) when its own closing completes the step.
+			AttachTargetForm(host);
 			BalloonDescriptor descriptor = null;
 			if (host != null)
 			{
@@ -175,9 +178,7 @@ namespace BrariVan.Application.Framework.WinForms
 				return;
 			}
 
-			AttachTargetForm(descriptor, host);
 			ShowBalloon(step, descriptor);
-
 			if (host != null)
 			{
 				host.PerformStep(step);
@@ -206,14 +207,10 @@ namespace BrariVan.Application.Framework.WinForms
 			OnTaskEvent(TaskCompleted, task);
 		}
 
-		private void AttachTargetForm(BalloonDescriptor descriptor, IGuidedStepHost host)
+		private void AttachTargetForm(IGuidedStepHost host)
 		{
 			Form form = host as Form;
-			if (descriptor != null && descriptor.AnchorControl != null)
-			{
-				form = descriptor.AnchorControl.FindForm();
-			}
-			else if (form == null && host is Control)
+			if (form == null && host is Control)
 			{
 				form = ((Control)host).FindForm();
 			}

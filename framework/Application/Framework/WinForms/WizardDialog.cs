@@ -59,7 +59,7 @@ namespace BrariVan.Application.Framework.WinForms
 		public string StepsLogicXmlString { get; set; }
 
 		/// <summary>The page shown, or null.</summary>
-		public IWizardPanel CurrentPage
+		private IWizardPanel CurrentPage
 		{
 			get { return _current >= 0 ? _pages[_current] : null; }
 		}

@@ -15,8 +15,8 @@ namespace BrariVan.Core.BOM.Administration
 		/// <summary>The location.</summary>
 		public LocationInfo Location { get; set; }
 
-		/// <summary>The head of the department.</summary>
-		public UserInfo DepartmentHead { get; set; }
+		/// <summary>The full name of the user who heads the department.</summary>
+		public string DepartmentHead { get; set; }
 
 		/// <summary>The telephone number.</summary>
 		public PhoneContact Phone { get; set; } = new PhoneContact();

@@ -23,8 +23,8 @@ namespace BrariVan.Core.DataAccess.Dictionary
 
 		static StoreViews()
 		{
-			Register("vStaff$Session", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address");
-			Register("STAF", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address");
+			Register("vStaff$Session", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address", "LICENSE_TYPE_ID=LicenseTypeId");
+			Register("STAF", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address", "LICENSE_TYPE_ID=LicenseTypeId");
 			Register("TIUSER", "User", "USERID", "LOGIN=Login", "FULLNAME=FullName", "EMAIL=Email.Address", "PHONE=Phone.Number", "EMPLOYEE_ID=EmployeeId", "IMAGEPATH=ImagePath");
 			Register("DEPT", "Department", "DEPT_ID", "NAME=Name", "DEPT_NUM=Number");
 			Register("LOCATION", "Location", "ID", "NAME=Name");

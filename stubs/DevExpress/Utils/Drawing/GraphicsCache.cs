@@ -18,12 +18,6 @@ namespace DevExpress.Utils.Drawing
 		/// <summary>The graphics.</summary>
 		public Graphics Graphics { get { return _graphics; } }
 
-		/// <summary>A solid brush of <paramref name="color"/>.</summary>
-		public Brush GetSolidBrush(Color color)
-		{
-			return new SolidBrush(color);
-		}
-
 		/// <summary>Fills a rectangle.</summary>
 		public void FillRectangle(Brush brush, Rectangle rect)
 		{

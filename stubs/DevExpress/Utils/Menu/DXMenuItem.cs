@@ -42,9 +42,6 @@ namespace DevExpress.Utils.Menu
 		/// <summary>Its image.</summary>
 		public Image Image { get; set; }
 
-		/// <summary>Free data.</summary>
-		public object Tag { get; set; }
-
 		/// <summary>Raised when clicked.</summary>
 		public event EventHandler Click;
 

@@ -7,9 +7,6 @@ namespace DevExpress.XtraEditors.Mask
 		/// <summary>The mask text, e.g. a .NET format string for numbers and dates.</summary>
 		public string EditMask { get; set; } = string.Empty;
 
-		/// <summary>Kind of mask.</summary>
-		public MaskType MaskType { get; set; }
-
 		/// <summary>Values are shown with the mask.</summary>
 		public bool UseMaskAsDisplayFormat { get; set; }
 	}

@@ -27,9 +27,6 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>Whether the value may be cleared (Ctrl+Del / Ctrl+0).</summary>
 		public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
 
-		/// <summary>Text shown for a null value.</summary>
-		public string NullText { get; set; } = string.Empty;
-
 		/// <summary>Appearance of the editor.</summary>
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 
@@ -42,17 +39,11 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>Format of the text edited.</summary>
 		public FormatInfo EditFormat { get; } = new FormatInfo();
 
-		/// <summary>Free data.</summary>
-		public object Tag { get; set; }
-
 		/// <summary>The standalone editor owning the item, or null.</summary>
 		public BaseEdit OwnerEdit { get; internal set; }
 
 		/// <summary>Raised when the value changes.</summary>
 		public event EventHandler EditValueChanged;
-
-		/// <summary>Raised while the value changes; may cancel.</summary>
-		public event ChangingEventHandler EditValueChanging;
 
 		/// <summary>Raised to let the handler change the display text.</summary>
 		public event CustomDisplayTextEventHandler CustomDisplayText;
@@ -63,7 +54,7 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>The text shown for <paramref name="editValue"/>.</summary>
 		public virtual string GetDisplayText(object editValue)
 		{
-			string text = editValue == null || editValue is DBNull ? NullText : DisplayFormat.GetDisplayText(ConvertToDisplay(editValue));
+			string text = editValue == null || editValue is DBNull ? string.Empty : DisplayFormat.GetDisplayText(ConvertToDisplay(editValue));
 			if (CustomDisplayText == null)
 				return text;
 			CustomDisplayTextEventArgs e = new CustomDisplayTextEventArgs(editValue, text);
@@ -75,16 +66,6 @@ namespace DevExpress.XtraEditors.Repository
 		protected virtual object ConvertToDisplay(object editValue)
 		{
 			return editValue;
-		}
-
-		/// <summary>Raises EditValueChanging; false when cancelled.</summary>
-		protected internal virtual bool RaiseEditValueChanging(object oldValue, object newValue)
-		{
-			if (EditValueChanging == null)
-				return true;
-			ChangingEventArgs e = new ChangingEventArgs(oldValue, newValue);
-			EditValueChanging(OwnerEdit ?? (object)this, e);
-			return !e.Cancel;
 		}
 
 		/// <summary>Raises EditValueChanged.</summary>
@@ -110,6 +91,12 @@ namespace DevExpress.XtraEditors.Repository
 		public void EndInit()
 		{
 			OnPropertiesChanged();
+		}
+
+		/// <summary>An editor for a grid cell using these settings, or null when the grid edits the cell itself.</summary>
+		internal virtual BaseEdit CreateInPlaceEditor()
+		{
+			return null;
 		}
 
 		/// <summary>Tells the owner editor a setting changed.</summary>

@@ -8,8 +8,5 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		/// <summary>The buttons.</summary>
 		public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
-
-		/// <summary>Whether text may be typed.</summary>
-		public TextEditStyles TextEditStyle { get; set; }
 	}
 }

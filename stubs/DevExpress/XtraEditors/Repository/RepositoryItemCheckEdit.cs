@@ -22,9 +22,6 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>The value meaning grayed.</summary>
 		public object ValueGrayed { get; set; }
 
-		/// <summary>Whether the box has three states.</summary>
-		public bool AllowGrayed { get; set; }
-
 		/// <summary>Raised when the check changes.</summary>
 		public event EventHandler CheckedChanged;
 

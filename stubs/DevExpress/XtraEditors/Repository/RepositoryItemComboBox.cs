@@ -25,6 +25,12 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>Raised when the chosen item changes.</summary>
 		public event EventHandler SelectedIndexChanged;
 
+		/// <inheritdoc/>
+		internal override BaseEdit CreateInPlaceEditor()
+		{
+			return new ComboBoxEdit(this);
+		}
+
 		/// <summary>Raises SelectedValueChanged and SelectedIndexChanged.</summary>
 		protected internal void RaiseSelectedValueChanged()
 		{

@@ -26,9 +26,6 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>Smallest width of the drop-down.</summary>
 		public int MinimumPopupWidth { get; set; }
 
-		/// <summary>The drop-down opens when typing starts.</summary>
-		public bool ImmediatePopup { get; set; }
-
 		/// <summary>The rows of the list.</summary>
 		public IList GetRows()
 		{
@@ -77,15 +74,6 @@ namespace DevExpress.XtraEditors.Repository
 		{
 			object row = GetDataSourceRowByKeyValue(keyValue);
 			return row == null ? null : GetFieldValue(row, _displayMember);
-		}
-
-		/// <summary>The value of the row whose text is <paramref name="displayText"/>, or null.</summary>
-		public object GetKeyValueByDisplayText(string displayText)
-		{
-			foreach (object row in GetRows())
-				if (string.Equals(Convert.ToString(GetFieldValue(row, _displayMember)), displayText))
-					return GetKeyValue(row);
-			return null;
 		}
 
 		/// <inheritdoc/>

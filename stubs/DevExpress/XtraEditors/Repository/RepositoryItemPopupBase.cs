@@ -10,14 +10,8 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>Rows shown in the drop-down.</summary>
 		public int DropDownRows { get; set; } = 7;
 
-		/// <summary>Width of the drop-down; 0 for the editor's width.</summary>
-		public int PopupWidth { get; set; }
-
 		/// <summary>Raised before the drop-down opens; may cancel.</summary>
 		public event CancelEventHandler QueryPopUp;
-
-		/// <summary>Raised after the drop-down closed.</summary>
-		public event EventHandler Closed;
 
 		/// <summary>Raises QueryPopUp; false when cancelled.</summary>
 		protected internal bool RaiseQueryPopUp()
@@ -26,13 +20,6 @@ namespace DevExpress.XtraEditors.Repository
 			if (QueryPopUp != null)
 				QueryPopUp(OwnerEdit ?? (object)this, e);
 			return !e.Cancel;
-		}
-
-		/// <summary>Raises Closed.</summary>
-		protected internal void RaiseClosed()
-		{
-			if (Closed != null)
-				Closed(OwnerEdit ?? (object)this, EventArgs.Empty);
 		}
 	}
 }

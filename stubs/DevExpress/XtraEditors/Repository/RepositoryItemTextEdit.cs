@@ -11,15 +11,12 @@ namespace DevExpress.XtraEditors.Repository
 		public MaskProperties Mask { get; } = new MaskProperties();
 
 		/// <summary>The mask text (same as Mask.EditMask).</summary>
-		public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
+		public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; OnPropertiesChanged(); } }
 
 		/// <summary>Longest text; 0 for no limit.</summary>
 		public int MaxLength { get; set; }
 
 		/// <summary>Character shown instead of each typed one.</summary>
 		public char PasswordChar { get; set; }
-
-		/// <summary>Case conversion of typed text.</summary>
-		public CharacterCasing CharacterCasing { get; set; }
 	}
 }

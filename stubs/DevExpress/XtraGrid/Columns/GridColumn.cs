@@ -38,9 +38,6 @@ namespace DevExpress.XtraGrid.Columns
 		/// <summary>Header text; the field name when not set.</summary>
 		public string Caption { get { return string.IsNullOrEmpty(_caption) ? _fieldName : _caption; } set { _caption = value; Changed(); } }
 
-		/// <summary>Header text set for the column (empty when none).</summary>
-		public string CustomizationCaption { get; set; }
-
 		/// <summary>Whether the column shows.</summary>
 		public bool Visible
 		{
@@ -64,9 +61,6 @@ namespace DevExpress.XtraGrid.Columns
 			get { return _visibleIndex; }
 			set { _visibleIndex = value; _visible = value >= 0; Changed(); }
 		}
-
-		/// <summary>Position in the view's column collection.</summary>
-		public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
 		/// <summary>Width in pixels.</summary>
 		public int Width { get { return _width; } set { _width = value; Changed(); } }
@@ -120,12 +114,6 @@ namespace DevExpress.XtraGrid.Columns
 
 		/// <summary>Display format of the values.</summary>
 		public FormatInfo DisplayFormat { get; } = new FormatInfo();
-
-		/// <summary>Tool tip of the header.</summary>
-		public string ToolTip { get; set; }
-
-		/// <summary>Free data.</summary>
-		public object Tag { get; set; }
 
 		#endregion
 

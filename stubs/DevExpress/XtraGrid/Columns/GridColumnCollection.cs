@@ -27,15 +27,6 @@ namespace DevExpress.XtraGrid.Columns
 			return null;
 		}
 
-		/// <summary>The column named <paramref name="name"/>, or null.</summary>
-		public GridColumn ColumnByName(string name)
-		{
-			foreach (GridColumn column in this)
-				if (column.Name == name)
-					return column;
-			return null;
-		}
-
 		/// <summary>Adds a visible column for <paramref name="fieldName"/>.</summary>
 		public GridColumn AddField(string fieldName)
 		{

@@ -24,16 +24,7 @@ namespace DevExpress.XtraGrid.Columns
 		/// <summary>The column may be moved.</summary>
 		public bool AllowMove { get; set; } = true;
 
-		/// <summary>The column may be grouped by.</summary>
-		public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
-
 		/// <summary>The header shows the caption.</summary>
 		public bool ShowCaption { get; set; } = true;
-
-		/// <summary>The column shows in the customization form.</summary>
-		public bool ShowInCustomizationForm { get; set; } = true;
-
-		/// <summary>The width is fixed.</summary>
-		public bool FixedWidth { get; set; }
 	}
 }

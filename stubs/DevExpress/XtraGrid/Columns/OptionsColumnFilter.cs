@@ -6,8 +6,5 @@ namespace DevExpress.XtraGrid.Columns
 	{
 		/// <summary>The column may be filtered.</summary>
 		public bool AllowFilter { get; set; } = true;
-
-		/// <summary>The auto filter row may filter the column.</summary>
-		public bool AllowAutoFilter { get; set; } = true;
 	}
 }

@@ -19,8 +19,5 @@ namespace DevExpress.XtraNavBar.ViewInfo
 
 		/// <summary>Where the caption is drawn.</summary>
 		public Rectangle CaptionRectangle { get; set; }
-
-		/// <summary>Where the image is drawn.</summary>
-		public Rectangle ImageRectangle { get; set; }
 	}
 }

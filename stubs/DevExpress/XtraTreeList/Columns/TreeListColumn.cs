@@ -43,7 +43,7 @@ namespace DevExpress.XtraTreeList.Columns
 		public SortOrder SortOrder { get { return _sortOrder; } set { _sortOrder = value; Changed(); } }
 
 		/// <summary>Position in the column collection.</summary>
-		public int AbsoluteIndex { get { return TreeList == null ? -1 : TreeList.Columns.IndexOf(this); } }
+		internal int AbsoluteIndex { get { return TreeList == null ? -1 : TreeList.Columns.IndexOf(this); } }
 
 		/// <summary>Cell appearance.</summary>
 		public AppearanceObject AppearanceCell { get; } = new AppearanceObject();

@@ -37,12 +37,6 @@ namespace DevExpress.XtraTreeList.Nodes
 		/// <summary>The child nodes.</summary>
 		public TreeListNodes Nodes { get { return _nodes; } }
 
-		/// <summary>Whether the node has children.</summary>
-		public bool HasChildren { get { return _nodes.Count > 0; } }
-
-		/// <summary>Depth; 0 for root nodes.</summary>
-		public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
-
 		/// <summary>Free data.</summary>
 		public object Tag { get; set; }
 
@@ -51,9 +45,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
 		/// <summary>Image shown when focused.</summary>
 		public int SelectImageIndex { get { return _selectImageIndex; } set { _selectImageIndex = value; Refresh(); } }
-
-		/// <summary>State image.</summary>
-		public int StateImageIndex { get; set; } = -1;
 
 		/// <summary>Whether the children show.</summary>
 		public bool Expanded
@@ -76,26 +67,6 @@ namespace DevExpress.XtraTreeList.Nodes
 		/// <summary>Whether checked.</summary>
 		public bool Checked { get; set; }
 
-		/// <summary>The next sibling, or null.</summary>
-		public TreeListNode NextNode
-		{
-			get
-			{
-				int index = Owner == null ? -1 : Owner.IndexOf(this);
-				return index < 0 || index + 1 >= Owner.Count ? null : Owner[index + 1];
-			}
-		}
-
-		/// <summary>The previous sibling, or null.</summary>
-		public TreeListNode PrevNode
-		{
-			get
-			{
-				int index = Owner == null ? -1 : Owner.IndexOf(this);
-				return index <= 0 ? null : Owner[index - 1];
-			}
-		}
-
 		/// <summary>The value of a cell: by column, column index or field name.</summary>
 		public object GetValue(object column)
 		{
@@ -115,14 +86,6 @@ namespace DevExpress.XtraTreeList.Nodes
 		{
 			object value = GetValue(column);
 			return value == null ? string.Empty : value.ToString();
-		}
-
-		/// <summary>Expands the node and all below it.</summary>
-		public void ExpandAll()
-		{
-			Expanded = true;
-			foreach (TreeListNode node in _nodes)
-				node.ExpandAll();
 		}
 
 		/// <summary>Whether <paramref name="node"/> lies below this node.</summary>

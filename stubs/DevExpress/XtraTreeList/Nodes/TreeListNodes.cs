@@ -37,9 +37,6 @@ namespace DevExpress.XtraTreeList.Nodes
 		/// <summary>The first node, or null.</summary>
 		public TreeListNode FirstNode { get { return _nodes.Count == 0 ? null : _nodes[0]; } }
 
-		/// <summary>The last node, or null.</summary>
-		public TreeListNode LastNode { get { return _nodes.Count == 0 ? null : _nodes[_nodes.Count - 1]; } }
-
 		/// <summary>Position of <paramref name="node"/>, or -1.</summary>
 		public int IndexOf(TreeListNode node)
 		{

@@ -6,7 +6,5 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 	/// <summary>A column that sits under a band.</summary>
 	public class BandedGridColumn : GridColumn
 	{
-		/// <summary>The band holding the column.</summary>
-		public GridBand OwnerBand { get; internal set; }
 	}
 }

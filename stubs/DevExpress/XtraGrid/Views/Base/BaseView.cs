@@ -30,29 +30,14 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <summary>Name of the paint style (kept only).</summary>
 		public string PaintStyleName { get; set; }
 
-		/// <summary>Free data.</summary>
-		public object Tag { get; set; }
-
-		/// <summary>The data source: the grid's.</summary>
-		public object DataSource { get { return _gridControl == null ? null : _gridControl.DataSource; } }
-
 		/// <summary>Whether updates are held back.</summary>
 		protected bool IsUpdateLocked { get { return _updateCount > 0; } }
 
 		/// <summary>Raised on a double click in the view.</summary>
 		public event EventHandler DoubleClick;
 
-		/// <summary>Raised on a click in the view.</summary>
-		public event EventHandler Click;
-
 		/// <summary>Raised on a key press in the view.</summary>
 		public event KeyEventHandler KeyDown;
-
-		/// <summary>Raised on a mouse press in the view.</summary>
-		public event MouseEventHandler MouseDown;
-
-		/// <summary>Raised on a mouse release in the view.</summary>
-		public event MouseEventHandler MouseUp;
 
 		/// <summary>Holds back repainting until <see cref="EndUpdate"/>.</summary>
 		public virtual void BeginUpdate()
@@ -92,18 +77,6 @@ namespace DevExpress.XtraGrid.Views.Base
 				_updateCount--;
 		}
 
-		/// <summary>Same as <see cref="BeginUpdate"/>.</summary>
-		public void BeginDataUpdate()
-		{
-			BeginUpdate();
-		}
-
-		/// <summary>Same as <see cref="EndUpdate"/>.</summary>
-		public void EndDataUpdate()
-		{
-			EndUpdate();
-		}
-
 		/// <summary>Reads the data source again and repaints.</summary>
 		public abstract void RefreshData();
 
@@ -139,32 +112,11 @@ namespace DevExpress.XtraGrid.Views.Base
 				DoubleClick(this, e);
 		}
 
-		/// <summary>Raises Click.</summary>
-		protected internal virtual void RaiseClick(EventArgs e)
-		{
-			if (Click != null)
-				Click(this, e);
-		}
-
 		/// <summary>Raises KeyDown.</summary>
 		protected internal virtual void RaiseKeyDown(KeyEventArgs e)
 		{
 			if (KeyDown != null)
 				KeyDown(this, e);
-		}
-
-		/// <summary>Raises MouseDown.</summary>
-		protected internal virtual void RaiseMouseDown(MouseEventArgs e)
-		{
-			if (MouseDown != null)
-				MouseDown(this, e);
-		}
-
-		/// <summary>Raises MouseUp.</summary>
-		protected internal virtual void RaiseMouseUp(MouseEventArgs e)
-		{
-			if (MouseUp != null)
-				MouseUp(this, e);
 		}
 	}
 }

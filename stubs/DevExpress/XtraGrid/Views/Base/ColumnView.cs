@@ -20,7 +20,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		private readonly GridColumnCollection _columns;
 		private readonly GridColumnSortInfoCollection _sortInfo = new GridColumnSortInfoCollection();
 		private readonly List<int> _rows = new List<int>();
-		private readonly HashSet<int> _selected = new HashSet<int>();
+		private readonly HashSet<object> _selected = new HashSet<object>();
+		private object _focusedRow;
 		private readonly Dictionary<string, object> _unboundValues = new Dictionary<string, object>();
 		private IList _list;
 		private PropertyDescriptorCollection _properties;
@@ -53,11 +54,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <summary>Number of data rows shown.</summary>
 		public int DataRowCount { get { return _rows.Count; } }
 
-		/// <summary>Number of selected rows.</summary>
-		public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
-
 		/// <summary>The data source list the rows come from.</summary>
-		public IList DataList { get { return _list; } }
+		internal IList DataList { get { return _list; } }
 
 		/// <summary>Handle of the focused row; <see cref="GridControl.InvalidRowHandle"/> when none.</summary>
 		public int FocusedRowHandle
@@ -71,15 +69,13 @@ namespace DevExpress.XtraGrid.Views.Base
 					return;
 				int previous = _focusedRowHandle;
 				_focusedRowHandle = handle;
-				if (!OptionsSelectionMultiSelect)
-				{
-					_selected.Clear();
-					if (IsValidRowHandle(handle))
-						_selected.Add(_rows[handle]);
-				}
+				_focusedRow = GetRow(handle);
+				bool selectionChanged = SelectOnly(handle);
 				if (GridControl != null)
 					GridControl.ShowFocus();
 				OnFocusedRowChanged(new FocusedRowChangedEventArgs(previous, handle));
+				if (selectionChanged)
+					OnSelectionChanged(new SelectionChangedEventArgs());
 			}
 		}
 
@@ -87,7 +83,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public GridColumn FocusedColumn { get { return _focusedColumn; } set { _focusedColumn = value; } }
 
 		/// <summary>The visible columns in display order.</summary>
-		public IList<GridColumn> VisibleColumns
+		internal IList<GridColumn> VisibleColumns
 		{
 			get
 			{
@@ -111,7 +107,6 @@ namespace DevExpress.XtraGrid.Views.Base
 					return;
 				_activeFilterString = value;
 				RefreshData();
-				OnColumnFilterChanged();
 			}
 		}
 
@@ -144,9 +139,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <summary>Raised to let the handler change a cell's display text.</summary>
 		public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
-		/// <summary>Raised when the filter changes.</summary>
-		public event EventHandler ColumnFilterChanged;
-
 		/// <summary>Raised after a cell value was changed.</summary>
 		public event CellValueChangedEventHandler CellValueChanged;
 
@@ -155,7 +147,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		#region Rows
 
 		/// <summary>Whether <paramref name="rowHandle"/> is a row shown.</summary>
-		public bool IsValidRowHandle(int rowHandle)
+		internal bool IsValidRowHandle(int rowHandle)
 		{
 			return rowHandle >= 0 && rowHandle < _rows.Count;
 		}
@@ -166,23 +158,10 @@ namespace DevExpress.XtraGrid.Views.Base
 			return IsValidRowHandle(rowHandle);
 		}
 
-		/// <summary>Whether the handle is a group row (never: grouping is not shown).</summary>
-		public bool IsGroupRow(int rowHandle)
-		{
-			return false;
-		}
-
 		/// <summary>Index in the data source of the row <paramref name="rowHandle"/>, or -1.</summary>
 		public int GetDataSourceRowIndex(int rowHandle)
 		{
 			return IsValidRowHandle(rowHandle) ? _rows[rowHandle] : -1;
-		}
-
-		/// <summary>Handle of data source row <paramref name="dataSourceIndex"/>, or InvalidRowHandle when hidden.</summary>
-		public int GetRowHandle(int dataSourceIndex)
-		{
-			int handle = _rows.IndexOf(dataSourceIndex);
-			return handle < 0 ? GridControl.InvalidRowHandle : handle;
 		}
 
 		/// <summary>The data source row object (a DataRowView for tables), or null.</summary>
@@ -197,18 +176,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			object row = GetRow(rowHandle);
 			DataRowView view = row as DataRowView;
 			return view != null ? view.Row : row as DataRow;
-		}
-
-		/// <summary>The focused row object, or null.</summary>
-		public object GetFocusedRow()
-		{
-			return GetRow(_focusedRowHandle);
-		}
-
-		/// <summary>The focused DataRow, or null.</summary>
-		public DataRow GetFocusedDataRow()
-		{
-			return GetDataRow(_focusedRowHandle);
 		}
 
 		/// <summary>A cell value.</summary>
@@ -228,33 +195,13 @@ namespace DevExpress.XtraGrid.Views.Base
 			return IsValidRowHandle(rowHandle) ? GetFieldValue(_list[_rows[rowHandle]], fieldName) : null;
 		}
 
-		/// <summary>A cell value of the focused row.</summary>
-		public object GetFocusedRowCellValue(string fieldName)
+		/// <summary>The text a cell shows, after CustomColumnDisplayText.</summary>
+		internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
 		{
-			return GetRowCellValue(_focusedRowHandle, fieldName);
-		}
-
-		/// <summary>A cell value of the focused row.</summary>
-		public object GetFocusedRowCellValue(GridColumn column)
-		{
-			return GetRowCellValue(_focusedRowHandle, column);
-		}
-
-		/// <summary>The text a cell shows.</summary>
-		public string GetRowCellDisplayText(int rowHandle, GridColumn column)
-		{
-			if (column == null || !IsValidRowHandle(rowHandle))
-				return string.Empty;
 			object value = GetRowCellValue(rowHandle, column);
-			CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(column, _rows[rowHandle], value, column.DisplayFormat.GetDisplayText(value));
+			CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(column, value, column.DisplayFormat.GetDisplayText(value));
 			OnCustomColumnDisplayText(e);
 			return e.DisplayText;
-		}
-
-		/// <summary>The text a cell shows.</summary>
-		public string GetRowCellDisplayText(int rowHandle, string fieldName)
-		{
-			return GetRowCellDisplayText(rowHandle, _columns.ColumnByFieldName(fieldName));
 		}
 
 		/// <summary>Sets a cell value in the data source (or through CustomUnboundColumnData).</summary>
@@ -268,7 +215,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				_unboundValues[index + "\u0001" + column.FieldName] = value;
 				if (CustomUnboundColumnData != null)
-					CustomUnboundColumnData(this, new CustomColumnDataEventArgs(column, index, rowHandle, row, value, false));
+					CustomUnboundColumnData(this, new CustomColumnDataEventArgs(column, rowHandle, row, value, false));
 			}
 			else
 				SetFieldValue(row, column.FieldName, value);
@@ -282,12 +229,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			SetRowCellValue(rowHandle, _columns.ColumnByFieldName(fieldName), value);
 		}
 
-		/// <summary>Sets a cell of the focused row.</summary>
-		public void SetFocusedRowCellValue(string fieldName, object value)
-		{
-			SetRowCellValue(_focusedRowHandle, fieldName, value);
-		}
-
 		/// <summary>The handle of the first row whose <paramref name="fieldName"/> equals <paramref name="value"/>, or InvalidRowHandle.</summary>
 		public int LocateByValue(string fieldName, object value)
 		{
@@ -295,32 +236,6 @@ namespace DevExpress.XtraGrid.Views.Base
 				if (object.Equals(Convert(GetRowCellValue(handle, fieldName)), Convert(value)))
 					return handle;
 			return GridControl.InvalidRowHandle;
-		}
-
-		/// <summary>Moves focus to the first row.</summary>
-		public void MoveFirst()
-		{
-			FocusedRowHandle = 0;
-		}
-
-		/// <summary>Moves focus to the last row.</summary>
-		public void MoveLast()
-		{
-			FocusedRowHandle = _rows.Count - 1;
-		}
-
-		/// <summary>Deletes the row from the data source.</summary>
-		public void DeleteRow(int rowHandle)
-		{
-			if (!IsValidRowHandle(rowHandle))
-				return;
-			object row = _list[_rows[rowHandle]];
-			DataRowView view = row as DataRowView;
-			if (view != null)
-				view.Delete();
-			else if (!_list.IsReadOnly && !_list.IsFixedSize)
-				_list.RemoveAt(_rows[rowHandle]);
-			RefreshData();
 		}
 
 		#endregion
@@ -332,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			List<int> handles = new List<int>();
 			for (int handle = 0; handle < _rows.Count; handle++)
-				if (_selected.Contains(_rows[handle]))
+				if (_selected.Contains(RowKey(handle)))
 					handles.Add(handle);
 			if (handles.Count == 0 && IsValidRowHandle(_focusedRowHandle) && !OptionsSelectionMultiSelect)
 				handles.Add(_focusedRowHandle);
@@ -342,28 +257,28 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <summary>Whether the row is selected.</summary>
 		public bool IsRowSelected(int rowHandle)
 		{
-			return IsValidRowHandle(rowHandle) && _selected.Contains(_rows[rowHandle]);
+			return IsValidRowHandle(rowHandle) && _selected.Contains(RowKey(rowHandle));
 		}
 
-		/// <summary>Selects a row.</summary>
-		public void SelectRow(int rowHandle)
+		/// <summary>Makes the row the only one selected; true when the selection changed.</summary>
+		private bool SelectOnly(int rowHandle)
 		{
-			if (IsValidRowHandle(rowHandle) && _selected.Add(_rows[rowHandle]))
-				OnSelectionChanged(new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
-		}
-
-		/// <summary>Unselects a row.</summary>
-		public void UnselectRow(int rowHandle)
-		{
-			if (IsValidRowHandle(rowHandle) && _selected.Remove(_rows[rowHandle]))
-				OnSelectionChanged(new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle));
+			bool valid = IsValidRowHandle(rowHandle);
+			if (_selected.Count == (valid ? 1 : 0) && (!valid || _selected.Contains(RowKey(rowHandle))))
+				return false;
+			_selected.Clear();
+			if (valid)
+				_selected.Add(RowKey(rowHandle));
+			return true;
 		}
 
 		/// <summary>Selects all rows.</summary>
 		public void SelectAll()
 		{
-			foreach (int index in _rows)
-				_selected.Add(index);
+			for (int handle = 0; handle < _rows.Count; handle++)
+				_selected.Add(RowKey(handle));
+			if (GridControl != null)
+				GridControl.ShowFocus();
 			OnSelectionChanged(new SelectionChangedEventArgs());
 		}
 
@@ -371,16 +286,18 @@ namespace DevExpress.XtraGrid.Views.Base
 		public void ClearSelection()
 		{
 			_selected.Clear();
+			if (GridControl != null)
+				GridControl.ShowFocus();
 			OnSelectionChanged(new SelectionChangedEventArgs());
 		}
 
 		/// <summary>Sets the selection to the given handles (the grid's display calls this).</summary>
 		internal void SetSelection(IEnumerable<int> rowHandles)
 		{
-			HashSet<int> selected = new HashSet<int>();
+			HashSet<object> selected = new HashSet<object>();
 			foreach (int handle in rowHandles)
 				if (IsValidRowHandle(handle))
-					selected.Add(_rows[handle]);
+					selected.Add(RowKey(handle));
 			if (selected.SetEquals(_selected))
 				return;
 			_selected.Clear();
@@ -393,7 +310,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		#region Columns
 
 		/// <summary>Creates a visible column for each field of the data source.</summary>
-		public void PopulateColumns()
+		internal void PopulateColumns()
 		{
 			ResolveList();
 			if (_properties == null)
@@ -422,7 +339,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		}
 
 		/// <summary>Removes the sorting of all columns.</summary>
-		public void ClearSorting()
+		internal void ClearSorting()
 		{
 			_sortInfo.Clear();
 			foreach (GridColumn column in _columns)
@@ -434,7 +351,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		}
 
 		/// <summary>Removes the filter.</summary>
-		public void ClearColumnsFilter()
+		internal void ClearColumnsFilter()
 		{
 			ActiveFilterString = string.Empty;
 		}
@@ -485,7 +402,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		private void RefreshRows()
 		{
-			object focusedRow = GetRow(_focusedRowHandle);
+			object focusedRow = _focusedRow;
 			IList oldList = _list;
 			ResolveList();
 			bool populated = _columns.Count == 0 && _properties != null && GridControl != null && GridControl.MainView == this;
@@ -496,18 +413,27 @@ namespace DevExpress.XtraGrid.Views.Base
 				CancelUpdate();
 			}
 			_rows.Clear();
-			_unboundValues.Clear();
+			if (!object.ReferenceEquals(oldList, _list))
+				_unboundValues.Clear();
 			if (_list != null)
 			{
+				// While the rows are filtered and sorted, handles are data source indexes, so
+				// CustomUnboundColumnData handlers can read other cells of the row by handle.
+				for (int i = 0; i < _list.Count; i++)
+					_rows.Add(i);
 				List<int> rows = ApplyFilter();
 				rows.Sort(CompareRows);
+				_rows.Clear();
 				_rows.AddRange(rows);
 			}
-			_selected.IntersectWith(_rows);
+			HashSet<object> shown = new HashSet<object>();
+			for (int i = 0; i < _rows.Count; i++)
+				shown.Add(RowKey(i));
+			_selected.IntersectWith(shown);
 			int handle = GridControl.InvalidRowHandle;
 			if (focusedRow != null)
 				for (int i = 0; i < _rows.Count; i++)
-					if (object.ReferenceEquals(_list[_rows[i]], focusedRow))
+					if (SameRow(_list[_rows[i]], focusedRow))
 						handle = i;
 			if (handle == GridControl.InvalidRowHandle && _rows.Count > 0 && _focusedRowHandle >= 0)
 				handle = Math.Min(_focusedRowHandle, _rows.Count - 1);
@@ -519,25 +445,40 @@ namespace DevExpress.XtraGrid.Views.Base
 				GridControl.RebuildRows();
 			bool noFocus = _noFocus;
 			int previous = _focusedRowHandle;
-			bool changed = previous != handle || !object.ReferenceEquals(GetRow(handle), focusedRow);
+			bool changed = previous != handle || !SameRow(GetRow(handle), focusedRow);
 			_focusedRowHandle = handle;
-			if (!OptionsSelectionMultiSelect)
-			{
-				_selected.Clear();
-				if (IsValidRowHandle(handle))
-					_selected.Add(_rows[handle]);
-			}
+			_focusedRow = GetRow(handle);
+			bool selectionChanged = changed && !OptionsSelectionMultiSelect && SelectOnly(handle);
 			if (GridControl != null)
 				GridControl.ShowFocus();
 			if (changed)
 				OnFocusedRowChanged(new FocusedRowChangedEventArgs(previous, handle));
+			if (selectionChanged)
+				OnSelectionChanged(new SelectionChangedEventArgs());
 			_noFocus = noFocus && handle == GridControl.InvalidRowHandle;
+		}
+
+		/// <summary>What identifies the row of a handle across refreshes: its DataRow, or the row object.</summary>
+		private object RowKey(int rowHandle)
+		{
+			object row = GetRow(rowHandle);
+			DataRowView view = row as DataRowView;
+			return view != null ? view.Row : row;
+		}
+
+		private static bool SameRow(object a, object b)
+		{
+			if (object.ReferenceEquals(a, b))
+				return true;
+			DataRowView x = a as DataRowView;
+			DataRowView y = b as DataRowView;
+			return x != null && y != null && x.Row == y.Row;
 		}
 
 		/// <summary>Finds the list behind the grid's data source.</summary>
 		private void ResolveList()
 		{
-			object source = DataSource;
+			object source = GridControl == null ? null : GridControl.DataSource;
 			IList list = null;
 			if (source != null)
 			{
@@ -545,8 +486,6 @@ namespace DevExpress.XtraGrid.Views.Base
 				DataTable table = source as DataTable;
 				if (table != null)
 					list = table.DefaultView;
-				else if (source is DataSet && GridControl != null && !string.IsNullOrEmpty(GridControl.DataMember))
-					list = ((DataSet)source).Tables[GridControl.DataMember].DefaultView;
 				else if (source is IList)
 					list = (IList)source;
 				else if (listSource != null)
@@ -617,7 +556,7 @@ namespace DevExpress.XtraGrid.Views.Base
 				return GetFieldValue(row, column.FieldName);
 			object value;
 			_unboundValues.TryGetValue(index + "\u0001" + column.FieldName, out value);
-			CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, index, rowHandle, row, value, true);
+			CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, rowHandle, row, value, true);
 			if (CustomUnboundColumnData != null)
 				CustomUnboundColumnData(this, e);
 			return e.Value;
@@ -641,8 +580,8 @@ namespace DevExpress.XtraGrid.Views.Base
 			sorted.Sort((x, y) => x.SortIndex.CompareTo(y.SortIndex));
 			foreach (GridColumn column in sorted)
 			{
-				object x = Convert(GetListValue(a, -1, column));
-				object y = Convert(GetListValue(b, -1, column));
+				object x = Convert(GetListValue(a, a, column));
+				object y = Convert(GetListValue(b, b, column));
 				int result = x == null ? (y == null ? 0 : -1) : y == null ? 1 : x.GetType() == y.GetType() && x is IComparable ? ((IComparable)x).CompareTo(y) : string.Compare(x.ToString(), y.ToString(), StringComparison.CurrentCultureIgnoreCase);
 				if (result != 0)
 					return column.SortOrder == ColumnSortOrder.Descending ? -result : result;
@@ -687,7 +626,7 @@ namespace DevExpress.XtraGrid.Views.Base
 					foreach (string field in fields)
 					{
 						GridColumn column = _columns.ColumnByFieldName(field);
-						object value = column != null ? GetListValue(i, -1, column) : GetFieldValue(_list[i], field);
+						object value = column != null ? GetListValue(i, i, column) : GetFieldValue(_list[i], field);
 						DataColumn dataColumn = table.Columns[field];
 						if (value == null || value is DBNull)
 							value = DBNull.Value;
@@ -746,13 +685,6 @@ namespace DevExpress.XtraGrid.Views.Base
 				CustomColumnDisplayText(this, e);
 		}
 
-		/// <summary>Raises ColumnFilterChanged.</summary>
-		protected virtual void OnColumnFilterChanged()
-		{
-			if (ColumnFilterChanged != null)
-				ColumnFilterChanged(this, EventArgs.Empty);
-		}
-
 		/// <summary>Raises CellValueChanged.</summary>
 		protected virtual void OnCellValueChanged(CellValueChangedEventArgs e)
 		{
@@ -787,6 +719,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			_noFocus = false;
 			_focusedRowHandle = GridControl.InvalidRowHandle;
+			_focusedRow = null;
 			_selected.Clear();
 			RefreshData();
 		}

@@ -10,11 +10,10 @@ namespace DevExpress.XtraGrid.Views.Base
 	/// <summary>An unbound cell: the handler fills Value when IsGetData, or stores it when IsSetData.</summary>
 	public class CustomColumnDataEventArgs : EventArgs
 	{
-		/// <summary>An unbound cell of <paramref name="column"/> in data source row <paramref name="listSourceRowIndex"/>.</summary>
-		public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, int rowHandle, object row, object value, bool isGetData)
+		/// <summary>An unbound cell of <paramref name="column"/> in row <paramref name="rowHandle"/>.</summary>
+		public CustomColumnDataEventArgs(GridColumn column, int rowHandle, object row, object value, bool isGetData)
 		{
 			Column = column;
-			ListSourceRowIndex = listSourceRowIndex;
 			RowHandle = rowHandle;
 			Row = row;
 			Value = value;
@@ -23,9 +22,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		/// <summary>The column.</summary>
 		public GridColumn Column { get; private set; }
-
-		/// <summary>Index of the row in the data source.</summary>
-		public int ListSourceRowIndex { get; private set; }
 
 		/// <summary>Handle of the row in the view.</summary>
 		public int RowHandle { get; private set; }
@@ -38,8 +34,5 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		/// <summary>The view asks for the value.</summary>
 		public bool IsGetData { get; private set; }
-
-		/// <summary>The view hands over an edited value.</summary>
-		public bool IsSetData { get { return !IsGetData; } }
 	}
 }

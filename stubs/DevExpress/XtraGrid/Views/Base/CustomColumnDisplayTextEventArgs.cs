@@ -11,19 +11,15 @@ namespace DevExpress.XtraGrid.Views.Base
 	public class CustomColumnDisplayTextEventArgs : EventArgs
 	{
 		/// <summary>A cell of <paramref name="column"/>.</summary>
-		public CustomColumnDisplayTextEventArgs(GridColumn column, int listSourceRowIndex, object value, string displayText)
+		public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText)
 		{
 			Column = column;
-			ListSourceRowIndex = listSourceRowIndex;
 			Value = value;
 			DisplayText = displayText;
 		}
 
 		/// <summary>The column.</summary>
 		public GridColumn Column { get; private set; }
-
-		/// <summary>Index of the row in the data source.</summary>
-		public int ListSourceRowIndex { get; private set; }
 
 		/// <summary>The cell value.</summary>
 		public object Value { get; private set; }

@@ -9,14 +9,5 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		/// <summary>The data may not be changed.</summary>
 		public bool ReadOnly { get; set; }
-
-		/// <summary>Rows may be deleted.</summary>
-		public bool AllowDeleteRows { get; set; }
-
-		/// <summary>Rows are focused as a whole.</summary>
-		public bool FocusLeaveOnTab { get; set; }
-
-		/// <summary>Automatically selects all cells of the focused row.</summary>
-		public bool AutoSelectAllInEditor { get; set; } = true;
 	}
 }

@@ -10,9 +10,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		/// <summary>Columns may be sorted.</summary>
 		public bool AllowSort { get; set; } = true;
 
-		/// <summary>Columns may be grouped by.</summary>
-		public bool AllowGroup { get; set; } = true;
-
 		/// <summary>Columns may be moved.</summary>
 		public bool AllowColumnMoving { get; set; } = true;
 

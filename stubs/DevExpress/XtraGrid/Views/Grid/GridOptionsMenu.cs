@@ -9,8 +9,5 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		/// <summary>The footer menu.</summary>
 		public bool EnableFooterMenu { get; set; } = true;
-
-		/// <summary>The group panel menu.</summary>
-		public bool EnableGroupPanelMenu { get; set; } = true;
 	}
 }

@@ -12,8 +12,5 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		/// <summary>The focused row is painted as focused.</summary>
 		public bool EnableAppearanceFocusedRow { get; set; } = true;
-
-		/// <summary>The focus rectangle is painted when the grid has no focus.</summary>
-		public bool EnableAppearanceHideSelection { get; set; } = true;
 	}
 }

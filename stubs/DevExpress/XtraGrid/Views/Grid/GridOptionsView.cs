@@ -18,9 +18,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		/// <summary>Vertical grid lines show.</summary>
 		public bool ShowVertLines { get; set; } = true;
 
-		/// <summary>The column headers show.</summary>
-		public bool ShowColumnHeaders { get; set; } = true;
-
 		/// <summary>The auto filter row shows.</summary>
 		public bool ShowAutoFilterRow { get; set; }
 
@@ -29,14 +26,5 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		/// <summary>Columns fill the width of the grid.</summary>
 		public bool ColumnAutoWidth { get; set; } = true;
-
-		/// <summary>Rows are as high as their text.</summary>
-		public bool RowAutoHeight { get; set; }
-
-		/// <summary>Even and odd rows are painted differently.</summary>
-		public bool EnableAppearanceEvenRow { get; set; }
-
-		/// <summary>The footer shows.</summary>
-		public bool ShowFooter { get; set; }
 	}
 }

@@ -14,7 +14,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 	using DevExpress.XtraGrid.Drawing;
 	using DevExpress.XtraGrid.Localization;
 	using DevExpress.XtraGrid.Views.Base;
-	using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 	/// <summary>The table view of a grid: rows under column headers, with header menus and custom drawing.</summary>
 	public class GridView : ColumnView
@@ -45,12 +44,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		/// <summary>Appearances of the parts.</summary>
 		public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
-		/// <summary>Height of a row in pixels; -1 for the default.</summary>
-		public int RowHeight { get; set; } = -1;
-
-		/// <summary>Text of the filter panel.</summary>
-		public string FilterPanelText { get { return ActiveFilterString; } }
-
 		/// <inheritdoc/>
 		protected override bool OptionsSelectionMultiSelect { get { return OptionsSelection.MultiSelect; } }
 
@@ -76,9 +69,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		/// <summary>Raised before a grid menu shows.</summary>
 		public event GridMenuEventHandler ShowGridMenu;
 
-		/// <summary>Raised before a grid menu shows.</summary>
-		public event PopupMenuShowingEventHandler PopupMenuShowing;
-
 		/// <summary>Raised when a column's filter list is filled.</summary>
 		public event FilterPopupListBoxEventHandler ShowFilterPopupListBox;
 
@@ -86,23 +76,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		#region Methods
 
-		/// <summary>What lies at <paramref name="point"/> (grid coordinates).</summary>
-		public GridHitInfo CalcHitInfo(Point point)
-		{
-			GridHitInfo info = new GridHitInfo(point);
-			if (GridControl != null)
-				GridControl.FillHitInfo(info);
-			return info;
-		}
-
-		/// <summary>What lies at (<paramref name="x"/>, <paramref name="y"/>).</summary>
-		public GridHitInfo CalcHitInfo(int x, int y)
-		{
-			return CalcHitInfo(new Point(x, y));
-		}
-
 		/// <summary>The editor of a cell: the column's, unless CustomRowCellEdit replaces it.</summary>
-		public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
+		internal RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
 		{
 			CustomRowCellEditEventArgs e = new CustomRowCellEditEventArgs(rowHandle, column, column.RealColumnEdit);
 			if (CustomRowCellEdit != null)
@@ -132,7 +107,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		}
 
 		/// <summary>The filter list of <paramref name="column"/>: (All) and each distinct value, as FilterItems.</summary>
-		public IList<object> GetFilterItems(GridColumn column)
+		internal IList<object> GetFilterItems(GridColumn column)
 		{
 			RepositoryItemComboBox combo = new RepositoryItemComboBox();
 			combo.Items.Add(new FilterItem(GridLocalizer.Active.GetLocalizedString(GridStringId.PopupFilterAll), null));
@@ -153,7 +128,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		}
 
 		/// <summary>Filters <paramref name="column"/> for <paramref name="item"/> (null value: no filter).</summary>
-		public void ApplyColumnFilter(GridColumn column, FilterItem item)
+		internal void ApplyColumnFilter(GridColumn column, FilterItem item)
 		{
 			if (item == null || item.Value == null)
 				ActiveFilterString = string.Empty;
@@ -162,7 +137,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		}
 
 		/// <summary>Builds the column header menu, lets the handlers change it, and returns it (null: not shown).</summary>
-		public DXPopupMenu CreateColumnMenu(GridColumn column, Point point)
+		internal DXPopupMenu CreateColumnMenu(GridColumn column, Point point)
 		{
 			if (!OptionsMenu.EnableColumnMenu)
 				return null;
@@ -190,27 +165,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 				menu.Items.Add(new DXMenuItem(GridLocalizer.Active.GetLocalizedString(GridStringId.MenuColumnFilterEditor)) { Enabled = false });
 				menu.Items.Add(new DXMenuItem(GridLocalizer.Active.GetLocalizedString(GridStringId.MenuColumnClearFilter), (s, e) => ClearColumnsFilter()));
 			}
-			PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs(GridMenuType.Column, menu, point, column, GridControl.InvalidRowHandle);
+			GridMenuEventArgs args = new GridMenuEventArgs(GridMenuType.Column, menu, point, column, GridControl.InvalidRowHandle);
 			if (ShowGridMenu != null)
 				ShowGridMenu(this, args);
-			if (PopupMenuShowing != null)
-				PopupMenuShowing(this, args);
-			return args.Allow ? args.Menu : null;
-		}
-
-		/// <summary>Lets the handlers give a menu for a row; null when none.</summary>
-		public DXPopupMenu CreateRowMenu(int rowHandle, Point point)
-		{
-			PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs(GridMenuType.Row, null, point, null, rowHandle);
-			if (ShowGridMenu != null)
-				ShowGridMenu(this, args);
-			if (PopupMenuShowing != null)
-				PopupMenuShowing(this, args);
 			return args.Allow ? args.Menu : null;
 		}
 
 		/// <summary>Sorts by <paramref name="column"/> alone.</summary>
-		public void SortBy(GridColumn column, ColumnSortOrder order)
+		internal void SortBy(GridColumn column, ColumnSortOrder order)
 		{
 			BeginUpdate();
 			ClearSorting();

@@ -1,7 +1,8 @@
-namespace BrariVan.Application.Framework.WinForms
+namespace BrariVan.Application.Framework.WinForms.AOM
 {
 	using System.Collections.Generic;
 	using System.Windows.Forms;
+	using BrariVan.Application.Framework.WinForms;
 
 	/// <summary>Shows the tool strips of an explorer at the top of the main window while the explorer is active.</summary>
 	public class ToolbarManager

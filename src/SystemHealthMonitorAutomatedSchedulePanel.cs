@@ -1,0 +1,141 @@
+using System;
+using System.Windows.Forms;
+using BrariVan.Application.Framework.WinForms;
+using BrariVan.Application.TechnicianClient.AddIn.Administration.Properties;
+using BrariVan.Core.ServiceManagement;
+
+namespace BrariVan.Application.TechnicianClient.AddIn.Administration
+{
+    /// <summary>
+    /// Schedule panel of the system health monitor: when the monitor runs (never, daily or at an
+    /// interval), a "check now" button and the monitor's system log.
+    /// </summary>
+    public class SystemHealthMonitorAutomatedSchedulePanel : BrariVanConfigurationPanel, IConfigurationPanel
+    {
+        #region Constants
+
+        private const int PanelTitleMetadataId = 96001;
+        private const int PanelDescriptionMetadataId = 96002;
+        private const int PanelHelpContextId = 1097;
+
+        #endregion
+
+        #region Fields
+
+        private MonitorScheduleControl monitorScheduleControl;
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of <see cref="SystemHealthMonitorAutomatedSchedulePanel"/>.
+        /// </summary>
+        public SystemHealthMonitorAutomatedSchedulePanel()
+        {
+            InitializeComponent();
+            monitorScheduleControl.MonitorName = ServicesNames.SystemHealthMonitor;
+            monitorScheduleControl.MinimumInterval = 1;
+
+            Name = "SystemHealthMonitorAutomatedSchedulePanel";
+            Title = AdministrationAddIn.Instance.Localizer[PanelTitleMetadataId];
+            LargeImage = Resources.automated_schedule;
+            SmallIcon = Resources.automated_schedule_small;
+            _helpContextId = PanelHelpContextId;
+        }
+
+        internal static ConfigurationPanelDescriptor GetDescriptor()
+        {
+            // The key must stay equal to the Name set in the constructor.
+            return new ConfigurationPanelDescriptor(AdministrationConfigurationPanelFactory.Instance,
+                "SystemHealthMonitorAutomatedSchedulePanel", PanelTitleMetadataId, Resources.automated_schedule_small);
+        }
+
+        #endregion
+
+        #region Protected Methods
+
+        protected override void PreBindPanelToData()
+        {
+            base.PreBindPanelToData();
+            monitorScheduleControl.SetDescriptionLabel(PanelDescriptionMetadataId);
+        }
+
+        #endregion
+
+        #region IConfigurationPanel Members
+
+        string IConfigurationPanel.Name
+        {
+            get { return Name; }
+        }
+
+        public void Save()
+        {
+            monitorScheduleControl.SaveChanges();
+            DoPanelChanged(ConfigurationPanelChangeType.PanelDataSaved);
+        }
+
+        public void Cancel()
+        {
+            DoPanelChanged(ConfigurationPanelChangeType.PanelDataResetToDefault);
+        }
+
+        #endregion
+
+        #region Event Handlers
+
+        private void monitorScheduleControl_DataChanged(object sender, EventArgs e)
+        {
+            DoPanelChanged(ConfigurationPanelChangeType.PanelDataChanged);
+        }
+
+        #endregion
+
+        #region Designer generated code
+
+        /// <summary>
+        /// The texts of the schedule control, the same ids the directory import schedule uses.
+        /// </summary>
+        private void AddScheduleMetadata()
+        {
+            string[] names = { "scheduleGroupBox", "doNotCheckRadioButton", "checkIntervalLabel", "checkDailyRadioButton",
+                "checkIntervalRadioButton", "checkNowButton", "purgeSystemLogButton", "detailsButton", "refreshButton" };
+            int[] ids = { 7011, 7012, 7021, 7013, 7015, 7017, 7396, 7394, 7395 };
+            for (int i = 0; i < names.Length; i++)
+            {
+                MetadataLeaf leaf = new MetadataLeaf();
+                leaf.ComponentName = names[i];
+                leaf.Id = ids[i];
+                this.monitorScheduleControl.MetadataIds.Add(leaf);
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.monitorScheduleControl = new MonitorScheduleControl();
+            this.SuspendLayout();
+            // 
+            // monitorScheduleControl
+            // 
+            this.monitorScheduleControl.Dock = DockStyle.Fill;
+            this.monitorScheduleControl.Margin = new Padding(0);
+            this.monitorScheduleControl.Name = "monitorScheduleControl";
+            this.monitorScheduleControl.TabIndex = 0;
+            this.monitorScheduleControl.DataChanged += new EventHandler(this.monitorScheduleControl_DataChanged);
+            AddScheduleMetadata();
+            this.monitorScheduleControl.ConsolidateMetadataIds();
+            // 
+            // SystemHealthMonitorAutomatedSchedulePanel
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScrollMinSize = new System.Drawing.Size(0, 430);
+            this.Controls.Add(this.monitorScheduleControl);
+            this.Size = new System.Drawing.Size(521, 582);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
