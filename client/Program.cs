@@ -28,16 +28,7 @@ namespace BrariVan.Application.TechnicianClient
 			System.Windows.Forms.Application.EnableVisualStyles();
 			string login = args.Length > 0 ? args[0] : "admin";
 
-			Technician technician;
-			DBSession session = DBSession.OpenNew(null);
-			try
-			{
-				technician = session.Find<Technician>(t => string.Equals(t.Login, login, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
-			}
-			finally
-			{
-				session.Close();
-			}
+			Technician technician = FindTechnician(login);
 			if (technician == null)
 			{
 				Console.Error.WriteLine("No technician with the login '{0}'.", login);
@@ -62,7 +53,7 @@ namespace BrariVan.Application.TechnicianClient
 		/// <summary>
 		/// Activates the technician's start-up module, or else the first module with an explorer.
 		/// </summary>
-		private static void ActivateStartupModule()
+		public static void ActivateStartupModule()
 		{
 			string startup = BrariVan.Business.Administration.Administration.ConfigurationManager.GetTechnicianPreferencesConfiguration(TDE.Session.PrincipalName).StartupModuleName;
 			ApplicationModule module;
@@ -80,9 +71,25 @@ namespace BrariVan.Application.TechnicianClient
 		}
 
 		/// <summary>
+		/// The technician whose login is <paramref name="login"/>, or null.
+		/// </summary>
+		public static Technician FindTechnician(string login)
+		{
+			DBSession session = DBSession.OpenNew(null);
+			try
+			{
+				return session.Find<Technician>(t => string.Equals(t.Login, login, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+			}
+			finally
+			{
+				session.Close();
+			}
+		}
+
+		/// <summary>
 		/// Fills the environment for the signed-in technician.
 		/// </summary>
-		private static void SignIn(Technician technician)
+		public static void SignIn(Technician technician)
 		{
 			TDE.Credentials = new SecurityCredentials(technician.Id, technician.Login, technician.Name);
 			using (SessionManagement sessions = SessionManagementFactory.GetInstance())
