@@ -1,7 +1,6 @@
 using System.Reflection;
 using BrariVan.Application.Framework.AOM;
 using BrariVan.Core.BOM;
-using BrariVan.Core.BOM.Entities;
 using BrariVan.Framework.ErrorHandling;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration

@@ -2,7 +2,6 @@ using System.Reflection;
 using BrariVan.Application.Framework.AOM;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Core.BOM;
-using BrariVan.Core.BOM.Entities;
 using BrariVan.Framework.ErrorHandling;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration

@@ -18,7 +18,6 @@ using BrariVan.Core.Localization;
 using BrariVan.Core.Configuration;
 using BrariVan.Core.SystemLog;
 using BrariVan.Core.Licensing;
-using BrariVan.Core.Licensing.Addon;
 using BrariVan.Core.Search;
 
 // Reference Utility

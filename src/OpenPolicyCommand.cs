@@ -7,7 +7,6 @@ using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.Security;
 using BrariVan.Framework.ErrorHandling;
-using BrariVan.Core.BOM.Administration.security;
 using BrariVan.Core.Localization;
 using BrariVan.Core.BOM;
 

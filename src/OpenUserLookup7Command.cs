@@ -8,7 +8,6 @@ using BrariVan.Core.SystemLog;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
-using BrariVan.Core.DataAccess.Statements;
 using BrariVan.Core.DataAccess.Dictionary;
 using BrariVan.Application.Framework.AOM;
 using BrariVan.Application.Framework.WinForms;

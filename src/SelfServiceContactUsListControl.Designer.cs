@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BrariVan.Application.Framework.AOM;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Application.Framework.WinForms.Controls;
-using BrariVan.Business.Portal;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {

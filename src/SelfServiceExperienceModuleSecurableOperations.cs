@@ -3,7 +3,6 @@
 
 
 using BrariVan.Core.Security;
-using BrariVan.Utility.Common.Localization;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {

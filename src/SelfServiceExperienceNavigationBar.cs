@@ -5,8 +5,6 @@ using BrariVan.Utility.Common;
 using BrariVan.Application.TechnicianClient.AddIn.Administration.Properties;
 using BrariVan.Application.Framework.AOM;
 using BrariVan.Application.Framework.WinForms.Controls;
-using BrariVan.Business.Portal;
-using BrariVan.Utility.Common.Localization;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {

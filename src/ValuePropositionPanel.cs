@@ -16,7 +16,6 @@ using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.DataAccess;
 using BrariVan.Application.Framework.AOM;
 using BrariVan.Application.Framework.WinForms;
-using BrariVan.Application.Framework.WinForms.PlugIns;
 using BrariVan.Application.TechnicianClient.AddIn.Administration.Properties;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration
