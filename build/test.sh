@@ -3,14 +3,14 @@
 # Prints "N passed, N failed" last and exits non-zero when the build or a test fails.
 set -eu
 cd "$(dirname "$0")/.."
-if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
-	apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth >/dev/null
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || [ ! -x /usr/sbin/slapd ]; then
+	apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth slapd >/dev/null
 fi
 dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly
 dotnet build client/Client.csproj -nologo -v q -clp:ErrorsOnly
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
 rm -f tests/results.xml
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -xml tests/results.xml -parallel none >tests/run.log 2>&1 || true
+MONO_IOMAP=all timeout 1200 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -xml tests/results.xml -parallel none >tests/run.log 2>&1 || true
 tail -n 30 tests/run.log
 python3 - <<'PY'
 import re, sys

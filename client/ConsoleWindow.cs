@@ -1,17 +1,33 @@
 namespace BrariVan.Application.TechnicianClient.TechnicianClient
 {
+	using System.Collections.Generic;
 	using System.Drawing;
+	using System.Linq;
 	using System.Windows.Forms;
 
 	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Application.Framework.WinForms;
 
 	/// <summary>
-	/// The technician client's main window: the main menu bar, the navigation bar of the modules
-	/// and the area where the active module's explorer shows.
+	/// The technician client's main window (a BrariVan form, as the add-ins expect of the active
+	/// explorer's form): the main menu bar, the navigation bar of the modules and the area where the
+	/// active module's explorer shows. It hosts the guided steps that open a
+	/// module ("Open&lt;X&gt;Module").
 	/// </summary>
-	public class ConsoleWindow : Form
+	public class ConsoleWindow : BrariVanForm, IGuidedStepHost
 	{
+		/// <summary>The modules the "Open&lt;X&gt;Module" guided steps open, by step name.</summary>
+		public static readonly Dictionary<string, string> StepModuleKeys = new Dictionary<string, string>
+		{
+			{ "OpenExperienceModule", "BrariVan.Application.TechnicianClient.AddIn.Administration.ExperienceModule" },
+			{ "OpenReportsModule", "BrariVan.Application.TechnicianClient.AddIn.Administration.ReportingModule" },
+			{ "OpenHelpDeskModule", "BrariVan.Application.TechnicianClient.AddIn.HelpDesk.HelpDeskModule" },
+			{ "OpenInventoryModule", "BrariVan.Application.TechnicianClient.AddIn.Inventory.InventoryModule" },
+			{ "OpenDashboardModule", "BrariVan.Application.TechnicianClient.AddIn.Dashboard.HomePageModule" },
+		};
+
 		private readonly Panel _browseArea = new Panel();
+		private string _stepModuleKey;
 
 		/// <summary>
 		/// Creates the window and the command bars of <see cref="TDE"/>.
@@ -46,7 +62,59 @@ namespace BrariVan.Application.TechnicianClient.TechnicianClient
 				e.Explorer.BrowseControl.Dock = DockStyle.Fill;
 				_browseArea.Controls.Add(e.Explorer.BrowseControl);
 			}
+			if (_stepModuleKey != null && e.Explorer != null && e.Explorer.Module.Name == _stepModuleKey)
+			{
+				GuidedTaskManager.Instance.CompleteCurrentStep();
+			}
 		}
+
+		#region IGuidedStepHost Members
+
+		/// <summary>Nothing to do: the user opens the module.</summary>
+		void IGuidedStepHost.PerformStep(GuidedStep guidedStep)
+		{
+		}
+
+		/// <summary>
+		/// An "Open&lt;X&gt;Module" step completes when the module's explorer becomes active (at once
+		/// when it is); its balloon points at the module's navigation bar button. A module of an
+		/// add-in that is not loaded has no button: the step shows no balloon and waits.
+		/// </summary>
+		BalloonDescriptor IGuidedStepHost.RegisterStepHandlers(GuidedStep guidedStep)
+		{
+			if (!StepModuleKeys.TryGetValue(guidedStep.Name, out _stepModuleKey))
+			{
+				return null;
+			}
+			if (TDE.ActiveExplorer != null && TDE.ActiveExplorer.Module.Name == _stepModuleKey)
+			{
+				GuidedTaskManager.Instance.CompleteCurrentStep();
+				return null;
+			}
+			foreach (ToolStrip strip in TDE.MainNavigationBar.Control.Controls.OfType<ToolStrip>())
+			{
+				ToolStripItem button = strip.Items[_stepModuleKey];
+				if (button != null)
+				{
+					Point middleRight = new Point(button.Bounds.Right, button.Bounds.Top + button.Bounds.Height / 2);
+					return new BalloonDescriptor(strip, AnchorPosition.TopLeft, middleRight, BeakPosition.Left);
+				}
+			}
+			return null;
+		}
+
+		/// <summary>After an opened module the next step goes to its explorer's browse control when it hosts steps.</summary>
+		IGuidedStepHost IGuidedStepHost.UnregisterStepHandlers(GuidedStep guidedStep)
+		{
+			if (_stepModuleKey == null)
+			{
+				return null;
+			}
+			_stepModuleKey = null;
+			return TDE.ActiveExplorer == null ? null : TDE.ActiveExplorer.BrowseControl as IGuidedStepHost;
+		}
+
+		#endregion
 
 		/// <summary>
 		/// Stops following the explorers when the window closes.

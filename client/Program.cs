@@ -1,6 +1,7 @@
 namespace BrariVan.Application.TechnicianClient
 {
 	using System;
+	using System.IO;
 	using System.Linq;
 
 	using BrariVan.Application.Framework.AOM;
@@ -26,6 +27,8 @@ namespace BrariVan.Application.TechnicianClient
 		public static int Main(string[] args)
 		{
 			System.Windows.Forms.Application.EnableVisualStyles();
+			// Programs the add-in starts by file name alone (iexplore.exe) are found beside the client.
+			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 			string login = args.Length > 0 ? args[0] : "admin";
 
 			Technician technician = FindTechnician(login);
@@ -98,7 +101,9 @@ namespace BrariVan.Application.TechnicianClient
 			}
 			TDE.Security = SecurityFactory.GetInstance(TDE.Credentials);
 			TDE.Licensing = LicensingFactory.GetInstance(TDE.Credentials);
-			TDE.ProductDeploymentValues = new ProductDeploymentValues();
+			// The server's share (appSetting "ShareDirectory", default "share" beside the client) holds the client set-up.
+			DirectoryInfo share = new DirectoryInfo(System.Configuration.ConfigurationManager.AppSettings["ShareDirectory"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "share"));
+			TDE.ProductDeploymentValues = new ProductDeploymentValues { ShareDirectory = share, ClientSetupShareDirectory = Path.Combine(share.FullName, "ClientSetup") };
 			TDE.IsClientRunningOnServerHost = true;
 			TDE.IsRunning = true;
 		}

@@ -170,7 +170,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // 
             this._languageComboBox.Caption = "Language:";
             this._languageComboBox.Name = "_languageComboBox";
-            this._languageComboBox.Size = new Size(300, 21);
+            this._languageComboBox.AutoSize = true;
+            this._languageComboBox.Size = new Size(300, 36);
             this._languageComboBox.TabIndex = 0;
             // 
             // _restartLabel

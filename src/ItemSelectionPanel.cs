@@ -203,6 +203,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         private void OnPanelChanged()
         {
+            // Each change is written to the location at once: the wizard's page saves the location
+            // without asking the list first.
+            UpdateItemSelection();
             if (PanelChanged != null)
             {
                 PanelChanged();

@@ -65,6 +65,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             this.FormClosing += new FormClosingEventHandler(OnFormClosing);
         }
 
+        public override void Persist()
+        {
+            DBSession.Save(_template);
+        }
+
         private void dialogButtonBar_CancelButtonClick(object sender, EventArgs e)
         {
             this.CancelAndClose();

@@ -257,7 +257,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                         // Loading the file into a ReportDocument first means an unreadable file
                         // throws before anything is added to the list or stored.
                         reportDoc.Load(dlg.SelectedReportFile);
-                        IReportConfig reportConfig = reporting.CreateReportConfig(ReportType.Crystal,
+                        IReportConfig reportConfig = reporting.CreateReportConfig(ReportType.Standard,
                                                                                   ReportSource.Plugin, reportDoc,
                                                                                   dlg.SelectedReportTitle,
                                                                                   ReportingCommand.ActiveModule);

@@ -19,6 +19,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         private const string EventTypeColumnName = "SystemLogEventTypeName";
         private const string DateColumnName = "CreateDate";
         private const string MessageColumnName = "messageLocalSubst";
+        private const string DetailsColumnName = "Details";
 
         private const int DialogTitleMetadataId = 96037;
         private const int TypeMetadataId = 96038;
@@ -82,7 +83,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             _typeLabel.Text = isDataRow ? Convert.ToString(_grid.GetRowCellValue(rowHandle, EventTypeColumnName)) : string.Empty;
             _dateLabel.Text = date is DateTime ? ((DateTime)date).ToString("F") : Convert.ToString(date);
-            _messageTextBox.Text = isDataRow ? Convert.ToString(_grid.GetRowCellValue(rowHandle, MessageColumnName)) : string.Empty;
+            // The message, then its details (the hidden Details column), a blank line between.
+            _messageTextBox.Text = isDataRow ? (Convert.ToString(_grid.GetRowCellValue(rowHandle, MessageColumnName)) + Environment.NewLine
+                + Environment.NewLine + Convert.ToString(_grid.GetRowCellValue(rowHandle, DetailsColumnName))).Trim() : string.Empty;
             _typePictureBox.Image = GetEventTypeImage(typeId);
 
             _previousButton.Enabled = isDataRow && _grid.IsDataRow(rowHandle - 1);

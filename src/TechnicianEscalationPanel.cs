@@ -164,7 +164,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // 
             this._escalateToComboBox.Caption = "Escalate to:";
             this._escalateToComboBox.Name = "_escalateToComboBox";
-            this._escalateToComboBox.Size = new Size(300, 21);
+            this._escalateToComboBox.Size = new Size(300, 40);
             this._escalateToComboBox.TabIndex = 0;
             // 
             // TechnicianEscalationPanel

@@ -3,6 +3,7 @@
 // this machine:
 //   POST  any path        DoSearch(phrase, version, language) -> DataSet (see TopicIndex.Search)
 //   GET   /topics/<file>  the help page of a topic (the result links point here)
+//   GET   /topics/?...&TopicID=n  the online help: the topic of map id n, else the table of contents
 // Usage: mono KBSearchServer.exe [port] [topics file]   (defaults 8731 and topics.txt beside the exe)
 // The add-in's setting BrariVan_Application_AddIn_Administration_com_prironix_support_KBSearchService
 // then is http://localhost:8731/KBSearchService/KBSearchService.asmx
@@ -68,15 +69,9 @@ namespace KBSearchServer
 			Console.WriteLine("{0} {1}", request.HttpMethod, request.Url);
 			if (request.HttpMethod == "GET" && request.Url.AbsolutePath.StartsWith(TopicsPath, StringComparison.OrdinalIgnoreCase))
 			{
-				Topic topic = _topics.Find(Uri.UnescapeDataString(request.Url.AbsolutePath.Substring(TopicsPath.Length)));
-				if (topic == null)
-				{
-					Reply(context, 404, "text/html", "<html><body>Topic not found.</body></html>");
-					return;
-				}
-				string title = WebUtility.HtmlEncode(topic.Title);
-				Reply(context, 200, "text/html", "<html><head><title>" + title + "</title></head><body><h1>" + title
-					+ "</h1><p>" + WebUtility.HtmlEncode(topic.Text) + "</p></body></html>");
+				string fileName = Uri.UnescapeDataString(request.Url.AbsolutePath.Substring(TopicsPath.Length));
+				string page = fileName.Length == 0 ? HelpPage(request.QueryString["TopicID"]) : TopicPage(_topics.Find(fileName));
+				Reply(context, page == null ? 404 : 200, "text/html", page ?? "<html><body>Topic not found.</body></html>");
 				return;
 			}
 			if (request.HttpMethod != "POST")
@@ -105,6 +100,38 @@ namespace KBSearchServer
 				writer.WriteEndElement();
 				writer.WriteEndElement();
 			}));
+		}
+
+		/// <summary>
+		/// The online help (/topics/?...&amp;TopicID=n): the topic of map id n, else the table of
+		/// contents, whose links open their topic in a new window.
+		/// </summary>
+		private static string HelpPage(string mapId)
+		{
+			Topic mapped;
+			var contents = _topics.HelpTopics(mapId, out mapped);
+			if (mapped != null)
+			{
+				return TopicPage(mapped);
+			}
+			StringBuilder links = new StringBuilder();
+			foreach (Topic topic in contents)
+			{
+				links.AppendFormat("<li><a href=\"{0}\" target=\"_blank\">{1}</a></li>", Uri.EscapeDataString(topic.FileName), WebUtility.HtmlEncode(topic.Title));
+			}
+			return Page("Contents", "<ul>" + links + "</ul>");
+		}
+
+		/// <summary>The page of a topic (null for none).</summary>
+		private static string TopicPage(Topic topic)
+		{
+			return topic == null ? null : Page(topic.Title, "<p>" + WebUtility.HtmlEncode(topic.Text) + "</p>");
+		}
+
+		private static string Page(string title, string body)
+		{
+			title = WebUtility.HtmlEncode(title);
+			return "<html><head><title>" + title + "</title></head><body><h1>" + title + "</h1>" + body + "</body></html>";
 		}
 
 		private static string Argument(XmlNode call, string name)

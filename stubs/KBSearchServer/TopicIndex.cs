@@ -22,6 +22,8 @@ namespace KBSearchServer
 		public string Title;
 		/// <summary>The topic's text.</summary>
 		public string Text;
+		/// <summary>The context-sensitive help map id (TopicID) that shows this topic, or null.</summary>
+		public string MapId;
 	}
 
 	/// <summary>
@@ -56,11 +58,12 @@ namespace KBSearchServer
 				else if (topic == null)
 				{
 					string[] header = line.Split('|');
-					if (header.Length != 3)
+					if (header.Length != 3 && header.Length != 4)
 					{
-						throw new InvalidDataException("Topic header 'Source | FileName | Title' expected: " + line);
+						throw new InvalidDataException("Topic header 'Source | FileName | Title [| MapId]' expected: " + line);
 					}
-					topic = new Topic { Source = header[0].Trim(), FileName = header[1].Trim(), Title = header[2].Trim(), Text = "" };
+					topic = new Topic { Source = header[0].Trim(), FileName = header[1].Trim(), Title = header[2].Trim(), Text = "",
+						MapId = header.Length == 4 ? header[3].Trim() : null };
 					_topics.Add(topic);
 				}
 				else
@@ -76,6 +79,15 @@ namespace KBSearchServer
 		public Topic Find(string fileName)
 		{
 			return _topics.FirstOrDefault(t => string.Equals(t.FileName, fileName, StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>
+		/// The Help topics, and the topic with that help map id (or null).
+		/// </summary>
+		public List<Topic> HelpTopics(string mapId, out Topic mapped)
+		{
+			mapped = mapId == null ? null : _topics.FirstOrDefault(t => t.MapId == mapId);
+			return _topics.Where(t => t.Source == "Help").ToList();
 		}
 
 		/// <summary>

@@ -71,7 +71,7 @@ namespace Tests.Framework
 			session.SaveChanges();
 
 			Assert.Equal(0, _service.GetTotalLicenseCount(LicenseTypeValue.Named));
-			Assert.Equal(1, _service.GetAllocatedLicenseCount(LicenseTypeValue.Named));
+			Assert.Equal(2, _service.GetAllocatedLicenseCount(LicenseTypeValue.Named)); // the administrator's and the holder's
 			Assert.Equal(0, _service.GetAvailableLicenseCount(LicenseTypeValue.Named));
 			Assert.Equal(0, _service.GetAvailableLicenseCount(LicenseTypeValue.SelfService));
 

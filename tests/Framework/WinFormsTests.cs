@@ -7,8 +7,17 @@ namespace Tests.Framework
 	using Xunit;
 
 	/// <summary>Dialogs validate before they save, labeled controls show their metadata text, F1 asks for help.</summary>
+	[Collection("Client")]
 	public class WinFormsTests
 	{
+		private readonly Tests.Jobs.ClientFixture _client;
+
+		public WinFormsTests(Tests.Jobs.ClientFixture client)
+		{
+			_client = client;
+			_client.Reopen();
+		}
+
 		[Fact]
 		public void ADialogWithAFailingValidatorDoesNotSave()
 		{
@@ -39,7 +48,7 @@ namespace Tests.Framework
 			}
 			finally
 			{
-				TDE.MessageHandler = null;
+				_client.Reopen();
 			}
 		}
 

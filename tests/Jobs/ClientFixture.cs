@@ -48,7 +48,7 @@ namespace Tests.Jobs
 			TDE.MessageHandler = delegate(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 			{
 				Messages.Add(text);
-				return Answers.Count > 0 ? Answers.Dequeue() : (buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes);
+				return Answers.Count > 0 ? Answers.Dequeue() : (buttons == MessageBoxButtons.OK || buttons == MessageBoxButtons.OKCancel ? DialogResult.OK : DialogResult.Yes);
 			};
 		}
 

@@ -1,9 +1,12 @@
 namespace Tests.Jobs
 {
+	using System.Linq;
 	using System.Windows.Forms;
 
 	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Application.Framework.WinForms;
 	using BrariVan.Application.TechnicianClient.AddIn.Administration;
+	using BrariVan.Core.Configuration;
 	using DevExpress.XtraTreeList;
 	using Xunit;
 
@@ -31,6 +34,40 @@ namespace Tests.Jobs
 			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
 
 			Assert.Equal(3, rootNodes);
+		}
+
+		[Fact]
+		public void ApplySavesEveryLoadedPanelAndKeepsTheConsoleOpen()
+		{
+			bool open = false;
+			ConfigurationPanelTests.InConsole("Remote Control", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				ConfigurationPanelTests.Field<CheckBox>(panel, "_enabledCheckBox").Checked = true;
+				TreeList tree = ClientFixture.Find<TreeList>(console)[0];
+				tree.FocusedNode = ConfigurationPanelTests.FindNode(tree.Nodes, "Check for Updates");
+				ConfigurationPanelTests.Field<CheckBox>(console.ActiveConfigurationPanel.UIControl, "enabledCheckBox").Checked = true;
+				ConfigurationPanelTests.Click(console, "applyButton");
+				open = console.Visible;
+			});
+
+			Assert.True(open);
+			Assert.Equal("True", ConfigurationSection.Load("RemoteControl").GetStringParameterValue("Enabled", true));
+			Assert.True(BrariVan.Business.Administration.Administration.ConfigurationManager.GetCheckUpdatesConfiguration(TDE.Credentials).EnableUpdate);
+			Assert.Empty(_client.Messages);
+		}
+
+		[Fact]
+		public void ClosingWithUnsavedChangesAsksAndNoDiscardsThem()
+		{
+			ConfigurationPanelTests.InConsole("Remote Control", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				ConfigurationPanelTests.Field<BrariVanLabeledTextBox>(panel, "_argumentsTextBox").Text = "discarded";
+				_client.Answers.Enqueue(DialogResult.No);
+				ConfigurationPanelTests.Click(console, "cancelButton");
+			});
+
+			Assert.Single(_client.Messages, m => m.Contains("unsaved changes"));
+			Assert.NotEqual("discarded", ConfigurationSection.Load("RemoteControl").GetStringParameterValue("Arguments", true));
 		}
 	}
 }

@@ -27,9 +27,15 @@ namespace BrariVan.Business.Administration
 			return new GuidedTaskLogCollection(session.Find<GuidedTaskLog>(l => l.Technician != null && l.Technician.Id == technicianId));
 		}
 
-		/// <summary>Queues the save of <paramref name="guidedTaskLog"/>.</summary>
+		/// <summary>Queues the save of <paramref name="guidedTaskLog"/>; it replaces the technician's log of the same task (one log per task).</summary>
 		public void PersistGuidedTaskLog(DBSession session, GuidedTaskLog guidedTaskLog)
 		{
+			if (guidedTaskLog.Technician != null)
+			{
+				foreach (GuidedTaskLog log in GetGuidedTaskLogsByTechnicianId(session, guidedTaskLog.Technician.Id))
+					if (log.GuidedTaskName == guidedTaskLog.GuidedTaskName && log.Id != guidedTaskLog.Id)
+						session.Delete(log);
+			}
 			session.Save(guidedTaskLog);
 		}
 

@@ -119,8 +119,12 @@ namespace BrariVan.Business.Administration
 
 		private static DataSet ToDataSet(DataTable table)
 		{
+			// result rows are grid rows (BrariVanDataRow), as the Get…FromDataRow commands read them
+			BrariVan.Application.Framework.WinForms.BrariVanDataTable rows = new BrariVan.Application.Framework.WinForms.BrariVanDataTable();
+			rows.TableName = table.TableName;
+			rows.Merge(table);
 			DataSet results = new DataSet();
-			results.Tables.Add(table);
+			results.Tables.Add(rows);
 			return results;
 		}
 	}

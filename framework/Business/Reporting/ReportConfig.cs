@@ -106,6 +106,12 @@ namespace BrariVan.Business.Reporting
 			return view.ToTable(table);
 		}
 
+		/// <summary>The title (error messages name the report by it).</summary>
+		public override string ToString()
+		{
+			return Title;
+		}
+
 		public object Clone()
 		{
 			ReportConfig copy = (ReportConfig)MemberwiseClone();

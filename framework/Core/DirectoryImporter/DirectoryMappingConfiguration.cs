@@ -62,36 +62,37 @@ namespace BrariVan.Core.DirectoryImporter
 			string employee = ldap ? "employeeNumber" : "employeeID";
 			ImportFieldCollection user = new ImportFieldCollection
 			{
-				Field("Login", "LOGIN", login, null, true),
-				Field("FullName", "FULLNAME", "displayName", "cn", false),
-				Field("Email", "EMAILADDR", "mail", null, false),
-				Field("Phone", "PHONE", "telephoneNumber", null, false),
-				Field("Fax", "FAX", "facsimileTelephoneNumber", null, false),
-				Field("Title", "TITLE", "title", null, false),
-				Field("Department", "DEPT", department, "ou", false),
-				Field("Location", "LOCATION", location, null, false),
-				Field("EmployeeId", "EMPLOYEE_ID", employee, null, false)
+				Field("Login", "LOGIN", login, null, true, 97001),
+				Field("FullName", "FULLNAME", "displayName", "cn", false, 97002),
+				Field("Email", "EMAILADDR", "mail", null, false, 97003),
+				Field("Phone", "PHONE", "telephoneNumber", null, false, 97004),
+				Field("Fax", "FAX", "facsimileTelephoneNumber", null, false, 97005),
+				Field("Title", "TITLE", "title", null, false, 97006),
+				Field("Department", "DEPT", department, "ou", false, 97007),
+				Field("Location", "LOCATION", location, null, false, 97008),
+				Field("EmployeeId", "EMPLOYEE_ID", employee, null, false, 97009)
 			};
 			ImportFieldCollection technician = new ImportFieldCollection
 			{
-				Field("Login", "LOGIN", login, null, true),
-				Field("Name", "NAME", "displayName", "cn", false),
-				Field("Email", "EMAILADDR", "mail", null, false),
-				Field("Phone", "PHONE", "telephoneNumber", null, false),
-				Field("Title", "TITLE", "title", null, false),
-				Field("Department", "DEPT", department, "ou", false)
+				Field("Login", "LOGIN", login, null, true, 97001),
+				Field("Name", "NAME", "displayName", "cn", false, 97010),
+				Field("Email", "EMAILADDR", "mail", null, false, 97003),
+				Field("Phone", "PHONE", "telephoneNumber", null, false, 97004),
+				Field("Title", "TITLE", "title", null, false, 97006),
+				Field("Department", "DEPT", department, "ou", false, 97007)
 			};
 			if (!ldap)
 			{
-				user.Add(Field("NtAccount", "NTACCOUNT", "sAMAccountName", null, false));
-				technician.Add(Field("NtAccount", "NTACCOUNT", "sAMAccountName", null, false));
+				user.Add(Field("NtAccount", "NTACCOUNT", "sAMAccountName", null, false, 97011));
+				technician.Add(Field("NtAccount", "NTACCOUNT", "sAMAccountName", null, false, 97011));
 			}
 			return new DirectoryMapping(type, user, technician);
 		}
 
-		private static ImportField Field(string fieldName, string column, string attribute, string fallback, bool isKey)
+		/// <summary>A mapped field; <paramref name="metadataId"/> names the destination field in the mapping grid.</summary>
+		private static ImportField Field(string fieldName, string column, string attribute, string fallback, bool isKey, int metadataId)
 		{
-			return new ImportField(fieldName, column, attribute, fallback, null, isKey, true, true, false, -1);
+			return new ImportField(fieldName, column, attribute, fallback, null, isKey, true, true, false, metadataId);
 		}
 	}
 }

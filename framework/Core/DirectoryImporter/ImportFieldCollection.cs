@@ -23,5 +23,23 @@ namespace BrariVan.Core.DirectoryImporter
 		{
 			return Find(f => string.Equals(f.ColumnName, columnName, StringComparison.OrdinalIgnoreCase));
 		}
+
+		/// <summary>True when <paramref name="obj"/> maps the same columns from the same attributes (order aside).</summary>
+		public override bool Equals(object obj)
+		{
+			ImportFieldCollection other = obj as ImportFieldCollection;
+			return other != null && other.Count == Count && TrueForAll(f =>
+			{
+				ImportField o = other.GetImportFieldByColumnName(f.ColumnName);
+				return o != null && o.ExternalName == f.ExternalName && o.ExternalNameFallback == f.ExternalNameFallback
+					&& o.IsKeyField == f.IsKeyField && o.IsMappingEnabled == f.IsMappingEnabled;
+			});
+		}
+
+		/// <inheritdoc/>
+		public override int GetHashCode()
+		{
+			return Count;
+		}
 	}
 }

@@ -2,46 +2,48 @@ namespace BrariVan.Core.DirectoryImporter
 {
 	/// <summary>
 	/// Which licence the importer allocates to the users or technicians imported from an entry.
+	/// The add-in names each of the four allocations in several ways (the group dialog sets one
+	/// name, the panels show another): the names of one allocation share its value.
 	/// </summary>
 	public enum LicenseAllocationType
 	{
 		/// <summary>No licence is allocated.</summary>
-		None,
-
-		/// <summary>The usual licence of the kind of entry.</summary>
-		Normal,
-
-		/// <summary>The licence is taken back (retired).</summary>
-		Retirement,
-
-		/// <summary>A technician console licence.</summary>
-		Console,
-
-		/// <summary>A read-only technician licence.</summary>
-		ReadOnly,
+		None = 0,
 
 		/// <summary>A named technician licence.</summary>
-		NamedUser,
+		NamedUser = 1,
 
 		/// <summary>A concurrent technician licence.</summary>
-		ConcurrentUser,
+		ConcurrentUser = 2,
 
 		/// <summary>A self-service (web) licence for an end user.</summary>
-		WebEndUser,
+		WebEndUser = 3,
 
-		/// <summary>A technician licence, limited by the licences available.</summary>
-		LicenseRestricted,
+		/// <summary>No licence (as the panels name it).</summary>
+		NotAllocated = None,
 
-		/// <summary>A technician licence, not limited.</summary>
-		LicenseRestrictedUnlimited,
+		/// <summary>No licence: a licence held is taken back.</summary>
+		Retirement = None,
 
-		/// <summary>No licence allocated yet.</summary>
-		NotAllocated,
+		/// <summary>No self-service licence (as the user licence panel names it).</summary>
+		WebUser = None,
 
-		/// <summary>An end user made a technician.</summary>
-		Technician,
+		/// <summary>A named technician licence (as the panels name it).</summary>
+		LicenseRestrictedUnlimited = NamedUser,
 
-		/// <summary>An end user with web access.</summary>
-		WebUser
+		/// <summary>A named technician licence (as the wizard names it).</summary>
+		ReadOnly = NamedUser,
+
+		/// <summary>A concurrent technician licence (as the panels name it).</summary>
+		LicenseRestricted = ConcurrentUser,
+
+		/// <summary>A concurrent technician licence (as the wizard names it).</summary>
+		Console = ConcurrentUser,
+
+		/// <summary>A self-service licence (as the wizard names it).</summary>
+		Normal = WebEndUser,
+
+		/// <summary>A self-service licence (as the user licence panel names it).</summary>
+		Technician = WebEndUser
 	}
 }

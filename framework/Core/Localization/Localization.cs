@@ -48,6 +48,11 @@ namespace BrariVan.Core.Localization
 		{
 			LanguageDetailCollection languages = new LanguageDetailCollection();
 			languages.Add(new LanguageDetail(EnglishTranslatId, "en-US", "English"));
+			// The other languages the product ships (texts not in the data file fall back to English).
+			languages.Add(new LanguageDetail(2, "de-DE", "Deutsch"));
+			languages.Add(new LanguageDetail(3, "fr-FR", "Français"));
+			languages.Add(new LanguageDetail(4, "es-ES", "Español"));
+			languages.Add(new LanguageDetail(5, "pt-BR", "Português"));
 			return languages;
 		}
 	}

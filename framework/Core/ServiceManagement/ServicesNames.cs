@@ -13,6 +13,9 @@ namespace BrariVan.Core.ServiceManagement
 		/// <summary>The monitor that checks the health of the system.</summary>
 		public const string SystemHealthMonitor = "SystemHealthMonitor";
 
+		/// <summary>The monitor that runs the report schedules and sends the reports.</summary>
+		public const string ReportScheduleMonitor = "ReportScheduleMonitor";
+
 		/// <summary>The system log context the monitor <paramref name="monitorName"/> logs to, or null for an unknown monitor.</summary>
 		public static Context? GetSystemLogContext(string monitorName)
 		{
@@ -22,6 +25,8 @@ namespace BrariVan.Core.ServiceManagement
 					return Context.DirectoryImporter;
 				case SystemHealthMonitor:
 					return Context.SystemHealth;
+				case ReportScheduleMonitor:
+					return Context.ReportScheduler;
 				default:
 					return null;
 			}

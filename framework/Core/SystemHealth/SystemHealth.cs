@@ -59,6 +59,7 @@ namespace BrariVan.Core.SystemHealth
 				throw new ArgumentException("There is no health item " + healthItemId + ".", "healthItemId");
 			Record record = found[0];
 			record["HealthStatusId"] = (int)status;
+			record["HealthStatusDescr"] = status == HealthStatusType.Disabled ? "Disabled" : "Healthy";
 			store.Update(TableName, record);
 		}
 

@@ -85,7 +85,7 @@ namespace BrariVan.Application.Framework.AOM
 		/// <summary>
 		/// Runs the command: <see cref="CanExecute"/>, <see cref="CommandExecuting"/> (may cancel),
 		/// <see cref="ExecuteCore"/>, then <see cref="CommandExecuted"/> unless cancelled.
-		/// <paramref name="args"/> reaches <see cref="ExecuteCore"/> as given (it may be null).
+		/// <see cref="ExecuteCore"/> gets <paramref name="args"/>, or new arguments when it is null.
 		/// </summary>
 		public void Execute(object sender, CommandExecutionEventArgs args)
 		{
@@ -107,7 +107,7 @@ namespace BrariVan.Application.Framework.AOM
 				}
 			}
 
-			if (!RunCore(sender, args) || eventArgs.Cancel)
+			if (!RunCore(sender, eventArgs) || eventArgs.Cancel)
 			{
 				return;
 			}

@@ -15,7 +15,8 @@ namespace BrariVan.Application.Framework.ErrorHandling
 		public static string Build(Exception error, ErrorCode code, params object[] parameters)
 		{
 			StringBuilder text = new StringBuilder();
-			if (code != null)
+			// An error that carries the same code already says it, with its parameters filled in.
+			if (code != null && !ReferenceEquals(code, CodeOf(error)))
 			{
 				text.AppendLine(code.FormatMessage(parameters));
 			}

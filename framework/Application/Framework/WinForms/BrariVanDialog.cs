@@ -99,6 +99,10 @@ namespace BrariVan.Application.Framework.WinForms
 				DialogResult = DialogResult.OK;
 				Close();
 			}
+			else
+			{
+				DialogResult = DialogResult.None;
+			}
 		}
 
 		/// <summary>
@@ -115,6 +119,7 @@ namespace BrariVan.Application.Framework.WinForms
 						SaveAndClose();
 						return;
 					case DialogResult.Cancel:
+						DialogResult = DialogResult.None;
 						return;
 				}
 			}
@@ -274,7 +279,13 @@ namespace BrariVan.Application.Framework.WinForms
 			foreach (Control control in parent.Controls)
 			{
 				foreach (Binding binding in control.DataBindings)
+				{
 					binding.BindingComplete += OnBindingComplete;
+					// An empty control writes null to an object property (Mono writes DBNull unless told)
+					PropertyDescriptor property = binding.BindingManagerBase == null ? null : binding.BindingManagerBase.GetItemProperties().Find(binding.BindingMemberInfo.BindingField, true);
+					if (property != null && !property.PropertyType.IsValueType && binding.DataSourceNullValue == DBNull.Value)
+						binding.DataSourceNullValue = null;
+				}
 				TrackChanges(control);
 			}
 		}

@@ -15,6 +15,8 @@ namespace BrariVan.Application.Framework.WinForms
 	{
 		#region Fields
 
+		private readonly System.Collections.Generic.HashSet<Control> _disabledByReadOnly = new System.Collections.Generic.HashSet<Control>();
+
 		private readonly MetadataIdCollection _metadataIds = new MetadataIdCollection();
 		private readonly List<BaseValidator> _validators = new List<BaseValidator>();
 		private ErrorProvider _errorProvider;
@@ -188,6 +190,24 @@ namespace BrariVan.Application.Framework.WinForms
 
 		#region Help and validation
 
+		/// <summary>
+		/// The form's dialog result. Setting it is noted in <see cref="DialogResultSet"/>, so that a button bar
+		/// knows whether its click handler chose the result (Mono closes a modal form as soon as a result is set,
+		/// so the bar cannot set one before the handler runs as Windows does).
+		/// </summary>
+		public new DialogResult DialogResult
+		{
+			get { return base.DialogResult; }
+			set
+			{
+				DialogResultSet = true;
+				base.DialogResult = value;
+			}
+		}
+
+		/// <summary>True when <see cref="DialogResult"/> was set since the flag was cleared.</summary>
+		internal bool DialogResultSet { get; set; }
+
 		/// <summary>Raises <see cref="ApplicationHelpRequested"/> with the form's <see cref="HelpContextId"/>.</summary>
 		public virtual void Help()
 		{
@@ -264,7 +284,47 @@ namespace BrariVan.Application.Framework.WinForms
 			PreBindFormToData();
 			BindFormToData();
 			PostBindFormToData();
+			GiveLastRowTheRest(this);
+			UseNullForEmptyReferences(this);
 			base.OnLoad(e);
+		}
+
+		/// <summary>
+		/// As WinForms does (Mono writes DBNull): an empty control value is written as null to a data source property of a reference type.
+		/// </summary>
+		internal static void UseNullForEmptyReferences(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				foreach (Binding binding in child.DataBindings)
+				{
+					PropertyDescriptor property = binding.BindingManagerBase == null ? null
+						: binding.BindingManagerBase.GetItemProperties().Find(binding.BindingMemberInfo.BindingField, true);
+					if (property != null && !property.PropertyType.IsValueType && binding.DataSourceNullValue == DBNull.Value)
+						binding.DataSourceNullValue = null;
+				}
+				UseNullForEmptyReferences(child);
+			}
+		}
+
+		/// <summary>
+		/// As WinForms does (Mono does not): a filled table without percent rows gives the space left to its last row.
+		/// </summary>
+		private static void GiveLastRowTheRest(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				TableLayoutPanel table = child as TableLayoutPanel;
+				if (table != null && table.Dock == DockStyle.Fill && !table.AutoSize && table.RowCount > 0 && table.RowStyles.Count == table.RowCount)
+				{
+					bool percent = false;
+					foreach (RowStyle style in table.RowStyles)
+						percent |= style.SizeType == SizeType.Percent;
+					if (!percent)
+						table.RowStyles[table.RowCount - 1] = new RowStyle(SizeType.Percent, 100F);
+				}
+				GiveLastRowTheRest(child);
+			}
 		}
 
 		/// <summary>Raises <see cref="FormActivated"/>.</summary>
@@ -310,7 +370,7 @@ namespace BrariVan.Application.Framework.WinForms
 
 		#region Private methods
 
-		private static void SetReadOnly(Control parent, bool readOnly)
+		private void SetReadOnly(Control parent, bool readOnly)
 		{
 			foreach (Control control in parent.Controls)
 			{
@@ -321,7 +381,13 @@ namespace BrariVan.Application.Framework.WinForms
 				else if (control is ContainerControl || control is Panel || control is TabControl || control is GroupBox || control is SplitContainer)
 					SetReadOnly(control, readOnly);
 				else if (!(control is Label) && !(control is BrariVanCheckBox && !((BrariVanCheckBox)control).InheritReadOnly))
-					control.Enabled = !readOnly;
+				{
+					// leaving read-only enables only the editors read-only disabled
+					if (readOnly && control.Enabled)
+						_disabledByReadOnly.Add(control);
+					if (!readOnly && _disabledByReadOnly.Remove(control) || readOnly)
+						control.Enabled = !readOnly;
+				}
 			}
 		}
 

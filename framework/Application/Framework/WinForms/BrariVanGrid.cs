@@ -82,6 +82,8 @@ namespace BrariVan.Application.Framework.WinForms
 			_statusLabel.Height = 18;
 			_gridControl.Dock = DockStyle.Fill;
 			_gridControl.MainView = _view;
+			// Rows are browsed here and edited in their dialogs (double-click, Enter).
+			_view.OptionsBehavior.Editable = false;
 			_view.FocusedRowChanged += delegate(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 			{
 				if (SelectedRowChanged != null)
@@ -450,12 +452,12 @@ namespace BrariVan.Application.Framework.WinForms
 				LoadRows(null);
 		}
 
-		/// <summary>Loads the rows again and focuses the first of the rows with <paramref name="ids"/> still there.</summary>
+		/// <summary>Loads the rows again and focuses the first of the rows with <paramref name="ids"/> (may be null) still there.</summary>
 		public void RefreshData(int[] ids)
 		{
 			int focused = _view.FocusedRowHandle;
 			LoadRows(ids);
-			foreach (int id in ids)
+			foreach (int id in ids ?? new int[0])
 			{
 				if (FocusKey(id))
 					return;
@@ -579,6 +581,10 @@ namespace BrariVan.Application.Framework.WinForms
 			if (_listSource != null)
 			{
 				BuildColumns(ListColumns(_listSource));
+				// A list is filtered in the view by the definition's filter (a table is filtered when read).
+				ViewDefinition listDefinition = ActiveViewDefinition;
+				if (listDefinition != null && !string.IsNullOrEmpty(listDefinition.Filter))
+					_view.ActiveFilterString = listDefinition.Filter;
 				_gridControl.DataSource = _listSource;
 			}
 			else
@@ -623,8 +629,18 @@ namespace BrariVan.Application.Framework.WinForms
 			table.TableName = definition.TableName;
 			foreach (DataColumn column in source.Columns)
 				table.Columns.Add(column.ColumnName, column.DataType);
+			// A table without records yet has no field columns: it gets the definition's fields, and no filter.
+			List<FieldObject> fields = new List<FieldObject>(definition.KeyFields);
+			fields.AddRange(definition.DefaultFields);
+			foreach (FieldObject unbound in definition.UnboundFields)
+				fields.RemoveAll(f => f.FieldName == unbound.FieldName);
+			foreach (FieldObject field in fields)
+			{
+				if (!table.Columns.Contains(field.FieldName))
+					table.Columns.Add(field.FieldName, typeof(string));
+			}
 			DataView view = new DataView(source);
-			if (!string.IsNullOrEmpty(definition.Filter))
+			if (!string.IsNullOrEmpty(definition.Filter) && source.Rows.Count > 0)
 				view.RowFilter = definition.Filter.Replace("!=", "<>").Replace("==", "=");
 			foreach (DataRowView row in view)
 			{

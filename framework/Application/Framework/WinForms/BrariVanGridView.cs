@@ -75,7 +75,8 @@ namespace BrariVan.Application.Framework.WinForms
 		{
 			if (!ActiveFilterEnabled && !(ignoreEnabled || includeDisabled))
 				return string.Empty;
-			return GetFilterDisplayText();
+			// The filter itself: CustomDrawFilterPanel handlers ask for it while the panel is drawn.
+			return ActiveFilterString;
 		}
 
 		/// <summary>The handle of the first row whose <paramref name="fieldName"/> is <paramref name="value"/>; negative when none.</summary>

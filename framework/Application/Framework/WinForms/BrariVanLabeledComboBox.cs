@@ -42,6 +42,13 @@ namespace BrariVan.Application.Framework.WinForms
 					SelectedItemChanged(this, e);
 			};
 			ComboBox.SelectedValueChanged += delegate(object sender, EventArgs e) { if (SelectedValueChanged != null) SelectedValueChanged(this, e); };
+			// an item without text (the null list item) shows as a blank: Mono's editable combo fails comparing typed text with ""
+			ComboBox.FormattingEnabled = true;
+			ComboBox.Format += delegate(object sender, ListControlConvertEventArgs e)
+			{
+				if (string.IsNullOrEmpty(Convert.ToString(e.Value)))
+					e.Value = " ";
+			};
 		}
 
 		#endregion

@@ -205,6 +205,14 @@ namespace BrariVan.Application.Framework.WinForms
 
 		#region Methods
 
+		/// <summary>The caption above (or beside) the editor, at least as high as both need.</summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			int label = _label.GetPreferredSize(Size.Empty).Height;
+			int editor = _editor.GetPreferredSize(Size.Empty).Height;
+			return new Size(Width, Padding.Vertical + (_labelPosition == LabelPosition.Top ? label + editor : Math.Max(label, editor)));
+		}
+
 		/// <summary>Called with the entity created on the fly; the control adds and selects it.</summary>
 		protected virtual void RaiseAfterAddOnTheFly(object newEntity)
 		{

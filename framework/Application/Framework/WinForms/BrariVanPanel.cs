@@ -125,6 +125,7 @@ namespace BrariVan.Application.Framework.WinForms
 				PreBindPanelToData();
 				BindPanelToData();
 				PostBindPanelToData();
+				BrariVanForm.UseNullForEmptyReferences(this);
 			}
 			base.OnLoad(e);
 		}

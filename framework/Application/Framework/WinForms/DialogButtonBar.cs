@@ -6,8 +6,9 @@ namespace BrariVan.Application.Framework.WinForms
 	using System.Windows.Forms;
 
 	/// <summary>
-	/// The OK, Cancel and Help buttons at the bottom of a dialog. The owner handles the click events; a button whose
-	/// event has no handler closes the form with <see cref="AcceptResult"/> or <see cref="CancelResult"/>.
+	/// The OK, Cancel and Help buttons at the bottom of a dialog. OK and Cancel close a modal form with
+	/// <see cref="AcceptResult"/> or <see cref="CancelResult"/> after the owner's click handler, unless the handler
+	/// set the form's result itself; without a handler they close the form.
 	/// </summary>
 	public class DialogButtonBar : UserControl, IMetadataHost
 	{
@@ -140,17 +141,24 @@ namespace BrariVan.Application.Framework.WinForms
 
 		private void Raise(EventHandler handler, DialogResult result)
 		{
-			if (handler != null)
+			Form form = FindForm();
+			if (handler == null)
 			{
-				handler(this, EventArgs.Empty);
+				if (form != null && result != DialogResult.None)
+				{
+					form.DialogResult = result;
+					form.Close();
+				}
 				return;
 			}
-			Form form = FindForm();
-			if (form != null && result != DialogResult.None)
-			{
-				form.DialogResult = result;
-				form.Close();
-			}
+			// Like a button with a dialog result: a modal form closes with the result after the
+			// handler, unless the handler set a result itself (None keeps the form open).
+			BrariVanForm dialog = form as BrariVanForm;
+			if (dialog != null)
+				dialog.DialogResultSet = false;
+			handler(this, EventArgs.Empty);
+			if (dialog != null && !dialog.DialogResultSet && dialog.Modal && dialog.Visible && result != DialogResult.None)
+				dialog.DialogResult = result;
 		}
 
 		#endregion

@@ -81,7 +81,6 @@ namespace BrariVan.Application.Framework.WinForms
 			Control control = (Control)panel;
 			control.Dock = DockStyle.Fill;
 			control.Visible = false;
-			_pagePanel.Controls.Add(control);
 			_pages.Add(panel);
 		}
 
@@ -120,7 +119,11 @@ namespace BrariVan.Application.Framework.WinForms
 			if (_current >= 0)
 				((Control)_pages[_current]).Visible = false;
 			_current = index;
-			((Control)_pages[index]).Visible = true;
+			// A page joins the wizard when first shown, so a page never shown isn't validated when the wizard closes.
+			Control page = (Control)_pages[index];
+			if (page.Parent != _pagePanel)
+				_pagePanel.Controls.Add(page);
+			page.Visible = true;
 			UpdateButtons();
 			_pages[index].StartProcess(this, new CancelEventArgs());
 		}

@@ -6,8 +6,8 @@ namespace BrariVan.Core.BOM.Administration
 	/// <summary>The help desk's operating hours: the working time of day, the working weekdays and the non-working days.</summary>
 	public class OperatingSchedule : EditableObject, INotifyPropertyChanged
 	{
-		private DateTime _startTime = DateTime.Today.AddHours(8);
-		private DateTime _endTime = DateTime.Today.AddHours(17);
+		private string _startTime = "0800";
+		private string _endTime = "1700";
 		private readonly OperatingDayCollection _operatingDays = new OperatingDayCollection();
 		private readonly ScheduledHolidayCollection _scheduledHolidays = new ScheduledHolidayCollection();
 
@@ -21,15 +21,15 @@ namespace BrariVan.Core.BOM.Administration
 		/// <summary>Raised when <see cref="StartTime"/> or <see cref="EndTime"/> changes.</summary>
 		public event PropertyChangedEventHandler PropertyChanged;
 
-		/// <summary>When the working day begins (only the time of day counts).</summary>
-		public DateTime StartTime
+		/// <summary>When the working day begins, 24-hour "HHmm" (e.g. "0800").</summary>
+		public string StartTime
 		{
 			get { return _startTime; }
 			set { SetTime(ref _startTime, value, "StartTime"); }
 		}
 
-		/// <summary>When the working day ends (only the time of day counts).</summary>
-		public DateTime EndTime
+		/// <summary>When the working day ends, 24-hour "HHmm" (e.g. "1700").</summary>
+		public string EndTime
 		{
 			get { return _endTime; }
 			set { SetTime(ref _endTime, value, "EndTime"); }
@@ -47,7 +47,7 @@ namespace BrariVan.Core.BOM.Administration
 			get { return _scheduledHolidays; }
 		}
 
-		private void SetTime(ref DateTime field, DateTime value, string name)
+		private void SetTime(ref string field, string value, string name)
 		{
 			if (field == value)
 				return;

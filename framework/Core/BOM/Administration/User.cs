@@ -20,8 +20,8 @@ namespace BrariVan.Core.BOM.Administration
 		/// <summary>The path of the user's picture.</summary>
 		public string ImagePath { get; set; }
 
-		/// <summary>The language the user prefers.</summary>
-		public LanguagePreference LanguagePreference { get; set; }
+		/// <summary>The language the user prefers (English for a new user).</summary>
+		public LanguagePreference LanguagePreference { get; set; } = LanguagePreference.English;
 
 		/// <summary>The department.</summary>
 		public DepartmentInfo Department { get; set; }

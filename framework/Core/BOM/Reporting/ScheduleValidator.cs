@@ -2,6 +2,7 @@ namespace BrariVan.Core.BOM.Reporting
 {
 	using System;
 	using System.Collections.Generic;
+	using System.Globalization;
 	using BrariVan.Business.Administration;
 	using BrariVan.Core.BOM.Administration;
 	using BrariVan.Core.BOM.Common;
@@ -34,11 +35,13 @@ namespace BrariVan.Core.BOM.Reporting
 			TimeSpan start = Scheduler.MergeDateAndTime(DateTime.Today, recurrence.StartTime).TimeOfDay;
 			if (schedule.ObeyOperatingHours)
 			{
-				bool inside = start >= hours.StartTime.TimeOfDay && start <= hours.EndTime.TimeOfDay;
+				TimeSpan opens = DateTime.ParseExact(hours.StartTime, "HHmm", CultureInfo.InvariantCulture).TimeOfDay;
+				TimeSpan closes = DateTime.ParseExact(hours.EndTime, "HHmm", CultureInfo.InvariantCulture).TimeOfDay;
+				bool inside = start >= opens && start <= closes;
 				if (recurrence.Frequency == FrequencyType.Hourly && !string.IsNullOrEmpty(recurrence.EndTime))
 				{
 					TimeSpan end = Scheduler.MergeDateAndTime(DateTime.Today, recurrence.EndTime).TimeOfDay;
-					if (!inside || end < hours.StartTime.TimeOfDay || end > hours.EndTime.TimeOfDay)
+					if (!inside || end < opens || end > closes)
 						results.Add(ValidationResult.ScheduleTimeRangeOutsideOfOperatingHours);
 				}
 				else if (!inside)

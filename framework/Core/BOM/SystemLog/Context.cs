@@ -10,6 +10,9 @@ namespace BrariVan.Core.BOM.SystemLog
 		DirectoryImporter = 2,
 
 		/// <summary>The system health monitor.</summary>
-		SystemHealth = 3
+		SystemHealth = 3,
+
+		/// <summary>The report schedule monitor (sends the scheduled reports).</summary>
+		ReportScheduler = 4
 	}
 }

@@ -34,6 +34,7 @@ namespace BrariVan.Core.DataAccess.Dictionary
 			for (int i = 1; i <= 8; i++)
 				Register("USERLOOKUP" + i, "UserLookup" + i, "ID", "VALUE=Value");
 			Register("vSystemLog", "vSystemLog", "SystemLogId");
+			Register("vHealthItem", "vHealthItem", "HealthItemId");
 			Register("vReportSchedules", "ReportSchedule", "Id");
 		}
 

@@ -448,7 +448,8 @@ namespace DevExpress.XtraGrid.Views.Base
 			bool changed = previous != handle || !SameRow(GetRow(handle), focusedRow);
 			_focusedRowHandle = handle;
 			_focusedRow = GetRow(handle);
-			bool selectionChanged = changed && !OptionsSelectionMultiSelect && SelectOnly(handle);
+			// a multi-selection stays while the focus is in it; focus moved elsewhere selects the focused row
+			bool selectionChanged = changed && (!OptionsSelectionMultiSelect || !IsRowSelected(handle)) && SelectOnly(handle);
 			if (GridControl != null)
 				GridControl.ShowFocus();
 			if (changed)

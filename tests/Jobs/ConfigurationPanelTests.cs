@@ -1,0 +1,480 @@
+namespace Tests.Jobs
+{
+	using System;
+	using System.Collections.Generic;
+	using System.IO;
+	using System.Linq;
+	using System.Net;
+	using System.Net.Sockets;
+	using System.Reflection;
+	using System.Text;
+	using System.Threading;
+	using System.Windows.Forms;
+
+	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Application.TechnicianClient.AddIn.Administration;
+	using BrariVan.Business.Administration;
+	using BrariVan.Core.BOM.Administration;
+	using BrariVan.Core.BOM.SystemLog;
+	using BrariVan.Core.Configuration;
+	using BrariVan.Core.DataAccess;
+	using BrariVan.Core.Localization;
+	using BrariVan.Core.ServiceManagement;
+	using BrariVan.Core.SystemNotification;
+	using BrariVan.Core.SystemLog;
+	using DevExpress.XtraTreeList;
+	using DevExpress.XtraTreeList.Nodes;
+	using Stubs.Database;
+	using Xunit;
+
+	/// <summary>The console's configuration panels (B1–B4, B9–B15) and logs (C1, C2): Tools &gt; Admin Console &gt; the panel.</summary>
+	[Collection("Client")]
+	public class ConfigurationPanelTests
+	{
+		private readonly ClientFixture _client;
+
+		public ConfigurationPanelTests(ClientFixture client)
+		{
+			_client = client;
+			_client.Reopen();
+		}
+
+		#region Helpers
+
+		/// <summary>Opens the console from Tools, clicks the node titled <paramref name="title"/> and runs <paramref name="act"/> on its panel; then closes the console unless <paramref name="act"/> did.</summary>
+		internal static void InConsole(string title, Action<AdministrationConsoleShell, Control> act)
+		{
+			Exception error = null;
+			ClientFixture.WhenShown<AdministrationConsoleShell>(delegate(AdministrationConsoleShell console)
+			{
+				try
+				{
+					TreeList tree = ClientFixture.Find<TreeList>(console)[0];
+					tree.FocusedNode = FindNode(tree.Nodes, title);
+					act(console, console.ActiveConfigurationPanel.UIControl);
+				}
+				catch (Exception e)
+				{
+					error = e;
+				}
+				if (console.Visible)
+					console.Close();
+				if (console.Visible)
+				{
+					error = error ?? new InvalidOperationException("The console stayed open.");
+					console.Dispose();
+				}
+			});
+			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
+			if (error != null)
+				throw new Exception("in the console", error);
+		}
+
+		internal static TreeListNode FindNode(TreeListNodes nodes, string title)
+		{
+			foreach (TreeListNode node in nodes)
+			{
+				if (node.GetDisplayText(0) == title)
+					return node;
+				TreeListNode found = FindNode(node.Nodes, title);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		/// <summary>The private field <paramref name="name"/> of <paramref name="owner"/>.</summary>
+		internal static T Field<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		/// <summary>Clicks the console's button <paramref name="name"/> (okButton, applyButton, cancelButton).</summary>
+		internal static void Click(AdministrationConsoleShell console, string name)
+		{
+			Field<Button>(console, name).PerformClick();
+		}
+
+		/// <summary>A local SMTP server that takes the messages sent to it.</summary>
+		private sealed class SmtpSink : IDisposable
+		{
+			private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+			public readonly List<string> Messages = new List<string>();
+
+			public SmtpSink()
+			{
+				_listener.Start();
+				new Thread(Serve) { IsBackground = true }.Start();
+			}
+
+			public int Port
+			{
+				get { return ((IPEndPoint)_listener.LocalEndpoint).Port; }
+			}
+
+			private void Serve()
+			{
+				try
+				{
+					while (true)
+					{
+						using (TcpClient client = _listener.AcceptTcpClient())
+						using (StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII))
+						using (StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+						{
+							writer.WriteLine("220 sink");
+							string line;
+							while ((line = reader.ReadLine()) != null)
+							{
+								string verb = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line;
+								if (verb == "DATA")
+								{
+									writer.WriteLine("354 go on");
+									StringBuilder data = new StringBuilder();
+									while ((line = reader.ReadLine()) != null && line != ".")
+										data.AppendLine(line);
+									lock (Messages)
+										Messages.Add(data.ToString());
+									writer.WriteLine("250 taken");
+								}
+								else if (verb == "QUIT")
+								{
+									writer.WriteLine("221 bye");
+									break;
+								}
+								else
+									writer.WriteLine("250 ok");
+							}
+						}
+					}
+				}
+				catch (Exception)
+				{
+					// the listener was stopped
+				}
+			}
+
+			public void Dispose()
+			{
+				_listener.Stop();
+			}
+		}
+
+		private static void UseSmtp(string host, int port)
+		{
+			SmtpConfiguration smtp = Administration.ConfigurationManager.SmtpConfiguration;
+			smtp.HostName = host;
+			smtp.PortNumber = port;
+			smtp.SaveChanges();
+		}
+
+		#endregion
+
+		[Fact]
+		public void DefaultLanguageIsSavedAndAsksForARestart()
+		{
+			LanguageDetail chosen = null;
+			InConsole("Default Language", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				ComboBox languages = Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledComboBox>(panel, "_languageComboBox").ComboBox;
+				chosen = languages.Items.Cast<LanguageDetail>().First(l => l.CultureName != new SystemLanguageConfiguration().SystemLanguage.CultureName);
+				languages.SelectedItem = chosen;
+				Click(console, "okButton");
+			});
+
+			SystemLanguageConfiguration system = new SystemLanguageConfiguration();
+			string saved = system.SystemLanguage.CultureName;
+			system.SystemLanguage = BrariVan.Core.Localization.Localization.DefaultLanguage; // the other tests expect English
+			system.SaveChanges();
+			Assert.Equal(chosen.CultureName, saved);
+			Assert.Contains(_client.Messages, m => m.Contains("restart"));
+		}
+
+		[Fact]
+		public void CheckForUpdatesComputesTheNextRun()
+		{
+			InConsole("Check for Updates", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Field<CheckBox>(panel, "enabledCheckBox").Checked = true;
+				Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledNumericUpDown>(panel, "_daysBrariVanNumericUpDown").Value = 3;
+				Click(console, "okButton");
+			});
+
+			CheckUpdatesConfiguration updates = Administration.ConfigurationManager.GetCheckUpdatesConfiguration(TDE.Credentials);
+			Assert.True(updates.EnableUpdate);
+			Assert.Equal(3, updates.Interval);
+			DateTime nextRun = new DateTime(1899, 12, 30).AddDays(updates.NextRun);
+			Assert.InRange(nextRun, DateTime.Now.AddDays(3).AddMinutes(-5), DateTime.Now.AddDays(3).AddMinutes(1));
+		}
+
+		[Fact]
+		public void SmtpSettingsAreSavedAndTheTestMessageReachesTheServer()
+		{
+			using (SmtpSink sink = new SmtpSink())
+			{
+				InConsole("Outgoing E-mail (SMTP)", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "hostnameTextBox").Text = "localhost";
+					Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "portNumberTextBox").Text = sink.Port.ToString();
+					((ContainerControl)panel).ValidateChildren();
+					ClientFixture.WhenShown<ToAddressDialog>(delegate(ToAddressDialog dialog)
+					{
+						Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(dialog, "toTextBox").Text = "helpdesk@example.org";
+						dialog.DialogResult = DialogResult.OK;
+					});
+					Field<Button>(panel, "sendTestEmailButton").PerformClick(); // Yes: save first
+				});
+
+				Assert.Equal("localhost", Administration.ConfigurationManager.SmtpConfiguration.HostName);
+				Assert.Equal(sink.Port, Administration.ConfigurationManager.Pop3EmailConfiguration.SmtpPort);
+				Assert.Contains("To: helpdesk@example.org", sink.Messages.Single());
+				Assert.Contains(_client.Messages, m => m.Contains("sent successfully"));
+			}
+		}
+
+		[Fact]
+		public void ATestMessageToAServerThatIsNotThereReportsTheError()
+		{
+			TcpListener unused = new TcpListener(IPAddress.Loopback, 0);
+			unused.Start();
+			int port = ((IPEndPoint)unused.LocalEndpoint).Port;
+			unused.Stop();
+			UseSmtp("localhost", port);
+
+			InConsole("Outgoing E-mail (SMTP)", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				ClientFixture.WhenShown<ToAddressDialog>(delegate(ToAddressDialog dialog)
+				{
+					Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(dialog, "toTextBox").Text = "helpdesk@example.org";
+					dialog.DialogResult = DialogResult.OK;
+				});
+				Field<Button>(panel, "sendTestEmailButton").PerformClick();
+			});
+
+			Assert.DoesNotContain(_client.Messages, m => m.Contains("sent successfully"));
+			Assert.NotEmpty(_client.Messages);
+		}
+
+		[Fact]
+		public void EmailNotificationsAreSwitchedOffAndTheTemplateOpens()
+		{
+			bool templateOpened = false;
+			InConsole("E-mail Notifications", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				ListView templates = Field<ListView>(panel, "_templateListView");
+				templates.Items[0].Selected = true;
+				ClientFixture.WhenShown<NotificationTemplateDialog>(delegate(NotificationTemplateDialog dialog)
+				{
+					templateOpened = true;
+					dialog.Close();
+				});
+				Field<Button>(panel, "_editButton").PerformClick();
+				Field<CheckBox>(panel, "_enabledCheckBox").Checked = false;
+				Click(console, "okButton");
+			});
+
+			Assert.True(templateOpened);
+			Assert.Equal("False", ConfigurationSection.Load("EmailNotifications").GetStringParameterValue("Enabled", true));
+		}
+
+		[Fact]
+		public void OperatingHoursKeepANewHolidayAndRefuseTheSameDateTwice()
+		{
+			DateTime day = new DateTime(2027, 7, 14);
+			int listed = 0;
+			InConsole("Operating Hours", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				for (int i = 0; i < 2; i++)
+				{
+					ClientFixture.WhenShown<ConfigureNonWorkingDayDialog>(delegate(ConfigureNonWorkingDayDialog dialog)
+					{
+						Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledDateTimePicker>(dialog, "_dateBrariVanLabeledDateTimePicker").DateTime = day;
+						Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(dialog, "_descriptionBrariVanLabeledTextBox").Text = "Closed";
+						Field<Button>(dialog, "_okBrariVanButton").PerformClick();
+					});
+					Field<Button>(panel, "_addBrariVanButton").PerformClick();
+				}
+				listed = Field<ListView>(panel, "_additionalNonWorkDaysBrariVanListView").Items.Count;
+				Click(console, "okButton");
+			});
+
+			Assert.Equal(1, listed);
+			Assert.Single(_client.Messages, m => m.Contains("already"));
+			using (OperatingScheduleConfiguration hours = Administration.ConfigurationManager.GetOperatingScheduleConfiguration(TDE.Credentials))
+			{
+				Assert.Contains(hours.OperatingSchedule.ScheduledHolidays.Cast<ScheduledHoliday>(), h => h.HolidayDate.Date == day && h.Description == "Closed");
+				Assert.Equal("0800", hours.OperatingSchedule.StartTime);
+			}
+		}
+
+		[Fact]
+		public void ClickOnceLinkIsMailedToTheChosenTechnicianFromTheAskedAddress()
+		{
+			DBSession session = DBSession.OpenNew(TDE.Credentials);
+			Technician technician = new Technician { Name = "Mail Tech", Login = "mailtech" + Guid.NewGuid().ToString("N").Substring(0, 6) };
+			technician.Email.Address = "mailtech@example.org";
+			session.Save(technician);
+			session.SaveChanges();
+			session.Close();
+
+			using (SmtpSink sink = new SmtpSink())
+			{
+				UseSmtp("localhost", sink.Port);
+				InConsole("ClickOnce Installation", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					BrariVan.Application.Framework.WinForms.BrariVanListPickerControl picker = Field<BrariVan.Application.Framework.WinForms.BrariVanListPickerControl>(panel, "_brariVanListPickerControl1");
+					Assert.Contains(picker.SourceList.Cast<Technician>(), t => t.Name == "Mail Tech");
+					Field<Button>(picker, "selectAllButton").PerformClick();
+					ClientFixture.WhenShown<FromAddressDialog>(delegate(FromAddressDialog dialog)
+					{
+						Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(dialog, "fromTextBox").Text = "admin@example.org";
+						dialog.DialogResult = DialogResult.OK;
+					});
+					Field<Button>(panel, "sendEmailButton").PerformClick();
+				});
+
+				Assert.True(sink.Messages.Count == 1, string.Join(" | ", _client.Messages));
+				session = DBSession.OpenNew(TDE.Credentials);
+				session.Delete(session.Find<Technician>(t => t.Id == technician.Id).Single()); // the other tests count technicians
+				session.SaveChanges();
+				session.Close();
+				string mail = sink.Messages[0];
+				Assert.Contains("admin@example.org", mail);
+				Assert.Contains("mailtech@example.org", mail);
+				Assert.Contains("Publish.htm", mail);
+			}
+		}
+
+		[Fact]
+		public void DataMigrationWithoutTheInstallerSaysWhereItLooked()
+		{
+			InConsole("Data Migration", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Field<Button>(panel, "_startButton").PerformClick();
+			});
+
+			Assert.Contains(_client.Messages, m => m.Contains("DatabaseInstaller.exe"));
+		}
+
+		[Fact]
+		public void DatabasePasswordIsOnlyEditableOnceApproved()
+		{
+			bool before = true, after = false;
+			InConsole("Database Password", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Control group = Field<Control>(panel, "passwordGroupBox");
+				before = group.Enabled;
+				Field<CheckBox>(panel, "approveCheckBox").Checked = true;
+				after = group.Enabled;
+			});
+
+			Assert.False(before);
+			Assert.True(after);
+		}
+
+		[Fact]
+		public void SelfServiceSettingsStayBehindTheirLicence()
+		{
+			bool listed = true;
+			InConsole("Configuration", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				listed = FindNode(ClientFixture.Find<TreeList>(console)[0].Nodes, "Self Service") != null;
+			});
+
+			Assert.False(TDE.Licensing.GetLicense().IsItemLicensed(BrariVan.Core.Licensing.LicenseItemName.WebEndUsers));
+			Assert.False(listed);
+		}
+
+		[Fact]
+		public void RemoteControlProgramIsSaved()
+		{
+			InConsole("Remote Control", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Field<CheckBox>(panel, "_enabledCheckBox").Checked = true;
+				Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "_programPathTextBox").Text = "/usr/bin/vncviewer";
+				Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "_argumentsTextBox").Text = "{0}:0";
+				Click(console, "okButton");
+			});
+
+			ConfigurationSection remote = ConfigurationSection.Load(RemoteControlConfigurationPanel.SectionName);
+			Assert.Equal("True", remote.GetStringParameterValue("Enabled", true));
+			Assert.Equal("/usr/bin/vncviewer", remote.GetStringParameterValue("ProgramPath", true));
+		}
+
+		[Fact]
+		public void SystemHealthItemIsDisabledAndTheMonitorRunsOnRequest()
+		{
+			InConsole("System Health", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				BrariVan.Application.Framework.WinForms.BrariVanGrid grid = Field<BrariVan.Application.Framework.WinForms.BrariVanGrid>(panel, "systemHealthItemsGrid");
+				((DevExpress.XtraGrid.Views.Grid.GridView)grid.ActiveView).SetRowCellValue(0, "IsEnabled", false);
+				Click(console, "okButton");
+			});
+			InConsole("Work Order Generation", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Field<CheckBox>(panel, "_enabledCheckBox").Checked = true;
+				ComboBox technicians = Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledComboBox>(panel, "_technicianComboBox").ComboBox;
+				technicians.SelectedItem = "Administrator";
+				Click(console, "okButton");
+			});
+			using (ServiceManagement services = ServiceManagementFactory.GetInstance(TDE.Credentials))
+				Assert.Equal(MonitorCycleEndStatus.MonitoringCycleCompleted, services.ExecuteMonitoringCycle(ServicesNames.SystemHealthMonitor));
+			string cycle = null;
+			InConsole("System Health", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				cycle = Field<Label>(panel, "lastMonitorCycleTimeLabel").Text;
+			});
+
+			Assert.Equal(4, ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0].GetValue<int>("HealthStatusId"));
+			Assert.Equal("Administrator", ConfigurationSection.Load(SystemHealthMonitorWorkOrderGenerationPanel.SectionName).GetStringParameterValue("AssignedTechnician", true));
+			Assert.Contains(DateTime.Now.Year.ToString(), cycle);
+		}
+
+		[Fact]
+		public void SystemLogShowsAnEntryItsDetailsAndIsPurgedOnConfirmation()
+		{
+			SystemLogHelper.Create(Context.SystemHealth, EventType.Error, "Disk almost full", "Only 1% left on /var.");
+			int before = 0, after = -1;
+			bool detailsShown = false;
+			InConsole("Automated Schedule", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				SystemLogViewer viewer = ClientFixture.Find<SystemLogViewer>(panel).Single();
+				BrariVan.Application.Framework.WinForms.BrariVanGrid grid = ClientFixture.Find<BrariVan.Application.Framework.WinForms.BrariVanGrid>(viewer).Single();
+				Field<Button>(viewer, "refreshButton").PerformClick();
+				before = grid.ActiveView.RowCount;
+				ClientFixture.WhenShown<SystemLogEventDetailsDialog>(delegate(SystemLogEventDetailsDialog dialog)
+				{
+					detailsShown = ClientFixture.Find<Control>(dialog).Any(c => c.Text.Contains("Only 1% left"));
+					dialog.Close();
+				});
+				Field<Button>(viewer, "detailsButton").PerformClick();
+				_client.Answers.Enqueue(DialogResult.Yes);
+				Field<Button>(viewer, "purgeSystemLogButton").PerformClick();
+				after = grid.ActiveView.RowCount;
+			});
+
+			Assert.True(before >= 1);
+			Assert.True(detailsShown);
+			Assert.Equal(0, after);
+		}
+
+		[Fact]
+		public void AuditTrailRootIsALandingPanel()
+		{
+			string title = null;
+			InConsole("Auto Log", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				title = console.ActiveConfigurationPanel.Title;
+				Assert.IsType<LandingConfigurationPanel>(panel);
+			});
+
+			Assert.Equal("Auto Log", title);
+		}
+	}
+}

@@ -1,0 +1,268 @@
+namespace Tests.Jobs
+{
+	using System;
+	using System.Collections;
+	using System.Linq;
+	using System.Windows.Forms;
+
+	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Application.TechnicianClient.AddIn.Administration;
+	using BrariVan.Core.DirectoryImporter;
+	using DevExpress.XtraTreeList;
+	using DevExpress.XtraTreeList.Nodes;
+	using Stubs.Database;
+	using Xunit;
+
+	/// <summary>The directory importer in the Administration Console (B5–B8), on the directory of stubs/Directory.</summary>
+	[Collection("Client")]
+	public class DirectoryImporterTests
+	{
+		private readonly ClientFixture _client;
+
+		public DirectoryImporterTests(ClientFixture client)
+		{
+			_client = client;
+			_client.Reopen();
+		}
+
+		#region Helpers
+
+		/// <summary>The control named <paramref name="name"/> under <paramref name="parent"/>.</summary>
+		internal static T Named<T>(Control parent, string name) where T : Control
+		{
+			return ClientFixture.Find<T>(parent).First(c => c.Name == name);
+		}
+
+		/// <summary>Lets the client work (threads hand back through Invoke) until <paramref name="done"/>, at most 15 s.</summary>
+		internal static void Until(Func<bool> done)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(15); !done() && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+				System.Windows.Forms.Application.DoEvents();
+		}
+
+		/// <summary>Tools › Administration Console opened on <paramref name="panelName"/>; <paramref name="act"/> gets the console and the panel.</summary>
+		internal static void InConsole(string panelName, Action<AdministrationConsoleShell, Control> act)
+		{
+			ClientFixture.WhenShown<AdministrationConsoleShell>(delegate(AdministrationConsoleShell console)
+			{
+				try
+				{
+					console.OpenConfigPanel(panelName);
+					act(console, (Control)console.ActiveConfigurationPanel);
+				}
+				finally
+				{
+					console.Close();
+				}
+			});
+			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
+		}
+
+		/// <summary>Stores the directory as the importer's LDAP location, read with its administrator login, with the default mappings and no groups.</summary>
+		internal static void UseDirectory(string location)
+		{
+			DirectoryLocationConfiguration configuration = new DirectoryImporterConfigurationManager().LocationConfiguration;
+			DirectoryLocation first = configuration.FirstDirectoryLocation;
+			first.Location = location;
+			first.UserName = TestDirectory.AdminLogin;
+			first.DecryptedPassword = "secret";
+			first.UseAnonymousAuthentication = false;
+			first.DirectoryType = DirectoryType.LDAP;
+			first.UserObjectClass = null;
+			DirectoryMapping defaults = new DirectoryImporterConfigurationManager().DefaultMappingConfiguration.DirectoryMappings[DirectoryType.LDAP];
+			first.UserFields = new ImportFieldCollection(defaults.UserFields);
+			first.TechnicianFields = new ImportFieldCollection(defaults.TechnicianFields);
+			first.ImportItems.Clear();
+			configuration.Save(true);
+		}
+
+		/// <summary>In the group dialog: opens ou=Groups in the directory tree and focuses <paramref name="group"/>.</summary>
+		internal static void PickGroup(Form dialog, string group)
+		{
+			TreeList tree = Named<TreeList>(dialog, "dirTreeView");
+			Func<TreeListNode, string, TreeListNode> child = (node, text) => node == null ? null : node.Nodes.Cast<TreeListNode>().FirstOrDefault(n => n.GetDisplayText(0) == text);
+			Until(() => tree.Nodes.Count > 0 && child(tree.Nodes[0], "ou=Groups") != null);
+			TreeListNode groups = child(tree.Nodes[0], "ou=Groups");
+			groups.Expanded = true;
+			Until(() => child(groups, group) != null);
+			tree.FocusedNode = child(groups, group);
+		}
+
+		private static Button Button(Control parent, string text)
+		{
+			return ClientFixture.Find<Button>(parent).First(b => b.Text == text);
+		}
+
+		private static DirectoryLocation Saved
+		{
+			get { return new DirectoryImporterConfigurationManager().LocationConfiguration.FirstDirectoryLocation; }
+		}
+
+		private static bool Logged(string text)
+		{
+			return ObjectStore.Current.Select("vSystemLog").Any(r => (Convert.ToString(r["messageLocalSubst"]) + " " + Convert.ToString(r["Details"])).Contains(text));
+		}
+
+		#endregion
+
+		/// <summary>B5: server and login entered, Test Login, Apply.</summary>
+		[Fact]
+		public void DirectoryLocationIsTestedAndSaved()
+		{
+			using (TestDirectory directory = new TestDirectory())
+			{
+				string location = directory.Location ?? "localhost:9/dc=example,dc=org";
+				UseDirectory("");
+				InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					Until(() => Named<Control>(panel, "comboBoxUserClass").Enabled);
+					Named<Control>(panel, "textBoxLDAPServer").Text = location;
+					Named<CheckBox>(panel, "checkBoxAnonymousAccess").Checked = false;
+					Named<Control>(panel, "textBoxUserName").Text = TestDirectory.AdminLogin;
+					Named<Control>(panel, "textBoxPassword").Text = "secret";
+					Named<Button>(panel, "buttonTestLogin").PerformClick();
+					Named<Button>(console, "applyButton").PerformClick();
+				});
+
+				if (directory.Location != null)
+					Assert.Contains("The directory location was tested successfully.", _client.Messages);
+				Assert.Equal(location, Saved.Location);
+				Assert.Equal(TestDirectory.AdminLogin, Saved.UserName);
+				Assert.Equal("secret", Saved.DecryptedPassword);
+				Assert.False(Saved.UseAnonymousAuthentication);
+			}
+		}
+
+		/// <summary>B5 rule: choosing Active Directory replaces the (default) LDAP field mappings by Active Directory's.</summary>
+		[Fact]
+		public void ChangingTheDirectoryTypeResetsTheMappings()
+		{
+			UseDirectory("localhost:9/dc=example,dc=org");
+			InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Named<RadioButton>(panel, "radioActiveDirectory").Checked = true;
+				Named<Button>(console, "applyButton").PerformClick();
+			});
+
+			Assert.Equal(DirectoryType.ActiveDirectory, Saved.DirectoryType);
+			Assert.Equal("sAMAccountName", Saved.UserFields.Cast<ImportField>().First(f => f.IsKeyField).ExternalName);
+			InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Named<RadioButton>(panel, "radioLDAP").Checked = true;
+				Named<Button>(console, "applyButton").PerformClick();
+			});
+			Assert.Equal("uid", Saved.UserFields.Cast<ImportField>().First(f => f.IsKeyField).ExternalName);
+		}
+
+		/// <summary>B5 rule: what Test Login reports for a wrong password, a closed port and no server.</summary>
+		[Fact]
+		public void TestLoginTellsWrongPasswordFromAMissingServer()
+		{
+			using (TestDirectory directory = new TestDirectory())
+			{
+				Assert.Equal(TestLocationConfigurationResult.MissingDirectoryServer, LDAPReader.TestLocation(new DirectoryLocation(DirectoryType.LDAP, "", null, null)));
+				Assert.Equal(TestLocationConfigurationResult.LDAPServerUnavailable, LDAPReader.TestLocation(new DirectoryLocation(DirectoryType.LDAP, "localhost:9/dc=example,dc=org", null, null)));
+				if (directory.Location != null)
+					Assert.Equal(TestLocationConfigurationResult.InvalidCredentials, LDAPReader.TestLocation(new DirectoryLocation(DirectoryType.LDAP, directory.Location, TestDirectory.AdminLogin, "wrong")));
+			}
+		}
+
+		/// <summary>B6: a directory group added to the technician licences (the demo licence offers no licence), saved; the same group again is refused.</summary>
+		[Fact]
+		public void TechnicianGroupIsAllocatedOnceAndSaved()
+		{
+			using (TestDirectory directory = new TestDirectory())
+			{
+				if (directory.Location == null)
+					return;
+				UseDirectory(directory.Location);
+				string[] licences = null;
+				ListView list = null;
+				InConsole("TechnicianLicensePanel", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					list = ClientFixture.Find<ListView>(panel)[0];
+					for (int i = 0; i < 2; i++)
+					{
+						ClientFixture.WhenShown<DirectoryGroupDialog>(delegate(DirectoryGroupDialog dialog)
+						{
+							PickGroup(dialog, "cn=Technicians");
+							licences = ((IList)ClientFixture.Find<ComboBox>(dialog)[0].DataSource).Cast<DictionaryEntry>().Select(e => (string)e.Key).ToArray();
+							Button(dialog, "OK").PerformClick();
+							if (dialog.Visible)
+								dialog.Close();
+						});
+						Named<Button>(panel, "addButton").PerformClick();
+					}
+					Named<Button>(console, "applyButton").PerformClick();
+				});
+
+				Assert.Equal(new[] { "Do not allocate a license" }, licences);
+				Assert.Equal("Do not allocate a license", list.Items[0].SubItems[2].Text);
+				Assert.Contains(_client.Messages, m => m.Contains("cn=Technicians"));
+				ImportItem saved = Saved.ImportItems.Single();
+				Assert.Equal(ItemType.Technician, saved.ItemType);
+				Assert.Equal(LicenseAllocationType.None, saved.LicenseAllocation);
+			}
+		}
+
+		/// <summary>B7: a source attribute changed in the mapping grid, saved and read back.</summary>
+		[Fact]
+		public void FieldMappingIsSavedAndReloaded()
+		{
+			UseDirectory("localhost:9/dc=example,dc=org");
+			string reloaded = null;
+			InConsole("FieldMappingPanel", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				DevExpress.XtraGrid.Views.Base.ColumnView view = (DevExpress.XtraGrid.Views.Base.ColumnView)ClientFixture.Find<DevExpress.XtraGrid.GridControl>(panel)[0].MainView;
+				int title = view.LocateByValue("DisplayName", "Title");
+				DataGridView table = ClientFixture.Find<DataGridView>(panel)[0];
+				table.CurrentCell = table.Rows[title].Cells[1];
+				table.BeginEdit(true);
+				ClientFixture.Find<DevExpress.XtraEditors.BaseEdit>(table).Single().EditValue = "description";
+				// What the grid does when the editor is left: the value goes to the row.
+				view.SetRowCellValue(title, "Source", "description");
+				Named<Button>(console, "applyButton").PerformClick();
+			});
+			InConsole("FieldMappingPanel", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				IList rows = (IList)ClientFixture.Find<DevExpress.XtraGrid.GridControl>(panel)[0].DataSource;
+				reloaded = rows.Cast<FieldMapping>().First(m => m.DisplayName == "Title").Source;
+			});
+
+			Assert.Equal("description", reloaded);
+			Assert.Equal("description", Saved.UserFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
+			Assert.Equal("description", Saved.TechnicianFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
+		}
+
+		/// <summary>B8: under the demo licence the panel is the manual import; Import Now runs a cycle, logs it and raises the import's end.</summary>
+		[Fact]
+		public void ImportNowRunsAMonitoringCycle()
+		{
+			using (TestDirectory directory = new TestDirectory())
+			{
+				UseDirectory(directory.Location ?? "localhost:9/dc=example,dc=org");
+				bool completed = false;
+				bool scheduleShown = true;
+				EventHandler<EventArgs> onCompleted = delegate { completed = true; };
+				AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete += onCompleted;
+				try
+				{
+					InConsole("DirectoryImportSchedulePanel", delegate(AdministrationConsoleShell console, Control panel)
+					{
+						scheduleShown = Named<Control>(panel, "scheduleGroupBox").Visible;
+						Named<Button>(panel, "checkNowButton").PerformClick();
+						Until(() => completed);
+					});
+				}
+				finally
+				{
+					AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete -= onCompleted;
+				}
+
+				Assert.False(scheduleShown);
+				Assert.True(completed);
+				Assert.True(Logged(directory.Location != null ? "4 user entries were read" : "DirectoryImporterMonitor monitor cycle failed"));
+			}
+		}
+	}
+}
