@@ -195,7 +195,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             this.passwordTextBox.Caption = "Password:";
             this.passwordTextBox.Name = "passwordTextBox";
             this.passwordTextBox.PasswordChar = PasswordCharacter;
-            this.passwordTextBox.Size = new Size(300, 21);
+            this.passwordTextBox.Size = new Size(300, 35);
             this.passwordTextBox.TabIndex = 0;
             // 
             // passwordConfirmTextBox
@@ -204,7 +204,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             this.passwordConfirmTextBox.Caption = "Confirm password:";
             this.passwordConfirmTextBox.Name = "passwordConfirmTextBox";
             this.passwordConfirmTextBox.PasswordChar = PasswordCharacter;
-            this.passwordConfirmTextBox.Size = new Size(300, 21);
+            this.passwordConfirmTextBox.Size = new Size(300, 35);
             this.passwordConfirmTextBox.TabIndex = 1;
             // 
             // _errorProvider
