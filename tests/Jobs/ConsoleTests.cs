@@ -57,6 +57,22 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void CancellingTheClosePromptKeepsTheConsoleOpen()
+		{
+			bool open = false;
+			ConfigurationPanelTests.InConsole("Remote Control", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				ConfigurationPanelTests.Field<BrariVanLabeledTextBox>(panel, "_argumentsTextBox").Text = "kept";
+				_client.Answers.Enqueue(DialogResult.Cancel);
+				console.Close();
+				open = console.Visible;
+				_client.Answers.Enqueue(DialogResult.No);
+			});
+
+			Assert.True(open);
+		}
+
+		[Fact]
 		public void ClosingWithUnsavedChangesAsksAndNoDiscardsThem()
 		{
 			ConfigurationPanelTests.InConsole("Remote Control", delegate(AdministrationConsoleShell console, Control panel)
