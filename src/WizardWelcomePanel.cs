@@ -7,7 +7,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {
     /// <summary>
     /// First page of the configuration wizard: says what the wizard sets up. It holds no
-    /// settings.
+    /// settings. The last page (<see cref="WizardFinishPanel"/>) is the same page with its own texts.
     /// </summary>
     public class WizardWelcomePanel : BrariVanConfigurationPanel, IConfigurationPanel
     {
@@ -22,7 +22,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         private PictureBox _imagePictureBox;
         private BrariVanLabel _titleLabel;
-        private BrariVanLabel _welcomeLabel;
+        private BrariVanLabel _textLabel;
 
         #endregion
 
@@ -32,11 +32,20 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// Initializes a new instance of <see cref="WizardWelcomePanel"/>.
         /// </summary>
         public WizardWelcomePanel()
+            : this("WizardWelcomePanel", PanelTitleMetadataId, WelcomeTextMetadataId)
         {
-            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Initializes a page named <paramref name="name"/> with the title and text of the given
+        /// metadata ids.
+        /// </summary>
+        protected WizardWelcomePanel(string name, int titleMetadataId, int textMetadataId)
+        {
+            InitializeComponent(titleMetadataId, textMetadataId);
             // The name is the page name of the wizard's steps logic.
-            Name = "WizardWelcomePanel";
-            Title = AdministrationAddIn.Instance.Localizer[PanelTitleMetadataId];
+            Name = name;
+            Title = AdministrationAddIn.Instance.Localizer[titleMetadataId];
             LargeImage = Resources.Configuration;
             SmallIcon = Resources.ConfigWizard_16x16;
             _imagePictureBox.Image = LargeImage;
@@ -69,13 +78,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         #region Component Designer generated code
 
-        private void InitializeComponent()
+        private void InitializeComponent(int titleMetadataId, int textMetadataId)
         {
             MetadataLeaf titleLabelMetadata = new MetadataLeaf();
-            MetadataLeaf welcomeLabelMetadata = new MetadataLeaf();
+            MetadataLeaf textLabelMetadata = new MetadataLeaf();
             this._imagePictureBox = new PictureBox();
             this._titleLabel = new BrariVanLabel();
-            this._welcomeLabel = new BrariVanLabel();
+            this._textLabel = new BrariVanLabel();
             this.SuspendLayout();
             // 
             // _imagePictureBox
@@ -91,30 +100,28 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             this._titleLabel.Font = new Font("Tahoma", 14F, FontStyle.Bold);
             this._titleLabel.Location = new Point(80, 32);
             this._titleLabel.Name = "_titleLabel";
-            this._titleLabel.Text = "Welcome to the Configuration Wizard";
             // 
-            // _welcomeLabel
+            // _textLabel
             // 
-            this._welcomeLabel.Location = new Point(20, 90);
-            this._welcomeLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this._welcomeLabel.Name = "_welcomeLabel";
-            this._welcomeLabel.Size = new Size(460, 200);
-            this._welcomeLabel.Text = "This wizard helps you set up BrariVan!.";
+            this._textLabel.Location = new Point(20, 90);
+            this._textLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this._textLabel.Name = "_textLabel";
+            this._textLabel.Size = new Size(460, 200);
             // 
             // WizardWelcomePanel
             // 
             this.Controls.Add(this._imagePictureBox);
             this.Controls.Add(this._titleLabel);
-            this.Controls.Add(this._welcomeLabel);
+            this.Controls.Add(this._textLabel);
             this.Font = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             titleLabelMetadata.ComponentName = "_titleLabel";
-            titleLabelMetadata.Id = PanelTitleMetadataId;
+            titleLabelMetadata.Id = titleMetadataId;
             titleLabelMetadata.ThisComponent = this._titleLabel;
-            welcomeLabelMetadata.ComponentName = "_welcomeLabel";
-            welcomeLabelMetadata.Id = WelcomeTextMetadataId;
-            welcomeLabelMetadata.ThisComponent = this._welcomeLabel;
+            textLabelMetadata.ComponentName = "_textLabel";
+            textLabelMetadata.Id = textMetadataId;
+            textLabelMetadata.ThisComponent = this._textLabel;
             this.MetadataIds.Add(titleLabelMetadata);
-            this.MetadataIds.Add(welcomeLabelMetadata);
+            this.MetadataIds.Add(textLabelMetadata);
             this.Size = new Size(500, 320);
             this.ResumeLayout(false);
             this.PerformLayout();
