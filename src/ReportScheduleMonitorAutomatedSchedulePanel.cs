@@ -1,34 +1,18 @@
-using System;
-using System.Windows.Forms;
-using BrariVan.Application.Framework.WinForms;
 using BrariVan.Application.TechnicianClient.AddIn.Administration.Properties;
 using BrariVan.Core.ServiceManagement;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {
     /// <summary>
-    /// Schedule panel of the report schedule monitor, which sends the scheduled reports: when the monitor runs (never, daily or at an
-    /// interval), a "check now" button and the monitor's system log.
+    /// Schedule panel of the report schedule monitor, which sends the scheduled reports: the same
+    /// page as the system health monitor's schedule, for this monitor.
     /// </summary>
-    public class ReportScheduleMonitorAutomatedSchedulePanel : BrariVanConfigurationPanel, IConfigurationPanel
+    public class ReportScheduleMonitorAutomatedSchedulePanel : SystemHealthMonitorAutomatedSchedulePanel
     {
         #region Constants
 
-        private const int PanelTitleMetadataId = 96001;
         private const int PanelDescriptionMetadataId = 96003;
         private const int PanelHelpContextId = 12010;
-
-        /// <summary>
-        /// The service name of the monitor that runs the report schedules; ServicesNames maps it
-        /// to its system log context.
-        /// </summary>
-        private const string ReportScheduleMonitorName = "ReportScheduleMonitor";
-
-        #endregion
-
-        #region Fields
-
-        private MonitorScheduleControl monitorScheduleControl;
 
         #endregion
 
@@ -38,125 +22,15 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// Initializes a new instance of <see cref="ReportScheduleMonitorAutomatedSchedulePanel"/>.
         /// </summary>
         public ReportScheduleMonitorAutomatedSchedulePanel()
+            : base("ReportScheduleMonitorAutomatedSchedulePanel", ServicesNames.ReportScheduleMonitor, PanelDescriptionMetadataId, PanelHelpContextId)
         {
-            InitializeComponent();
-            if (ServicesNames.GetSystemLogContext(ReportScheduleMonitorName).HasValue)
-            {
-                monitorScheduleControl.MonitorName = ReportScheduleMonitorName;
-                monitorScheduleControl.MinimumInterval = 1;
-            }
-            else
-            {
-                // Without a system log for the monitor the schedule control cannot show it, so
-                // the panel stays empty rather than failing.
-                Controls.Remove(monitorScheduleControl);
-                monitorScheduleControl.Dispose();
-                monitorScheduleControl = null;
-            }
-
-            Name = "ReportScheduleMonitorAutomatedSchedulePanel";
-            Title = AdministrationAddIn.Instance.Localizer[PanelTitleMetadataId];
-            LargeImage = Resources.automated_schedule;
-            SmallIcon = Resources.automated_schedule_small;
-            _helpContextId = PanelHelpContextId;
         }
 
-        internal static ConfigurationPanelDescriptor GetDescriptor()
+        internal static new ConfigurationPanelDescriptor GetDescriptor()
         {
             // The key must stay equal to the Name set in the constructor.
             return new ConfigurationPanelDescriptor(ReportingConfigurationPanelFactory.Instance,
                 "ReportScheduleMonitorAutomatedSchedulePanel", PanelTitleMetadataId, Resources.automated_schedule_small);
-        }
-
-        #endregion
-
-        #region Protected Methods
-
-        protected override void PreBindPanelToData()
-        {
-            base.PreBindPanelToData();
-            if (monitorScheduleControl != null)
-            {
-                monitorScheduleControl.SetDescriptionLabel(PanelDescriptionMetadataId);
-            }
-        }
-
-        #endregion
-
-        #region IConfigurationPanel Members
-
-        string IConfigurationPanel.Name
-        {
-            get { return Name; }
-        }
-
-        public void Save()
-        {
-            if (monitorScheduleControl != null)
-            {
-                monitorScheduleControl.SaveChanges();
-            }
-            DoPanelChanged(ConfigurationPanelChangeType.PanelDataSaved);
-        }
-
-        public void Cancel()
-        {
-            DoPanelChanged(ConfigurationPanelChangeType.PanelDataResetToDefault);
-        }
-
-        #endregion
-
-        #region Event Handlers
-
-        private void monitorScheduleControl_DataChanged(object sender, EventArgs e)
-        {
-            DoPanelChanged(ConfigurationPanelChangeType.PanelDataChanged);
-        }
-
-        #endregion
-
-        #region Designer generated code
-
-        /// <summary>
-        /// The texts of the schedule control, the same ids the directory import schedule uses.
-        /// </summary>
-        private void AddScheduleMetadata()
-        {
-            string[] names = { "scheduleGroupBox", "doNotCheckRadioButton", "checkIntervalLabel", "checkDailyRadioButton",
-                "checkIntervalRadioButton", "checkNowButton", "purgeSystemLogButton", "detailsButton", "refreshButton" };
-            int[] ids = { 7011, 7012, 7021, 7013, 7015, 7017, 7396, 7394, 7395 };
-            for (int i = 0; i < names.Length; i++)
-            {
-                MetadataLeaf leaf = new MetadataLeaf();
-                leaf.ComponentName = names[i];
-                leaf.Id = ids[i];
-                this.monitorScheduleControl.MetadataIds.Add(leaf);
-            }
-        }
-
-        private void InitializeComponent()
-        {
-            this.monitorScheduleControl = new MonitorScheduleControl();
-            this.SuspendLayout();
-            // 
-            // monitorScheduleControl
-            // 
-            this.monitorScheduleControl.Dock = DockStyle.Fill;
-            this.monitorScheduleControl.Margin = new Padding(0);
-            this.monitorScheduleControl.Name = "monitorScheduleControl";
-            this.monitorScheduleControl.TabIndex = 0;
-            this.monitorScheduleControl.DataChanged += new EventHandler(this.monitorScheduleControl_DataChanged);
-            AddScheduleMetadata();
-            this.monitorScheduleControl.ConsolidateMetadataIds();
-            // 
-            // ReportScheduleMonitorAutomatedSchedulePanel
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.AutoScrollMinSize = new System.Drawing.Size(0, 430);
-            this.Controls.Add(this.monitorScheduleControl);
-            this.Size = new System.Drawing.Size(521, 582);
-            this.ResumeLayout(false);
         }
 
         #endregion

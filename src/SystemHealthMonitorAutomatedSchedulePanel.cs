@@ -8,13 +8,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {
     /// <summary>
     /// Schedule panel of the system health monitor: when the monitor runs (never, daily or at an
-    /// interval), a "check now" button and the monitor's system log.
+    /// interval), a "check now" button and the monitor's system log. Other monitors' schedule panels
+    /// are the same page for their monitor (<see cref="ReportScheduleMonitorAutomatedSchedulePanel"/>).
     /// </summary>
     public class SystemHealthMonitorAutomatedSchedulePanel : BrariVanConfigurationPanel, IConfigurationPanel
     {
         #region Constants
 
-        private const int PanelTitleMetadataId = 96001;
+        protected const int PanelTitleMetadataId = 96001;
         private const int PanelDescriptionMetadataId = 96002;
         private const int PanelHelpContextId = 1097;
 
@@ -23,6 +24,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         #region Fields
 
         private MonitorScheduleControl monitorScheduleControl;
+        private readonly int _descriptionMetadataId;
 
         #endregion
 
@@ -32,16 +34,26 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// Initializes a new instance of <see cref="SystemHealthMonitorAutomatedSchedulePanel"/>.
         /// </summary>
         public SystemHealthMonitorAutomatedSchedulePanel()
+            : this("SystemHealthMonitorAutomatedSchedulePanel", ServicesNames.SystemHealthMonitor, PanelDescriptionMetadataId, PanelHelpContextId)
+        {
+        }
+
+        /// <summary>
+        /// Initializes the schedule page named <paramref name="name"/> of the monitor
+        /// <paramref name="monitorName"/>.
+        /// </summary>
+        protected SystemHealthMonitorAutomatedSchedulePanel(string name, string monitorName, int descriptionMetadataId, int helpContextId)
         {
             InitializeComponent();
-            monitorScheduleControl.MonitorName = ServicesNames.SystemHealthMonitor;
+            monitorScheduleControl.MonitorName = monitorName;
             monitorScheduleControl.MinimumInterval = 1;
+            _descriptionMetadataId = descriptionMetadataId;
 
-            Name = "SystemHealthMonitorAutomatedSchedulePanel";
+            Name = name;
             Title = AdministrationAddIn.Instance.Localizer[PanelTitleMetadataId];
             LargeImage = Resources.automated_schedule;
             SmallIcon = Resources.automated_schedule_small;
-            _helpContextId = PanelHelpContextId;
+            _helpContextId = helpContextId;
         }
 
         internal static ConfigurationPanelDescriptor GetDescriptor()
@@ -58,7 +70,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         protected override void PreBindPanelToData()
         {
             base.PreBindPanelToData();
-            monitorScheduleControl.SetDescriptionLabel(PanelDescriptionMetadataId);
+            monitorScheduleControl.SetDescriptionLabel(_descriptionMetadataId);
         }
 
         #endregion
