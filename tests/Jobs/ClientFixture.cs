@@ -90,6 +90,9 @@ namespace Tests.Jobs
 
 		public void Dispose()
 		{
+			// As the client's exit does, so that no shown control is left to the finalizer.
+			TDE.UnloadAddIns();
+			Window.Dispose();
 			TDE.MessageHandler = null;
 			File.Delete(_path);
 		}

@@ -314,6 +314,34 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void OperatingHoursWithNoWorkingDayAreRefusedAndTheConsoleStaysOpen()
+		{
+			bool open = false;
+			string[] refused = null;
+			InConsole("Operating Hours", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				foreach (string day in new[] { "sunday", "monday", "tuesday", "wednesday", "thursday", "friday", "saturday" })
+				{
+					CheckBox box = Field<CheckBox>(panel, "_" + day + "BrariVanCheckBox");
+					box.Select();
+					box.Checked = false;
+				}
+				_client.Messages.Clear();
+				Field<Button>(console, "okButton").Select();
+				Click(console, "okButton");
+				open = console.Visible;
+				refused = _client.Messages.ToArray();
+				_client.Answers.Enqueue(DialogResult.No);
+				Click(console, "cancelButton");
+			});
+
+			Assert.True(open);
+			Assert.Single(refused);
+			using (OperatingScheduleConfiguration hours = Administration.ConfigurationManager.GetOperatingScheduleConfiguration(TDE.Credentials))
+				Assert.Contains(hours.OperatingSchedule.OperatingDays.Cast<OperatingDay>(), d => d.IsOperatingDay);
+		}
+
+		[Fact]
 		public void ClickOnceLinkIsMailedToTheChosenTechnicianFromTheAskedAddress()
 		{
 			DBSession session = DBSession.OpenNew(TDE.Credentials);

@@ -149,6 +149,7 @@ namespace Tests.Jobs
 			InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
 			{
 				Named<RadioButton>(panel, "radioLDAP").Checked = true;
+				Named<Control>(panel, "textBoxLDAPServer").Text = "localhost:9/dc=example,dc=org";
 				Named<Button>(console, "applyButton").PerformClick();
 			});
 			Assert.Equal("uid", Saved.UserFields.Cast<ImportField>().First(f => f.IsKeyField).ExternalName);

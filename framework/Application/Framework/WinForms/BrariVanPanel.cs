@@ -54,6 +54,24 @@ namespace BrariVan.Application.Framework.WinForms
 
 		#endregion
 
+		#region Validation
+
+		/// <summary>Validates the child controls; one whose registered validator fails fails the panel.</summary>
+		public override bool ValidateChildren()
+		{
+			ValidatorManager.FailControls = true;
+			try
+			{
+				return base.ValidateChildren();
+			}
+			finally
+			{
+				ValidatorManager.FailControls = false;
+			}
+		}
+
+		#endregion
+
 		#region Metadata
 
 		/// <summary>Resolves the metadata entries that only name their component.</summary>

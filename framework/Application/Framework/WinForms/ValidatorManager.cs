@@ -9,13 +9,20 @@ namespace BrariVan.Application.Framework.WinForms
 	/// </summary>
 	public static class ValidatorManager
 	{
+		/// <summary>True while a panel validates its children: a failing validator then fails its control.</summary>
+		internal static bool FailControls;
+
 		/// <summary>Registers <paramref name="validator"/> for <paramref name="controlToValidate"/> on the validator's form.</summary>
 		public static void Register(BaseValidator validator, Control controlToValidate)
 		{
 			validator.ControlToValidate = controlToValidate;
 			if (validator.ParentBrariVanForm != null)
 				validator.ParentBrariVanForm.Validators.Add(validator);
-			controlToValidate.Validating += delegate(object sender, CancelEventArgs e) { validator.Validate(); };
+			controlToValidate.Validating += delegate(object sender, CancelEventArgs e)
+			{
+				if (!BaseValidator.IsPassing(validator.Validate()) && FailControls)
+					e.Cancel = true;
+			};
 		}
 
 		/// <summary>
