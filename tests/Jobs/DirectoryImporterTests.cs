@@ -81,8 +81,8 @@ namespace Tests.Jobs
 		{
 			TreeList tree = Named<TreeList>(dialog, "dirTreeView");
 			Func<TreeListNode, string, TreeListNode> child = (node, text) => node == null ? null : node.Nodes.Cast<TreeListNode>().FirstOrDefault(n => n.GetDisplayText(0) == text);
-			Until(() => tree.Nodes.Count > 0 && child(tree.Nodes[0], "ou=Groups") != null);
-			TreeListNode groups = child(tree.Nodes[0], "ou=Groups");
+			Until(() => tree.Nodes.Count > 0 && child(tree.Nodes[0], "Groups") != null);
+			TreeListNode groups = child(tree.Nodes[0], "Groups");
 			groups.Expanded = true;
 			Until(() => child(groups, group) != null);
 			tree.FocusedNode = child(groups, group);
@@ -130,6 +130,35 @@ namespace Tests.Jobs
 				Assert.Equal(TestDirectory.AdminLogin, Saved.UserName);
 				Assert.Equal("secret", Saved.DecryptedPassword);
 				Assert.False(Saved.UseAnonymousAuthentication);
+			}
+		}
+
+		/// <summary>B5: in the Browse dialog, Find opens the tree down to the entry found and focuses it.</summary>
+		[Fact]
+		public void BrowseFindFocusesTheEntryFound()
+		{
+			using (TestDirectory directory = new TestDirectory())
+			{
+				if (directory.Location == null)
+					return;
+				UseDirectory(directory.Location);
+				string focused = null;
+				InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					ClientFixture.WhenShown<DirectoryBrowser>(delegate(DirectoryBrowser browser)
+					{
+						TreeList tree = Named<TreeList>(browser, "dirTreeView");
+						((BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox)Named<Control>(browser, "findTextBox")).TextBox.Text = "Carol";
+						Until(() => Named<Control>(browser, "findButton").Enabled);
+						Named<Button>(browser, "findButton").PerformClick();
+						Until(() => tree.FocusedNode != null && tree.FocusedNode.ParentNode != null && tree.FocusedNode.ParentNode.ParentNode != null);
+						focused = tree.FocusedNode == null ? null : ((DirectoryAsyncSearchResult)tree.FocusedNode.Tag).Path;
+						browser.Close();
+					});
+					Named<Button>(panel, "buttonBrowse").PerformClick();
+				});
+
+				Assert.Equal("uid=carol,ou=Sales,ou=People,dc=example,dc=org", focused);
 			}
 		}
 
@@ -186,7 +215,7 @@ namespace Tests.Jobs
 					{
 						ClientFixture.WhenShown<DirectoryGroupDialog>(delegate(DirectoryGroupDialog dialog)
 						{
-							PickGroup(dialog, "cn=Technicians");
+							PickGroup(dialog, "Technicians");
 							licences = ((IList)ClientFixture.Find<ComboBox>(dialog)[0].DataSource).Cast<DictionaryEntry>().Select(e => (string)e.Key).ToArray();
 							Button(dialog, "OK").PerformClick();
 							if (dialog.Visible)
@@ -199,7 +228,7 @@ namespace Tests.Jobs
 
 				Assert.Equal(new[] { "Do not allocate a license" }, licences);
 				Assert.Equal("Do not allocate a license", list.Items[0].SubItems[2].Text);
-				Assert.Contains(_client.Messages, m => m.Contains("cn=Technicians"));
+				Assert.Contains(_client.Messages, m => m.Contains("Technicians"));
 				ImportItem saved = Saved.ImportItems.Single();
 				Assert.Equal(ItemType.Technician, saved.ItemType);
 				Assert.Equal(LicenseAllocationType.None, saved.LicenseAllocation);

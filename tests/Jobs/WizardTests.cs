@@ -163,12 +163,12 @@ namespace Tests.Jobs
 				InWizard(delegate(ConfigurationWizard wizard)
 				{
 					NextTo(wizard, "AddImportItemsPanel");
-					AddGroup(wizard, "techSelectionPanel", "cn=Technicians");
-					AddGroup(wizard, "userSelectionPanel", "cn=Staff");
+					AddGroup(wizard, "techSelectionPanel", "Technicians");
+					AddGroup(wizard, "userSelectionPanel", "Staff");
 					Button(wizard, "Next >").PerformClick();
 				});
 
-				Assert.Equal(new[] { "cn=Technicians/Technician", "cn=Staff/User" }, Saved.ImportItems.Select(i => i.Name + "/" + i.ItemType));
+				Assert.Equal(new[] { "Technicians/Technician", "Staff/User" }, Saved.ImportItems.Select(i => i.Name + "/" + i.ItemType));
 				Assert.Contains(Saved.UserFields.Cast<ImportField>(), f => f.IsKeyField && f.ExternalName == "uid");
 			}
 		}

@@ -10,7 +10,7 @@ namespace BrariVan.Core.DirectoryImporter
 		private readonly Dictionary<string, string[]> _properties = new Dictionary<string, string[]>(System.StringComparer.OrdinalIgnoreCase);
 
 		/// <summary>Creates a result.</summary>
-		/// <param name="name">The entry's relative name, e.g. "cn=Ann".</param>
+		/// <param name="name">The value of the entry's relative name, unescaped, e.g. "Ann" of "cn=Ann".</param>
 		/// <param name="path">The entry's distinguished name.</param>
 		public DirectoryAsyncSearchResult(string name, string path)
 		{
@@ -18,7 +18,7 @@ namespace BrariVan.Core.DirectoryImporter
 			Path = path;
 		}
 
-		/// <summary>The entry's relative name, e.g. "cn=Ann".</summary>
+		/// <summary>The value of the entry's relative name, unescaped, e.g. "Ann" of "cn=Ann".</summary>
 		public string Name { get; set; }
 
 		/// <summary>The entry's distinguished name.</summary>

@@ -135,7 +135,8 @@ namespace BrariVan.Core.DirectoryImporter
 		{
 			string dn = DistinguishedNameOf(entry.Path);
 			int comma = IndexOfUnescaped(dn, ',');
-			DirectoryAsyncSearchResult result = new DirectoryAsyncSearchResult(comma < 0 ? dn : dn.Substring(0, comma), dn);
+			string rdn = comma < 0 ? dn : dn.Substring(0, comma);
+			DirectoryAsyncSearchResult result = new DirectoryAsyncSearchResult(BrariVan.Utility.Common.StringUtility.Unescape(rdn.Substring(rdn.IndexOf('=') + 1)), dn);
 			foreach (string name in entry.Properties.PropertyNames)
 			{
 				ResultPropertyValueCollection values = entry.Properties[name];
