@@ -26,12 +26,20 @@ namespace DevExpress.XtraEditors
 		{
 			ComboBox box = new ComboBox();
 			box.DropDownStyle = ComboBoxStyle.DropDownList;
+			bool reopening = false;
 			box.DropDown += (s, e) =>
 			{
-				if (Properties.RaiseQueryPopUp())
-					OnPopup(box);
-				else
+				bool empty = box.Items.Count == 0;
+				if (!reopening && !Properties.RaiseQueryPopUp())
+				{
 					BeginInvoke(new MethodInvoker(() => box.DroppedDown = false));
+					return;
+				}
+				OnPopup(box);
+				// Mono raises DropDown but opens no list when the box has no items: open it once QueryPopUp filled them.
+				reopening = empty && box.Items.Count > 0;
+				if (reopening)
+					BeginInvoke(new MethodInvoker(() => box.DroppedDown = true));
 			};
 			box.SelectedIndexChanged += (s, e) => OnInnerSelectionChanged(box);
 			box.TextChanged += (s, e) => { if (box.DropDownStyle == ComboBoxStyle.DropDown && box.SelectedIndex < 0) OnInnerTextChanged(box); };

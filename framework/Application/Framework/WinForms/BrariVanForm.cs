@@ -145,9 +145,10 @@ namespace BrariVan.Application.Framework.WinForms
 			MetadataHelper.Apply(this, metadataIds);
 		}
 
-		/// <summary>Shows the text of <paramref name="metadataId"/> on <paramref name="component"/>.</summary>
+		/// <summary>Shows the text of <paramref name="metadataId"/> on <paramref name="component"/>, which keeps that id.</summary>
 		public void ApplyMetadata(object component, int metadataId)
 		{
+			MetadataHelper.SetIds(this, _metadataIds, component, metadataId);
 			MetadataHelper.ApplyText(component, metadataId);
 		}
 
