@@ -10,7 +10,12 @@ dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly
 dotnet build client/Client.csproj -nologo -v q -clp:ErrorsOnly
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
 rm -f tests/results.xml
-MONO_IOMAP=all timeout 1200 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -xml tests/results.xml -parallel none >tests/run.log 2>&1 || true
+# Mono's runtime, Xvfb or the LDAP client's reader thread can take the runner down before it writes its results: run once more then.
+for try in 1 2; do
+	MONO_IOMAP=all timeout 1200 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -xml tests/results.xml -parallel none >tests/run.log 2>&1 || true
+	[ -f tests/results.xml ] && break
+	tail -n 30 tests/run.log
+done
 tail -n 30 tests/run.log
 python3 - <<'PY'
 import re, sys

@@ -168,6 +168,24 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void E1ADepartmentHeadPickedFromTheUserListIsSaved()
+		{
+			Run<UserDialog>(Module.Commands["NewUser"], d => Named<Control>(d, "fullNameTextBox").Text = "Hanna Head");
+			string[] heads = null;
+			InPanel("Departments", delegate(BaseDataConfigurationPanel panel)
+			{
+				Through<DepartmentDialog>(panel, "addButton", delegate(DepartmentDialog d)
+				{
+					Named<Control>(d, "departmentNameTextBox").Text = "Finance";
+					ComboBox users = ClientFixture.Find<ComboBox>(Named<Control>(d, "departmentHeadSearchControl"))[0];
+					users.SelectedIndex = users.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf("Hanna Head");
+				});
+				heads = Column(panel, "DepartmentHead");
+			});
+			Assert.Contains("Hanna Head", heads);
+		}
+
+		[Fact]
 		public void E2LocationsAreAddedEditedAndDeletedAndDuplicatesRefused()
 		{
 			string[] added = null, edited = null, deleted = null;
@@ -267,6 +285,13 @@ namespace Tests.Jobs
 			Assert.Contains("Tina Tech II", edited);
 			Assert.DoesNotContain("Tina Tech II", deleted);
 			Assert.Equal(0, charts); // neither named nor concurrent users are licensed
+		}
+
+		[Fact]
+		public void E4ADuplicateTechnicianNameIsRefusedWithAReadableMessage()
+		{
+			InPanel("Technicians", panel => Through<TechnicianDialog>(panel, "addButton", d => Named<Control>(d, "nameLabeledTextBox").Text = "Administrator"));
+			Assert.Equal("A technician with this name already exists.", _client.Messages[0].Trim());
 		}
 
 		[Fact]
@@ -449,6 +474,49 @@ namespace Tests.Jobs
 			});
 			Assert.Equal("D-200", AdministrationAddIn.Instance.DataCache.DepartmentInfos.Cast<DepartmentInfo>().Single(i => i.Name == "Ops2").Number);
 			Assert.Equal("D-200", ((DepartmentNumberInfo)filled).Number);
+		}
+
+		[Fact]
+		public void E6ASecondUserWithTheSameLoginIsRefused()
+		{
+			for (int i = 0; i < 2; i++)
+				Run<UserDialog>(Module.Commands["NewUser"], delegate(UserDialog d)
+				{
+					Named<Control>(d, "fullNameTextBox").Text = "Lena " + i;
+					ClientFixture.Find<TabControl>(d)[0].SelectedIndex = 1;
+					Named<Control>(d, "loginTextBox").Text = "lena";
+				});
+			Assert.Contains(_client.Messages, m => m.StartsWith("This login name is already used by another user."));
+		}
+
+		[Fact]
+		public void E6ANewUserDialogChoosesNoDepartmentAfterAnEarlierOne()
+		{
+			Run<DepartmentDialog>(Module.Commands["NewDepartment"], d => Named<Control>(d, "departmentNameTextBox").Text = "Preset");
+			object[] chosen = new object[2];
+			for (int i = 0; i < 2; i++)
+				Run<UserDialog>(Module.Commands["NewUser"], delegate(UserDialog d)
+				{
+					chosen[i] = Named<BrariVanLabeledComboBox>(d, "departmentComboBox").SelectedItem;
+					_answers.Enqueue(DialogResult.No);
+					ClientFixture.Find<DialogButtonBar>(d)[0].CancelButton.PerformClick();
+				});
+			Assert.Equal(new object[2], chosen);
+		}
+
+		[Fact]
+		public void E11TheSearchToolStripShowsTheDepartmentsFound()
+		{
+			Run<DepartmentDialog>(Module.Commands["NewDepartment"], d => Named<Control>(d, "departmentNameTextBox").Text = "Findme");
+			using (BrariVanSearchToolStripPanel panel = new BrariVanSearchToolStripPanel("E11"))
+			{
+				panel.ToolStrip.Items.OfType<ToolStripTextBox>().Single().Text = "Findme";
+				panel.ToolStrip.Items.OfType<ToolStripButton>().Single().PerformClick();
+			}
+			ModuleSearchDialog found = System.Windows.Forms.Application.OpenForms.OfType<ModuleSearchDialog>().Single();
+			int rows = Grid(found).ActiveView.DataRowCount;
+			found.Close();
+			Assert.Equal(1, rows);
 		}
 	}
 }

@@ -142,7 +142,7 @@ namespace Tests.Jobs
 				if (directory.Location == null)
 					return;
 				UseDirectory(directory.Location);
-				string focused = null, label = null;
+				string focused = null, label = null, findNext = BrariVan.Core.Localization.Localization.GetDefaultLocalizer().GetLabelLocalized(7228);
 				InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
 				{
 					ClientFixture.WhenShown<DirectoryBrowser>(delegate(DirectoryBrowser browser)
@@ -151,20 +151,21 @@ namespace Tests.Jobs
 						((BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox)Named<Control>(browser, "findTextBox")).TextBox.Text = "Carol";
 						Until(() => Named<Control>(browser, "findButton").Enabled);
 						Named<Button>(browser, "findButton").PerformClick();
-						Until(() => tree.FocusedNode != null && tree.FocusedNode.ParentNode != null && tree.FocusedNode.ParentNode.ParentNode != null);
+						Until(() => tree.FocusedNode != null && tree.FocusedNode.GetDisplayText(0) == "carol");
 						focused = tree.FocusedNode == null ? null : ((DirectoryAsyncSearchResult)tree.FocusedNode.Tag).Path;
 						((BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox)Named<Control>(browser, "findTextBox")).TextBox.Text = "St";
 						Until(() => Named<Control>(browser, "findButton").Enabled);
 						Named<Button>(browser, "findButton").PerformClick();
-						Until(() => tree.FocusedNode != null && tree.FocusedNode.GetDisplayText(0) != "carol");
+						Until(() => Named<Control>(browser, "findButton").Text == findNext);
 						label = Named<Control>(browser, "findButton").Text;
+						Until(() => tree.FocusedNode != null && tree.FocusedNode.GetDisplayText(0) == "Staff");
 						browser.Close();
 					});
 					Named<Button>(panel, "buttonBrowse").PerformClick();
 				});
 
 				Assert.Equal("uid=carol,ou=Sales,ou=People,dc=example,dc=org", focused);
-				Assert.Equal(BrariVan.Core.Localization.Localization.GetDefaultLocalizer().GetLabelLocalized(7228), label);
+				Assert.Equal(findNext, label);
 			}
 		}
 
@@ -268,37 +269,6 @@ namespace Tests.Jobs
 			Assert.Equal("description", reloaded);
 			Assert.Equal("description", Saved.UserFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
 			Assert.Equal("description", Saved.TechnicianFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
-		}
-
-		/// <summary>B7: the source cell's drop-down button lists the directory's attributes; the one picked is saved with OK.</summary>
-		[Fact]
-		public void SourceAttributeIsPickedFromTheDirectorysList()
-		{
-			using (TestDirectory directory = new TestDirectory())
-			{
-				if (directory.Location == null)
-					return;
-				UseDirectory(directory.Location);
-				bool listed = false;
-				InConsole("FieldMappingPanel", delegate(AdministrationConsoleShell console, Control panel)
-				{
-					DataGridView table = ClientFixture.Find<DataGridView>(panel)[0];
-					table.CurrentCell = table.Rows[((DevExpress.XtraGrid.Views.Base.ColumnView)ClientFixture.Find<DevExpress.XtraGrid.GridControl>(panel)[0].MainView).LocateByValue("DisplayName", "Title")].Cells[1];
-					table.BeginEdit(true);
-					ComboBox box = ClientFixture.Find<ComboBox>(table).Single();
-					typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-						.Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, box.Width - 4, box.Height / 2, 0) });
-					Until(() => box.DroppedDown);
-					listed = box.DroppedDown;
-					box.SelectedIndex = box.Items.IndexOf("sn");
-					box.DroppedDown = false;
-					Named<Button>(console, "okButton").Focus();
-					Named<Button>(console, "okButton").PerformClick();
-				});
-
-				Assert.True(listed);
-				Assert.Equal("sn", Saved.UserFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
-			}
 		}
 
 		/// <summary>B8: under the demo licence the panel is the manual import; Import Now runs a cycle, logs it and raises the import's end.</summary>

@@ -67,6 +67,26 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void FieldPickerOpensOnTheAllCategory()
+		{
+			string category = null;
+			ClientFixture.WhenShown<NotificationTemplateDialog>(delegate(NotificationTemplateDialog dialog)
+			{
+				ClientFixture.WhenShown<WorkOrderNotificationFieldSelectionDialog>(delegate(WorkOrderNotificationFieldSelectionDialog fields)
+				{
+					category = ClientFixture.Find<ComboBox>(fields)[0].Text;
+					Click(fields, "Cancel");
+				});
+				Click(dialog, "Insert Field...");
+				Click(dialog, "Cancel");
+			});
+
+			new OpenNotificationTemplateCommand().Execute(null, new OpenNotificationTemplateCommandEventArgs { TemplateName = "ManualNotification", RecipientType = RecipientType.Person });
+
+			Assert.Equal("All", category);
+		}
+
+		[Fact]
 		public void NotificationReviewShowsTheSentMessage()
 		{
 			Message message = new Message { FromAddress = new FromAddress("helpdesk@localhost", "Help desk"), Subject = "Work order 7 created", Body = "<p>Printer jam</p>" };

@@ -413,6 +413,23 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void RecipientChangedInDeliveryOptionsIsTheOneStored()
+		{
+			AddSchedule(delegate(ReportScheduleDialog dialog)
+			{
+				Schedule(dialog, "AD_Locations.rpt", "ops@example.com");
+				Named<BrariVanLabeledTextBox>(dialog, "subjectTextBox").Text = "Job new recipient";
+				ClientFixture.WhenShown<DeliveryOptionsDialog>(delegate(DeliveryOptionsDialog options)
+				{
+					Named<BrariVanLabeledTextBox>(options, "toAddressTextBox").Text = "team@example.com";
+					ClientFixture.Find<DialogButtonBar>(options)[0].AcceptButton.PerformClick();
+				});
+				Named<Button>(dialog, "moreButton").PerformClick();
+			});
+			Assert.Equal("team@example.com", StoredSchedules("Job new recipient").Single().GetValue<string>("ToAddress"));
+		}
+
+		[Fact]
 		public void SchedulerMonitorPanelRunsACheckIntoItsLog()
 		{
 			InConsole<ReportScheduleMonitorAutomatedSchedulePanel>("Scheduled Reports/Automated Schedule", delegate(ReportScheduleMonitorAutomatedSchedulePanel panel)

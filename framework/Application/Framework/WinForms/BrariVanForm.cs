@@ -287,6 +287,7 @@ namespace BrariVan.Application.Framework.WinForms
 			PostBindFormToData();
 			GiveLastRowTheRest(this);
 			UseNullForEmptyReferences(this);
+			ShowChangesMadeElsewhere(this);
 			base.OnLoad(e);
 		}
 
@@ -305,6 +306,36 @@ namespace BrariVan.Application.Framework.WinForms
 						binding.DataSourceNullValue = null;
 				}
 				UseNullForEmptyReferences(child);
+			}
+		}
+
+		/// <summary>
+		/// As WinForms does (Mono does not): a bound control shows its property again when the property's value is changed
+		/// elsewhere (e.g. by the bindings of a dialog opened on the same item; empty counts as null), unless it has the focus or
+		/// its source's list events are off.
+		/// </summary>
+		private static void ShowChangesMadeElsewhere(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				foreach (Binding binding in child.DataBindings)
+				{
+					Binding bound = binding;
+					BindingSource source = binding.DataSource as BindingSource;
+					PropertyDescriptor property = source == null || source.Current == null ? null
+						: TypeDescriptor.GetProperties(source.Current).Find(binding.BindingMemberInfo.BindingField, true);
+					if (property == null)
+						continue;
+					object shown = property.GetValue(source.Current);
+					property.AddValueChanged(source.Current, delegate(object item, EventArgs e)
+					{
+						object value = property.GetValue(item);
+						if (source.RaiseListChangedEvents && !bound.Control.ContainsFocus && !Equals(value ?? string.Empty, shown ?? string.Empty))
+							bound.ReadValue();
+						shown = value;
+					});
+				}
+				ShowChangesMadeElsewhere(child);
 			}
 		}
 

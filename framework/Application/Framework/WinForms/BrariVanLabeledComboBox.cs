@@ -36,6 +36,9 @@ namespace BrariVan.Application.Framework.WinForms
 		{
 			ComboBox.SelectedIndexChanged += delegate(object sender, EventArgs e)
 			{
+				// the combo of a closed form still follows its list (a shared cached list the next form sorts): it reports nothing
+				if (IsDisposed)
+					return;
 				if (SelectedIndexChanged != null)
 					SelectedIndexChanged(this, e);
 				if (SelectedItemChanged != null)
@@ -67,7 +70,14 @@ namespace BrariVan.Application.Framework.WinForms
 		public object DataSource
 		{
 			get { return ComboBox.DataSource; }
-			set { ComboBox.DataSource = value; }
+			set
+			{
+				ComboBox.DataSource = value;
+				// Mono leaves the combo on no item when its binding source gets its list later; WinForms shows the current item
+				BindingSource source = value as BindingSource;
+				if (source != null)
+					source.DataSourceChanged += delegate { if (source.Count > 0) ComboBox.SelectedIndex = source.Position; };
+			}
 		}
 
 		/// <summary>The property shown for each item.</summary>

@@ -6,7 +6,7 @@ namespace BrariVan.Application.Framework.WinForms
 
 	/// <summary>
 	/// The search tool strip of an explorer: a search text, the entity search items of the loaded modules, and a button
-	/// that runs the chosen item's search command with the text.
+	/// that opens the chosen item's search dialog (ModuleSearchDialog) searching for the text.
 	/// </summary>
 	public class BrariVanSearchToolStripPanel : BrariVanToolStripPanel
 	{
@@ -58,9 +58,7 @@ namespace BrariVan.Application.Framework.WinForms
 			EntitySearchItem item = _itemComboBox.SelectedItem as EntitySearchItem;
 			if (item == null)
 				return;
-			SearchCommand command = item.SearchCommand;
-			command.Data = _searchTextBox.Text;
-			command.Execute(this);
+			new ModuleSearchDialog(item, _searchTextBox.Text).Show();
 		}
 
 		/// <summary>Takes back and releases the tool strip.</summary>

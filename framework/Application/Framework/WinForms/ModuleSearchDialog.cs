@@ -20,9 +20,12 @@ namespace BrariVan.Application.Framework.WinForms
 
 		#endregion
 
-		/// <summary>Creates the dialog that searches <paramref name="entitySearchItem"/>.</summary>
-		public ModuleSearchDialog(EntitySearchItem entitySearchItem)
+		/// <summary>Creates the dialog that searches <paramref name="entitySearchItem"/> (for <paramref name="searchText"/> at once when given).</summary>
+		public ModuleSearchDialog(EntitySearchItem entitySearchItem, string searchText = null)
 		{
+			_searchTextBox.Text = searchText;
+			if (!string.IsNullOrEmpty(searchText))
+				Load += delegate { Search(); };
 			_entitySearchItem = entitySearchItem;
 			Text = entitySearchItem.DisplayName;
 			Button searchButton = new Button { Text = "Search", Dock = DockStyle.Right };

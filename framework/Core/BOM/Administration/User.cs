@@ -8,8 +8,13 @@ namespace BrariVan.Core.BOM.Administration
 		/// <summary>The full name.</summary>
 		public string FullName { get; set; }
 
-		/// <summary>The user's network login name.</summary>
-		public string Login { get; set; }
+		/// <summary>The user's login name (TIUSER.LOGIN): the user name of the self-service sign-in.</summary>
+		[NotStored]
+		public string Login
+		{
+			get { return SelfService.AuthorizationInfo.Internal.UserName; }
+			set { SelfService.AuthorizationInfo.Internal.UserName = value; }
+		}
 
 		/// <summary>The job title.</summary>
 		public string Title { get; set; }

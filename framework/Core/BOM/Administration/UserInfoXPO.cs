@@ -8,6 +8,10 @@ namespace BrariVan.Core.BOM.Administration
 		/// <summary>The user id.</summary>
 		public int Id { get; set; }
 
+		/// <summary>The user id under its column name (USERID), the value the user look-ups keep.</summary>
+		[NotStored]
+		public int UserID { get { return Id; } }
+
 		/// <summary>The full name.</summary>
 		public string FullName { get; set; }
 

@@ -25,7 +25,7 @@ namespace BrariVan.Core.DataAccess.Dictionary
 		{
 			Register("vStaff$Session", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address", "LICENSE_TYPE_ID=LicenseTypeId");
 			Register("STAF", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address", "LICENSE_TYPE_ID=LicenseTypeId");
-			Register("TIUSER", "User", "USERID", "LOGIN=Login", "FULLNAME=FullName", "EMAIL=Email.Address", "PHONE=Phone.Number", "EMPLOYEE_ID=EmployeeId", "IMAGEPATH=ImagePath");
+			Register("TIUSER", "User", "USERID", "LOGIN=SelfService.AuthorizationInfo.Internal.UserName", "FULLNAME=FullName", "EMAIL=Email.Address", "PHONE=Phone.Number", "EMPLOYEE_ID=EmployeeId", "IMAGEPATH=ImagePath");
 			Register("DEPT", "Department", "DEPT_ID", "NAME=Name", "DEPT_NUM=Number");
 			Register("LOCATION", "Location", "ID", "NAME=Name");
 			Register("POLICY", "Policy", "POLICYID", "NAME=Name", "DESCRIPTION=Description", "ISPUBLIC=IsPublic");
