@@ -1,6 +1,7 @@
 namespace BrariVan.Application.Framework.WinForms
 {
 	using System;
+	using System.Drawing;
 	using System.Windows.Forms;
 	using BrariVan.Application.Framework.AOM;
 
@@ -14,7 +15,7 @@ namespace BrariVan.Application.Framework.WinForms
 
 		private readonly BrariVanToolStrip _toolStrip = new BrariVanToolStrip();
 		private readonly ToolStripComboBox _itemComboBox = new ToolStripComboBox();
-		private readonly ToolStripTextBox _searchTextBox = new ToolStripTextBox();
+		private readonly ToolStripTextBox _searchTextBox = new SearchTextBox();
 
 		#endregion
 
@@ -59,6 +60,15 @@ namespace BrariVan.Application.Framework.WinForms
 			if (item == null)
 				return;
 			new ModuleSearchDialog(item, _searchTextBox.Text).Show();
+		}
+
+		/// <summary>The search text box, of a fixed width (Mono's tool strip lays a text box out with none).</summary>
+		private sealed class SearchTextBox : ToolStripTextBox
+		{
+			public override Size GetPreferredSize(Size constrainingSize)
+			{
+				return new Size(150, base.GetPreferredSize(constrainingSize).Height);
+			}
 		}
 
 		/// <summary>Takes back and releases the tool strip.</summary>

@@ -26,7 +26,7 @@ namespace BrariVan.Application.Framework.WinForms.AOM
 		public void BuildToolbar(params BrariVanToolStripPanel[] panels)
 		{
 			CleanUp();
-			ToolStripPanel target = FindToolbarPanel(true);
+			Panel target = FindToolbarPanel(true);
 			if (target == null)
 				return;
 			foreach (BrariVanToolStripPanel panel in panels)
@@ -36,7 +36,10 @@ namespace BrariVan.Application.Framework.WinForms.AOM
 					continue;
 				panel.ApplyMetadata();
 				panel.Controls.Remove(toolStrip);
-				target.Join(toolStrip, target.Rows.Length);
+				// One row each, in order (a ToolStripPanel under Mono keeps one row and lays its strips over each other).
+				toolStrip.Dock = DockStyle.Top;
+				target.Controls.Add(toolStrip);
+				toolStrip.BringToFront();
 				_shown.Add(new KeyValuePair<BrariVanToolStripPanel, BrariVanToolStrip>(panel, toolStrip));
 			}
 		}
@@ -55,19 +58,21 @@ namespace BrariVan.Application.Framework.WinForms.AOM
 			_shown.Clear();
 		}
 
-		private ToolStripPanel FindToolbarPanel(bool create)
+		private Panel FindToolbarPanel(bool create)
 		{
 			Form form = _explorer.ParentForm;
 			if (form == null)
 				return null;
 			Control[] found = form.Controls.Find(ToolbarPanelName, false);
 			if (found.Length > 0)
-				return (ToolStripPanel)found[0];
+				return (Panel)found[0];
 			if (!create)
 				return null;
-			ToolStripPanel panel = new ToolStripPanel();
+			Panel panel = new Panel();
 			panel.Name = ToolbarPanelName;
 			panel.Dock = DockStyle.Top;
+			panel.AutoSize = true;
+			panel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			form.Controls.Add(panel);
 			return panel;
 		}
