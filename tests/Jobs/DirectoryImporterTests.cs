@@ -191,6 +191,21 @@ namespace Tests.Jobs
 			Assert.Equal("uid", Saved.UserFields.Cast<ImportField>().First(f => f.IsKeyField).ExternalName);
 		}
 
+		/// <summary>B5: choosing Active Directory over a stored LDAP location does not take the domain controller box's caption as the server.</summary>
+		[Fact]
+		public void ActiveDirectoryServerIsNotTheBoxCaption()
+		{
+			UseDirectory("localhost:9/dc=example,dc=org");
+			InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Named<RadioButton>(panel, "radioActiveDirectory").Checked = true;
+				Named<Button>(console, "applyButton").PerformClick();
+			});
+
+			Assert.Equal(DirectoryType.ActiveDirectory, Saved.DirectoryType);
+			Assert.NotEqual(BrariVan.Core.Localization.Localization.GetDefaultLocalizer().GetLabelLocalized(6949), Saved.Location);
+		}
+
 		/// <summary>B5 rule: what Test Login reports for a wrong password, a closed port and no server.</summary>
 		[Fact]
 		public void TestLoginTellsWrongPasswordFromAMissingServer()
