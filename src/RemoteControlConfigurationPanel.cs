@@ -185,6 +185,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // 
             this._programPathTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this._programPathTextBox.Caption = "Remote control program:";
+            this._programPathTextBox.AutoSize = true;
             this._programPathTextBox.Name = "_programPathTextBox";
             this._programPathTextBox.Size = new Size(450, 21);
             this._programPathTextBox.TabIndex = 1;
@@ -193,6 +194,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // 
             this._argumentsTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this._argumentsTextBox.Caption = "Command line:";
+            this._argumentsTextBox.AutoSize = true;
             this._argumentsTextBox.Name = "_argumentsTextBox";
             this._argumentsTextBox.Size = new Size(450, 21);
             this._argumentsTextBox.TabIndex = 2;

@@ -190,6 +190,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // _technicianComboBox
             // 
             this._technicianComboBox.Caption = "Assign the work orders to:";
+            this._technicianComboBox.AutoSize = true;
             this._technicianComboBox.Name = "_technicianComboBox";
             this._technicianComboBox.Size = new Size(300, 21);
             this._technicianComboBox.TabIndex = 1;

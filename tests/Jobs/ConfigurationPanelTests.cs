@@ -2,6 +2,7 @@ namespace Tests.Jobs
 {
 	using System;
 	using System.Collections.Generic;
+	using System.Drawing;
 	using System.IO;
 	using System.Linq;
 	using System.Net;
@@ -503,6 +504,37 @@ namespace Tests.Jobs
 			});
 
 			Assert.Equal("Auto Log", title);
+		}
+
+		[Fact]
+		public void RemoteControlAndWorkOrderFieldsShowTheirWholeBox()
+		{
+			InConsole("Remote Control", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Control program = Field<Control>(panel, "_programPathTextBox");
+				Assert.True(program.Height >= program.GetPreferredSize(Size.Empty).Height, program.Height + " < " + program.GetPreferredSize(Size.Empty).Height);
+			});
+			InConsole("Work Order Generation", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Control technicians = Field<Control>(panel, "_technicianComboBox");
+				Assert.True(technicians.Height >= technicians.GetPreferredSize(Size.Empty).Height, technicians.Height + " < " + technicians.GetPreferredSize(Size.Empty).Height);
+			});
+		}
+
+		[Fact]
+		public void SystemHealthItemIsSwitchedByClickingItsCheckBox()
+		{
+			bool wasDisabled = ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0].GetValue<int>("HealthStatusId") == 4; // other tests may have disabled it
+			InConsole("System Health", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				DataGridView table = ClientFixture.Find<DataGridView>(panel)[0];
+				int column = table.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewCheckBoxColumn).Index;
+				table.CurrentCell = table[column, 0];
+				typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new DataGridViewCellEventArgs(column, 0) });
+				Click(console, "okButton");
+			});
+
+			Assert.NotEqual(wasDisabled, ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0].GetValue<int>("HealthStatusId") == 4);
 		}
 	}
 }

@@ -291,6 +291,9 @@ namespace DevExpress.XtraGrid
 			ColumnView view = _mainView as ColumnView;
 			if (view == null || e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= _shownColumns.Count)
 				return;
+			// Mono toggles a check cell on the click without marking it dirty: the click commits it
+			if (_table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+				_table.CommitEdit(DataGridViewDataErrorContexts.Commit);
 			RepositoryItemHyperLinkEdit link = _shownColumns[e.ColumnIndex].RealColumnEdit as RepositoryItemHyperLinkEdit;
 			if (link == null)
 				return;

@@ -694,6 +694,7 @@ namespace BrariVan.Application.Framework.WinForms
 				GridColumn column = _view.Columns.AddField(name);
 				bool hidden = definition != null && (definition.HiddenFields.Contains(name) || definition.HideKeyFields && definition.KeyFields.Contains(name));
 				column.Visible = !hidden;
+				column.OptionsColumn.AllowEdit = false;
 				if (!hidden)
 					column.VisibleIndex = visibleIndex++;
 				int width;
@@ -707,6 +708,9 @@ namespace BrariVan.Application.Framework.WinForms
 					GridColumn column = _view.Columns.AddField(field.FieldName);
 					UnboundFieldObject unbound = field as UnboundFieldObject;
 					column.UnboundType = unbound == null ? UnboundColumnType.Object : unbound.UnboundType;
+					// a computed check column is ticked in place; the other columns stay read-only
+					if (column.UnboundType == UnboundColumnType.Boolean)
+						_view.OptionsBehavior.Editable = true;
 					column.Visible = true;
 					column.VisibleIndex = visibleIndex++;
 				}
