@@ -470,7 +470,7 @@ namespace Tests.Jobs
 		{
 			SystemLogHelper.Create(Context.SystemHealth, EventType.Error, "Disk almost full", "Only 1% left on /var.");
 			int before = 0, after = -1;
-			bool detailsShown = false;
+			bool detailsShown = false, detailsEnabledAfter = true;
 			InConsole("Automated Schedule", delegate(AdministrationConsoleShell console, Control panel)
 			{
 				SystemLogViewer viewer = ClientFixture.Find<SystemLogViewer>(panel).Single();
@@ -486,11 +486,13 @@ namespace Tests.Jobs
 				_client.Answers.Enqueue(DialogResult.Yes);
 				Field<Button>(viewer, "purgeSystemLogButton").PerformClick();
 				after = grid.ActiveView.RowCount;
+				detailsEnabledAfter = Field<Button>(viewer, "detailsButton").Enabled;
 			});
 
 			Assert.True(before >= 1);
 			Assert.True(detailsShown);
 			Assert.Equal(0, after);
+			Assert.False(detailsEnabledAfter);
 		}
 
 		[Fact]

@@ -718,11 +718,15 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <inheritdoc/>
 		protected internal override void OnDataSourceChanged()
 		{
+			int previous = _focusedRowHandle;
 			_noFocus = false;
 			_focusedRowHandle = GridControl.InvalidRowHandle;
 			_focusedRow = null;
 			_selected.Clear();
 			RefreshData();
+			// an emptied or replaced source that leaves no row focused still tells of the lost focus
+			if (previous != GridControl.InvalidRowHandle && _focusedRowHandle == GridControl.InvalidRowHandle)
+				OnFocusedRowChanged(new FocusedRowChangedEventArgs(previous, _focusedRowHandle));
 		}
 
 		/// <inheritdoc/>
