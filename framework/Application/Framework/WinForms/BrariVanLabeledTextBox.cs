@@ -16,6 +16,14 @@ namespace BrariVan.Application.Framework.WinForms
 		protected BrariVanLabeledTextBox(TextBoxBase textBox)
 			: base(textBox)
 		{
+			// Mono takes a quick click at the same spot of another box for a double click, which selects nothing;
+			// the box is focused here, keeping the caret the click put (a first focus would select all).
+			textBox.MouseDown += delegate
+			{
+				int start = textBox.SelectionStart, length = textBox.SelectionLength;
+				if (!textBox.Focused && textBox.Focus())
+					textBox.Select(start, length);
+			};
 		}
 
 		/// <summary>The text box.</summary>
