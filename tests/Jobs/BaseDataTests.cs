@@ -11,6 +11,7 @@ namespace Tests.Jobs
 	using DevExpress.XtraTreeList;
 	using DevExpress.XtraTreeList.Nodes;
 	using Xunit;
+	using static Tests.Jobs.ClientFixture;
 
 	/// <summary>The base data jobs (E1–E12): Tools &gt; Admin Console &gt; Base Data, the grids and their dialogs.</summary>
 	[Collection("Client")]
@@ -48,24 +49,6 @@ namespace Tests.Jobs
 			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
 			if (error != null)
 				throw new Exception("in the console", error);
-		}
-
-		private static TreeListNode FindNode(TreeListNodes nodes, string title)
-		{
-			foreach (TreeListNode node in nodes)
-			{
-				if (node.GetDisplayText(0) == title)
-					return node;
-				TreeListNode found = FindNode(node.Nodes, title);
-				if (found != null)
-					return found;
-			}
-			return null;
-		}
-
-		private static T Named<T>(Control parent, string name) where T : Control
-		{
-			return ClientFixture.Find<T>(parent).First(c => c.Name == name);
 		}
 
 		private static System.Collections.Generic.Queue<DialogResult> _answers;

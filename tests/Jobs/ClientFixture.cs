@@ -3,12 +3,14 @@ namespace Tests.Jobs
 	using System;
 	using System.Collections.Generic;
 	using System.IO;
+	using System.Linq;
 	using System.Windows.Forms;
 
 	using BrariVan.Application.Framework.AOM;
 	using BrariVan.Application.TechnicianClient;
 	using BrariVan.Application.TechnicianClient.AddIn.Administration;
 	using BrariVan.Application.TechnicianClient.TechnicianClient;
+	using DevExpress.XtraTreeList.Nodes;
 	using Stubs.Database;
 	using Xunit;
 
@@ -86,6 +88,26 @@ namespace Tests.Jobs
 				found.AddRange(Find<T>(child));
 			}
 			return found;
+		}
+
+		/// <summary>The first control of type <typeparamref name="T"/> named <paramref name="name"/> under <paramref name="parent"/>.</summary>
+		public static T Named<T>(Control parent, string name) where T : Control
+		{
+			return Find<T>(parent).First(c => c.Name == name);
+		}
+
+		/// <summary>The node titled <paramref name="title"/> among <paramref name="nodes"/> and their children, or null.</summary>
+		public static TreeListNode FindNode(TreeListNodes nodes, string title)
+		{
+			foreach (TreeListNode node in nodes)
+			{
+				if (node.GetDisplayText(0) == title)
+					return node;
+				TreeListNode found = FindNode(node.Nodes, title);
+				if (found != null)
+					return found;
+			}
+			return null;
 		}
 
 		public void Dispose()

@@ -27,6 +27,7 @@ namespace Tests.Jobs
 	using DevExpress.XtraTreeList.Nodes;
 	using Stubs.Database;
 	using Xunit;
+	using static Tests.Jobs.ClientFixture;
 
 	/// <summary>The console's configuration panels (B1–B4, B9–B15) and logs (C1, C2): Tools &gt; Admin Console &gt; the panel.</summary>
 	[Collection("Client")]
@@ -69,19 +70,6 @@ namespace Tests.Jobs
 			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
 			if (error != null)
 				throw new Exception("in the console", error);
-		}
-
-		internal static TreeListNode FindNode(TreeListNodes nodes, string title)
-		{
-			foreach (TreeListNode node in nodes)
-			{
-				if (node.GetDisplayText(0) == title)
-					return node;
-				TreeListNode found = FindNode(node.Nodes, title);
-				if (found != null)
-					return found;
-			}
-			return null;
 		}
 
 		/// <summary>The private field <paramref name="name"/> of <paramref name="owner"/>.</summary>

@@ -44,7 +44,7 @@ namespace Tests.Jobs
 			{
 				ConfigurationPanelTests.Field<CheckBox>(panel, "_enabledCheckBox").Checked = true;
 				TreeList tree = ClientFixture.Find<TreeList>(console)[0];
-				tree.FocusedNode = ConfigurationPanelTests.FindNode(tree.Nodes, "Check for Updates");
+				tree.FocusedNode = ClientFixture.FindNode(tree.Nodes, "Check for Updates");
 				ConfigurationPanelTests.Field<CheckBox>(console.ActiveConfigurationPanel.UIControl, "enabledCheckBox").Checked = true;
 				ConfigurationPanelTests.Click(console, "applyButton");
 				open = console.Visible;

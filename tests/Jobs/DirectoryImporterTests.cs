@@ -12,6 +12,7 @@ namespace Tests.Jobs
 	using DevExpress.XtraTreeList.Nodes;
 	using Stubs.Database;
 	using Xunit;
+	using static Tests.Jobs.ClientFixture;
 
 	/// <summary>The directory importer in the Administration Console (B5–B8), on the directory of stubs/Directory.</summary>
 	[Collection("Client")]
@@ -26,12 +27,6 @@ namespace Tests.Jobs
 		}
 
 		#region Helpers
-
-		/// <summary>The control named <paramref name="name"/> under <paramref name="parent"/>.</summary>
-		internal static T Named<T>(Control parent, string name) where T : Control
-		{
-			return ClientFixture.Find<T>(parent).First(c => c.Name == name);
-		}
 
 		/// <summary>Lets the client work (threads hand back through Invoke) until <paramref name="done"/>, at most 15 s.</summary>
 		internal static void Until(Func<bool> done)

@@ -15,6 +15,7 @@ namespace Tests.Jobs
 	using DevExpress.XtraTreeList.Nodes;
 	using Stubs.Database;
 	using Xunit;
+	using static Tests.Jobs.ClientFixture;
 
 	/// <summary>The experience jobs (H1–H5): the Experience navigation bar item, its guided tasks and links.</summary>
 	[Collection("Client")]
@@ -96,24 +97,6 @@ namespace Tests.Jobs
 			{
 				session.Close();
 			}
-		}
-
-		private static TreeListNode FindNode(TreeListNodes nodes, string title)
-		{
-			foreach (TreeListNode node in nodes)
-			{
-				if (node.GetDisplayText(0) == title)
-					return node;
-				TreeListNode found = FindNode(node.Nodes, title);
-				if (found != null)
-					return found;
-			}
-			return null;
-		}
-
-		private static T Named<T>(Control parent, string name) where T : Control
-		{
-			return ClientFixture.Find<T>(parent).First(c => c.Name == name);
 		}
 
 		#endregion

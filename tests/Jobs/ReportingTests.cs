@@ -13,6 +13,7 @@ namespace Tests.Jobs
 	using CrystalDecisions.Windows.Forms;
 	using Stubs.Database;
 	using Xunit;
+	using static Tests.Jobs.ClientFixture;
 	using Record = Stubs.Database.Record;
 
 	/// <summary>The reporting jobs (F1–F11): the Reports navigation bar item, its explorer and the console's Reporting panels.</summary>
@@ -143,24 +144,6 @@ namespace Tests.Jobs
 			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
 			if (error != null)
 				throw new Exception("in the console", error);
-		}
-
-		private static DevExpress.XtraTreeList.Nodes.TreeListNode FindNode(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes, string title)
-		{
-			foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in nodes)
-			{
-				if (node.GetDisplayText(0) == title)
-					return node;
-				DevExpress.XtraTreeList.Nodes.TreeListNode found = FindNode(node.Nodes, title);
-				if (found != null)
-					return found;
-			}
-			return null;
-		}
-
-		private static T Named<T>(Control parent, string name) where T : Control
-		{
-			return ClientFixture.Find<T>(parent).First(c => c.Name == name);
 		}
 
 		/// <summary>

@@ -81,7 +81,7 @@ namespace Tests.Jobs
 				DirectoryImporterTests.PickGroup(dialog, group);
 				Button(dialog, "OK").PerformClick();
 			});
-			DirectoryImporterTests.Named<Button>(DirectoryImporterTests.Named<Control>(wizard, list), "addButton").PerformClick();
+			ClientFixture.Named<Button>(ClientFixture.Named<Control>(wizard, list), "addButton").PerformClick();
 		}
 
 		private static DirectoryLocation Saved
@@ -185,7 +185,7 @@ namespace Tests.Jobs
 				InWizard(delegate(ConfigurationWizard wizard)
 				{
 					NextTo(wizard, "ImportStatsPanel");
-					Control log = DirectoryImporterTests.Named<Control>(wizard, "systemLogViewer");
+					Control log = ClientFixture.Named<Control>(wizard, "systemLogViewer");
 					DataGridView rows = ClientFixture.Find<DataGridView>(log)[0];
 					DirectoryImporterTests.Until(() => rows.Rows.Count > 0);
 					shown = rows.Rows.Count;
@@ -205,7 +205,7 @@ namespace Tests.Jobs
 			InWizard(delegate(ConfigurationWizard wizard)
 			{
 				NextTo(wizard, "AssetDiscoveryScanCriteriaPanel");
-				DirectoryImporterTests.Named<RadioButton>(wizard, "noDiscoveryRadioButton").Checked = true;
+				ClientFixture.Named<RadioButton>(wizard, "noDiscoveryRadioButton").Checked = true;
 				decision = ClientFixture.Find<AssetDiscoveryScanCriteriaPanel>(wizard)[0].Decision;
 				Button(wizard, "Next >").PerformClick();
 				next = Page(wizard);
