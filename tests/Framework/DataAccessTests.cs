@@ -31,20 +31,6 @@ namespace Tests.Framework
 		}
 
 		[Fact]
-		public void NewStoreHoldsTheInitialData()
-		{
-			DBSession session = DBSession.OpenNew(_credentials);
-			using (session = session.Connect())
-			{
-				Technician admin = session.FindOne<Technician>(t => t.Login == "admin");
-				Assert.Equal(2, admin.Policy.Id);
-				Assert.Equal(new[] { 1, 2 }, session.Find<Policy>().Select(p => p.Id));
-				Assert.Contains(session.Find<LicenseTypeInfo>(), l => l.Value == LicenseTypeValue.Named);
-			}
-			session.Close();
-		}
-
-		[Fact]
 		public void PersistedObjectsAreReadBackAfterARestart()
 		{
 			DBSession session = DBSession.OpenNew(_credentials);

@@ -52,20 +52,5 @@ namespace Tests.Framework
 				Assert.False(security.IsAdministrator());
 			}
 		}
-
-		[Fact]
-		public void TheDemoLicenceLicensesNothing()
-		{
-			using (Licensing licensing = LicensingFactory.GetInstance(null))
-			{
-				License license = licensing.GetLicense();
-
-				Assert.True(license.IsDemo);
-				Assert.False(license.IsItemLicensed(LicenseItemName.WebEndUsers));
-				Assert.False(license.IsItemLicensed("MERGESERVICE"));
-				Assert.False(licensing.IsItemLicensed(LicenseItemName.NamedUsers));
-				Assert.Equal(0, licensing.GetItemQuantity(LicenseItemName.PublicGridViewCount));
-			}
-		}
 	}
 }

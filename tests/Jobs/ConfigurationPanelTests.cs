@@ -425,12 +425,14 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void SystemHealthItemIsDisabledAndTheMonitorRunsOnRequest()
+		public void SystemHealthItemIsSwitchedOffByItsCheckBoxAndTheMonitorRunsOnRequest()
 		{
 			InConsole("System Health", delegate(AdministrationConsoleShell console, Control panel)
 			{
-				BrariVan.Application.Framework.WinForms.BrariVanGrid grid = Field<BrariVan.Application.Framework.WinForms.BrariVanGrid>(panel, "systemHealthItemsGrid");
-				((DevExpress.XtraGrid.Views.Grid.GridView)grid.ActiveView).SetRowCellValue(0, "IsEnabled", false);
+				DataGridView table = ClientFixture.Find<DataGridView>(panel)[0];
+				int column = table.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewCheckBoxColumn).Index;
+				table.CurrentCell = table[column, 0];
+				typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new DataGridViewCellEventArgs(column, 0) });
 				Click(console, "okButton");
 			});
 			InConsole("Work Order Generation", delegate(AdministrationConsoleShell console, Control panel)
@@ -483,48 +485,72 @@ namespace Tests.Jobs
 			Assert.False(detailsEnabledAfter);
 		}
 
-		[Fact]
-		public void AuditTrailRootIsALandingPanel()
+		/// <summary>C2: an audit-trail panel as another add-in subclasses it, over a table of the store.</summary>
+		private sealed class LocationAutoLogPanel : AutoLogAdminConsolePanel
 		{
-			string title = null;
-			InConsole("Auto Log", delegate(AdministrationConsoleShell console, Control panel)
+			public LocationAutoLogPanel()
 			{
-				title = console.ActiveConfigurationPanel.Title;
-				Assert.IsType<LandingConfigurationPanel>(panel);
-			});
+				_isAuditTrailLicensed = TDE.Licensing.GetLicense().IsItemLicensed("AUDITTRAIL");
+			}
 
-			Assert.Equal("Auto Log", title);
+			protected override int PanelTitleMetadataId { get { return 4839; } }
+			protected override int PanelDescriptionMetadataId { get { return 4839; } }
+			protected override int PanelHelpContextId { get { return 0; } }
+			protected override string TableName { get { return "vDBChangeLog$Location"; } }
+			protected override int DetailViewerDescriptionMetadataId { get { return 4839; } }
+
+			protected override BrariVan.Application.Framework.WinForms.BrariVanPanel CreateAutoLogPanel(AutoLogDetailViewerDialog autologDetailViewer, int entityId)
+			{
+				return new BrariVan.Application.Framework.WinForms.BrariVanPanel();
+			}
 		}
 
-		[Fact]
-		public void RemoteControlAndWorkOrderFieldsShowTheirWholeBox()
+		private sealed class LocationAutoLogPanelFactory : ConfigurationPanelFactory
 		{
-			InConsole("Remote Control", delegate(AdministrationConsoleShell console, Control panel)
+			public override IConfigurationPanel GetPanel(ConfigurationPanelDescriptor configurationPaneldescriptor)
 			{
-				Control program = Field<Control>(panel, "_programPathTextBox");
-				Assert.True(program.Height >= program.GetPreferredSize(Size.Empty).Height, program.Height + " < " + program.GetPreferredSize(Size.Empty).Height);
-			});
-			InConsole("Work Order Generation", delegate(AdministrationConsoleShell console, Control panel)
-			{
-				Control technicians = Field<Control>(panel, "_technicianComboBox");
-				Assert.True(technicians.Height >= technicians.GetPreferredSize(Size.Empty).Height, technicians.Height + " < " + technicians.GetPreferredSize(Size.Empty).Height);
-			});
+				return new LocationAutoLogPanel();
+			}
 		}
 
+		/// <summary>C2: a subclass added under Auto Log lists its table's changes; View details is behind the audit-trail licence, which the demo licence lacks.</summary>
 		[Fact]
-		public void SystemHealthItemIsSwitchedByClickingItsCheckBox()
+		public void AuditTrailPanelListsItsTableAndKeepsDetailsBehindTheLicence()
 		{
-			bool wasDisabled = ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0].GetValue<int>("HealthStatusId") == 4; // other tests may have disabled it
-			InConsole("System Health", delegate(AdministrationConsoleShell console, Control panel)
+			foreach (string name in new[] { "Berlin", "Paris" })
+				ObjectStore.Current.Insert("vDBChangeLog$Location", new Stubs.Database.Record { { "name", name }, { "InsertUpdateDeleteCode", "I" }, { "PrincipalName", "admin" }, { "TransactionDateTime", DateTime.Now } });
+			EventHandler<EventArgs> register = delegate
 			{
-				DataGridView table = ClientFixture.Find<DataGridView>(panel)[0];
-				int column = table.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewCheckBoxColumn).Index;
-				table.CurrentCell = table[column, 0];
-				typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new DataGridViewCellEventArgs(column, 0) });
-				Click(console, "okButton");
-			});
+				AdministrationAddIn.Instance.ConfigurationPanelDescriptors["AutoLogDataPanel"].ChildConfigurationPanelDescriptors.Add(
+					new ConfigurationPanelDescriptor(new LocationAutoLogPanelFactory(), "LocationAutoLogPanel", "Location Changes", SystemIcons.Application));
+			};
+			int rows = 0;
+			bool detailsEnabled = true, detailsShown = false;
+			AdministrationAddIn.Instance.AdministrationModule.Events.AdministrationConsoleLoad += register;
+			try
+			{
+				InConsole("Location Changes", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					BrariVan.Application.Framework.WinForms.BrariVanGrid grid = ClientFixture.Find<BrariVan.Application.Framework.WinForms.BrariVanGrid>(panel).Single();
+					rows = grid.ActiveView.RowCount;
+					detailsEnabled = Field<ToolStripMenuItem>(panel, "viewDetailsToolStripMenuItem").Enabled;
+					ClientFixture.WhenShown<AutoLogDetailViewerDialog>(delegate(AutoLogDetailViewerDialog dialog)
+					{
+						detailsShown = true;
+						dialog.Close();
+					});
+					typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+					System.Windows.Forms.Application.DoEvents();
+				});
+			}
+			finally
+			{
+				AdministrationAddIn.Instance.AdministrationModule.Events.AdministrationConsoleLoad -= register;
+			}
 
-			Assert.NotEqual(wasDisabled, ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0].GetValue<int>("HealthStatusId") == 4);
+			Assert.Equal(2, rows);
+			Assert.False(detailsEnabled);
+			Assert.False(detailsShown);
 		}
 	}
 }

@@ -106,7 +106,7 @@ namespace Tests.Jobs
 		{
 			using (TestDirectory directory = new TestDirectory())
 			{
-				string location = directory.Location ?? "localhost:9/dc=example,dc=org";
+				string location = directory.Location;
 				UseDirectory("");
 				InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
 				{
@@ -119,8 +119,7 @@ namespace Tests.Jobs
 					Named<Button>(console, "applyButton").PerformClick();
 				});
 
-				if (directory.Location != null)
-					Assert.Contains("The directory location was tested successfully.", _client.Messages);
+				Assert.Contains("The directory location was tested successfully.", _client.Messages);
 				Assert.Equal(location, Saved.Location);
 				Assert.Equal(TestDirectory.AdminLogin, Saved.UserName);
 				Assert.Equal("secret", Saved.DecryptedPassword);
@@ -134,8 +133,6 @@ namespace Tests.Jobs
 		{
 			using (TestDirectory directory = new TestDirectory())
 			{
-				if (directory.Location == null)
-					return;
 				UseDirectory(directory.Location);
 				string focused = null, label = null, findNext = BrariVan.Core.Localization.Localization.GetDefaultLocalizer().GetLabelLocalized(7228);
 				InConsole("LocationConfigurationPanel", delegate(AdministrationConsoleShell console, Control panel)
@@ -209,8 +206,7 @@ namespace Tests.Jobs
 			{
 				Assert.Equal(TestLocationConfigurationResult.MissingDirectoryServer, LDAPReader.TestLocation(new DirectoryLocation(DirectoryType.LDAP, "", null, null)));
 				Assert.Equal(TestLocationConfigurationResult.LDAPServerUnavailable, LDAPReader.TestLocation(new DirectoryLocation(DirectoryType.LDAP, "localhost:9/dc=example,dc=org", null, null)));
-				if (directory.Location != null)
-					Assert.Equal(TestLocationConfigurationResult.InvalidCredentials, LDAPReader.TestLocation(new DirectoryLocation(DirectoryType.LDAP, directory.Location, TestDirectory.AdminLogin, "wrong")));
+				Assert.Equal(TestLocationConfigurationResult.InvalidCredentials, LDAPReader.TestLocation(new DirectoryLocation(DirectoryType.LDAP, directory.Location, TestDirectory.AdminLogin, "wrong")));
 			}
 		}
 
@@ -220,8 +216,6 @@ namespace Tests.Jobs
 		{
 			using (TestDirectory directory = new TestDirectory())
 			{
-				if (directory.Location == null)
-					return;
 				UseDirectory(directory.Location);
 				string[] licences = null;
 				ListView list = null;
@@ -287,7 +281,7 @@ namespace Tests.Jobs
 		{
 			using (TestDirectory directory = new TestDirectory())
 			{
-				UseDirectory(directory.Location ?? "localhost:9/dc=example,dc=org");
+				UseDirectory(directory.Location);
 				bool completed = false;
 				bool scheduleShown = true;
 				EventHandler<EventArgs> onCompleted = delegate { completed = true; };
@@ -308,7 +302,7 @@ namespace Tests.Jobs
 
 				Assert.False(scheduleShown);
 				Assert.True(completed);
-				Assert.True(Logged(directory.Location != null ? "4 user entries were read" : "DirectoryImporterMonitor monitor cycle failed"));
+				Assert.True(Logged("4 user entries were read"));
 			}
 		}
 	}

@@ -8,7 +8,7 @@ namespace Tests.Jobs
 
 	/// <summary>
 	/// The small directory of stubs/Directory (Debian's slapd) started on a free local port for the
-	/// directory tests; <see cref="Location"/> is null when slapd isn't installed.
+	/// directory tests; the build installs slapd, so a directory that can't start fails the test.
 	/// </summary>
 	public sealed class TestDirectory : IDisposable
 	{
@@ -18,28 +18,28 @@ namespace Tests.Jobs
 
 		public TestDirectory()
 		{
-			if (!File.Exists("/usr/sbin/slapd"))
-				return;
 			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
 			free.Start();
 			_port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
 			free.Stop();
 			_dir = Path.Combine(Path.GetTempPath(), "directory-" + _port);
-			if (Run("") == 0)
-				Location = "localhost:" + _port + "/dc=example,dc=org";
+			string output;
+			if (Run("", out output) != 0)
+				throw new InvalidOperationException("The test directory did not start: " + output);
+			Location = "localhost:" + _port + "/dc=example,dc=org";
 		}
 
-		/// <summary>The importer's location of the directory, or null when there is none.</summary>
+		/// <summary>The importer's location of the directory.</summary>
 		public string Location { get; private set; }
 
 		/// <summary>The directory's administrator login.</summary>
 		public const string AdminLogin = "cn=admin,dc=example,dc=org";
 
-		private int Run(string command)
+		private int Run(string command, out string output)
 		{
-			using (Process p = Process.Start(new ProcessStartInfo("/bin/sh", "\"" + Script + "\" " + command + _port + " " + _dir) { UseShellExecute = false, RedirectStandardOutput = true }))
+			using (Process p = Process.Start(new ProcessStartInfo("/bin/sh", "\"" + Script + "\" " + command + _port + " " + _dir) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
 			{
-				p.StandardOutput.ReadToEnd();
+				output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
 				p.WaitForExit();
 				return p.ExitCode;
 			}
@@ -47,8 +47,8 @@ namespace Tests.Jobs
 
 		public void Dispose()
 		{
-			if (_port != null)
-				Run("stop ");
+			string output;
+			Run("stop ", out output);
 		}
 	}
 }

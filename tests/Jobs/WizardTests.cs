@@ -154,8 +154,6 @@ namespace Tests.Jobs
 		{
 			using (TestDirectory directory = new TestDirectory())
 			{
-				if (directory.Location == null)
-					return;
 				DirectoryImporterTests.UseDirectory(directory.Location);
 				DirectoryLocationConfiguration configuration = new DirectoryImporterConfigurationManager().LocationConfiguration;
 				configuration.FirstDirectoryLocation.UserFields.Clear();
@@ -179,8 +177,7 @@ namespace Tests.Jobs
 		{
 			using (TestDirectory directory = new TestDirectory())
 			{
-				DirectoryImporterTests.UseDirectory(directory.Location ?? "localhost:9/dc=example,dc=org");
-				string expected = directory.Location != null ? "4 user entries were read" : "monitor cycle failed";
+				DirectoryImporterTests.UseDirectory(directory.Location);
 				int shown = 0;
 				InWizard(delegate(ConfigurationWizard wizard)
 				{
@@ -192,7 +189,7 @@ namespace Tests.Jobs
 				});
 
 				Assert.True(shown > 0);
-				Assert.Contains(ObjectStore.Current.Select("vSystemLog"), r => Convert.ToString(r["Details"]).Contains(expected) || Convert.ToString(r["messageLocalSubst"]).Contains(expected));
+				Assert.Contains(ObjectStore.Current.Select("vSystemLog"), r => (Convert.ToString(r["Details"]) + Convert.ToString(r["messageLocalSubst"])).Contains("4 user entries were read"));
 			}
 		}
 
