@@ -281,34 +281,53 @@ namespace Tests.Jobs
 			Assert.Equal("description", Saved.TechnicianFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
 		}
 
-		/// <summary>B8: under the demo licence the panel is the manual import; Import Now runs a cycle, logs it and raises the import's end.</summary>
+		/// <summary>
+		/// B8: under the demo licence the panel is the manual import; Import Now creates the people of the chosen
+		/// groups as users and technicians (technicians without the licence the demo licence lacks), a second run updates them.
+		/// </summary>
 		[Fact]
-		public void ImportNowRunsAMonitoringCycle()
+		public void ImportNowCreatesThePeopleOfTheChosenGroupsThenUpdatesThem()
 		{
 			using (TestDirectory directory = new TestDirectory())
 			{
-				UseDirectory(directory.Location ?? "localhost:9/dc=example,dc=org");
-				bool completed = false;
+				if (directory.Location == null)
+					return;
+				UseDirectory(directory.Location);
+				DirectoryLocationConfiguration configuration = new DirectoryImporterConfigurationManager().LocationConfiguration;
+				string groups = "LDAP://" + directory.Location.Split('/')[0] + "/ou=Groups,dc=example,dc=org";
+				configuration.FirstDirectoryLocation.ImportItems.Add(new UserImportItem(new ImportItem(DirectoryObjectClass.Group, "Staff", groups.Replace("/ou=", "/cn=Staff,ou="))));
+				configuration.FirstDirectoryLocation.ImportItems.Add(new TechnicianImportItem(new ImportItem(DirectoryObjectClass.Group, "Technicians", groups.Replace("/ou=", "/cn=Technicians,ou=")) { LicenseAllocation = LicenseAllocationType.NamedUser }));
+				configuration.Save(true);
 				bool scheduleShown = true;
-				EventHandler<EventArgs> onCompleted = delegate { completed = true; };
-				AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete += onCompleted;
-				try
+				for (int run = 0; run < 2; run++)
 				{
-					InConsole("DirectoryImportSchedulePanel", delegate(AdministrationConsoleShell console, Control panel)
+					bool completed = false;
+					EventHandler<EventArgs> onCompleted = delegate { completed = true; };
+					AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete += onCompleted;
+					try
 					{
-						scheduleShown = Named<Control>(panel, "scheduleGroupBox").Visible;
-						Named<Button>(panel, "checkNowButton").PerformClick();
-						Until(() => completed);
-					});
-				}
-				finally
-				{
-					AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete -= onCompleted;
+						InConsole("DirectoryImportSchedulePanel", delegate(AdministrationConsoleShell console, Control panel)
+						{
+							scheduleShown = Named<Control>(panel, "scheduleGroupBox").Visible;
+							Named<Button>(panel, "checkNowButton").PerformClick();
+							Until(() => completed);
+						});
+					}
+					finally
+					{
+						AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete -= onCompleted;
+					}
 				}
 
 				Assert.False(scheduleShown);
-				Assert.True(completed);
-				Assert.True(Logged(directory.Location != null ? "4 user entries were read" : "DirectoryImporterMonitor monitor cycle failed"));
+				Assert.True(Logged("3 users and 2 technicians created, 0 updated, 0 skipped; 2 licences were not free"));
+				Assert.True(Logged("0 users and 0 technicians created, 5 updated"));
+				Stubs.Database.Record carol = ObjectStore.Current.Select("User", r => r.GetValue<string>("SelfService.AuthorizationInfo.Internal.UserName") == "carol").Single();
+				Assert.Equal("Carol King", carol["FullName"]);
+				Assert.Equal("carol@example.org", carol["Email.Address"]);
+				Stubs.Database.Record bob = ObjectStore.Current.Select("Technician", r => r.GetValue<string>("Login") == "bob").Single();
+				Assert.Equal("Bob Stone", bob["Name"]);
+				Assert.False(bob.ContainsKey("LicenseTypeId"));
 			}
 		}
 	}

@@ -180,7 +180,7 @@ namespace Tests.Jobs
 			using (TestDirectory directory = new TestDirectory())
 			{
 				DirectoryImporterTests.UseDirectory(directory.Location ?? "localhost:9/dc=example,dc=org");
-				string expected = directory.Location != null ? "4 user entries were read" : "monitor cycle failed";
+				string expected = directory.Location != null ? "import items were read from" : "monitor cycle failed";
 				int shown = 0;
 				InWizard(delegate(ConfigurationWizard wizard)
 				{

@@ -15,6 +15,8 @@ namespace BrariVan.Core.ServiceManagement
 	/// Talks to the product's monitor services. The server-side services can't be had here: this is a
 	/// plain stand-in that runs a monitor cycle in this process, recording the cycle's time as the
 	/// status value "Last monitor cycle time (UTC)" (table "ServiceStatusValue") and a system log entry.
+	/// The directory importer's and the report scheduler's cycles do their work through the
+	/// replacements in stubs/DirectoryImporter and stubs/ReportScheduler.
 	/// </summary>
 	public class ServiceManagement : IDisposable
 	{
@@ -51,7 +53,7 @@ namespace BrariVan.Core.ServiceManagement
 				return MonitorCycleBeginStatus.NotSupported;
 			if (!TryMarkRunning(monitorName))
 				return MonitorCycleBeginStatus.AlreadyRequested;
-			ThreadPool.QueueUserWorkItem(state => RunCycle(monitorName, false));
+			ThreadPool.QueueUserWorkItem(state => RunCycle(monitorName, Credentials, false));
 			return MonitorCycleBeginStatus.StartedMonitorCycle;
 		}
 
@@ -63,7 +65,7 @@ namespace BrariVan.Core.ServiceManagement
 				return MonitorCycleEndStatus.NotSupported;
 			if (!TryMarkRunning(monitorName))
 				return MonitorCycleEndStatus.AlreadyRunning;
-			return RunCycle(monitorName, true) ? MonitorCycleEndStatus.MonitoringCycleCompleted : MonitorCycleEndStatus.Failed;
+			return RunCycle(monitorName, Credentials, true) ? MonitorCycleEndStatus.MonitoringCycleCompleted : MonitorCycleEndStatus.Failed;
 		}
 
 		/// <summary>Connected while a cycle of the monitor runs, Idle otherwise; Unavailable for an unknown monitor.</summary>
@@ -121,14 +123,14 @@ namespace BrariVan.Core.ServiceManagement
 		}
 
 		/// <summary>Runs the cycle; true when it succeeded. The monitor is marked idle at the end.</summary>
-		private static bool RunCycle(string monitorName, bool logToAdministration)
+		private static bool RunCycle(string monitorName, SecurityCredentials credentials, bool logToAdministration)
 		{
 			EventType eventType = EventType.Success;
 			string summary = monitorName + " monitor cycle completed.";
 			string details;
 			try
 			{
-				details = CycleWork(monitorName);
+				details = CycleWork(monitorName, credentials);
 			}
 			catch (Exception e)
 			{
@@ -152,16 +154,17 @@ namespace BrariVan.Core.ServiceManagement
 		}
 
 		/// <summary>What the cycle does; returns the details to log.</summary>
-		private static string CycleWork(string monitorName)
+		private static string CycleWork(string monitorName, SecurityCredentials credentials)
 		{
-			if (monitorName != ServicesNames.DirectoryImporterMonitor)
-				return "The monitor cycle ran at " + DateTime.Now.ToString("F") + ".";
-			DirectoryLocationConfiguration configuration = new DirectoryImporterConfigurationManager().LocationConfiguration;
-			DirectoryLocation location = configuration.FirstDirectoryLocation;
-			if (location == null || string.IsNullOrEmpty(location.Location))
-				throw new InvalidOperationException("No directory location is configured.");
-			int count = LDAPReader.CountUsers(location);
-			return string.Format("{0} user entries were read from {1}.", count, location.Location);
+			switch (monitorName)
+			{
+				case ServicesNames.DirectoryImporterMonitor:
+					return global::Stubs.DirectoryImporter.DirectoryImportCycle.Run(credentials);
+				case ServicesNames.ReportScheduleMonitor:
+					return global::Stubs.ReportScheduler.ReportScheduleCycle.Run(credentials);
+				default:
+					return "The monitor cycle ran at " + DateTime.Now.ToString("F") + ".";
+			}
 		}
 
 		private static void SetStatusValue(string monitorName, string name, string value)

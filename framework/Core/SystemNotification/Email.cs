@@ -11,7 +11,7 @@ namespace BrariVan.Core.SystemNotification
 	using Stubs.Database;
 
 	/// <summary>
-	/// Sends notification messages by e-mail through the SMTP server of the
+	/// Sends notification messages by e-mail (with their copies and attached files) through the SMTP server of the
 	/// <see cref="SmtpConfiguration"/>. Every message is recorded (table "NotificationMessage") with
 	/// its delivery status and, when the send failed, its error summaries.
 	/// </summary>
@@ -68,7 +68,7 @@ namespace BrariVan.Core.SystemNotification
 				throw new InvalidOperationException("No SMTP server is configured.");
 			if (message.FromAddress == null || string.IsNullOrEmpty(message.FromAddress.Address))
 				throw new InvalidOperationException("The message has no sender.");
-			if (message.ToAddresses.Count == 0)
+			if (message.ToAddresses.Count + message.CcAddresses.Count + message.BccAddresses.Count == 0)
 				throw new InvalidOperationException("The message has no recipient.");
 			using (MailMessage mail = new MailMessage())
 			using (SmtpClient client = new SmtpClient(smtp.HostName, smtp.PortNumber))
@@ -76,6 +76,12 @@ namespace BrariVan.Core.SystemNotification
 				mail.From = new MailAddress(message.FromAddress.Address, message.FromAddress.Name);
 				foreach (ToAddress to in message.ToAddresses)
 					mail.To.Add(new MailAddress(to.Address, to.Name));
+				foreach (ToAddress cc in message.CcAddresses)
+					mail.CC.Add(new MailAddress(cc.Address, cc.Name));
+				foreach (ToAddress bcc in message.BccAddresses)
+					mail.Bcc.Add(new MailAddress(bcc.Address, bcc.Name));
+				foreach (string file in message.Attachments)
+					mail.Attachments.Add(new Attachment(file));
 				mail.Subject = message.Subject ?? string.Empty;
 				mail.Body = message.Body ?? string.Empty;
 				mail.IsBodyHtml = HtmlDecorator.IsHtml(mail.Body);
@@ -106,6 +112,9 @@ namespace BrariVan.Core.SystemNotification
 				record["FromName"] = message.FromAddress.Name;
 			}
 			record["ToAddresses"] = string.Join("\n", message.ToAddresses.Select(a => a.Address + "\t" + a.Name));
+			record["CcAddresses"] = string.Join("\n", message.CcAddresses.Select(a => a.Address + "\t" + a.Name));
+			record["BccAddresses"] = string.Join("\n", message.BccAddresses.Select(a => a.Address + "\t" + a.Name));
+			record["Attachments"] = string.Join("\n", message.Attachments);
 			record["IsSent"] = message.Status.IsSent;
 			record["ProcessedDate"] = message.Status.ProcessedDate;
 			record["ErrorSummaries"] = string.Join("\n", message.Status.ErrorSummaries.Select(e => e.Code.ToString(CultureInfo.InvariantCulture) + "\t" + (e.ErrorMessage ?? string.Empty).Replace('\n', ' ').Replace('\t', ' ')));
@@ -121,11 +130,10 @@ namespace BrariVan.Core.SystemNotification
 			string from = record.GetValue<string>("FromAddress");
 			if (from != null)
 				message.FromAddress = new FromAddress(from, record.GetValue<string>("FromName"));
-			foreach (string line in Lines(record.GetValue<string>("ToAddresses")))
-			{
-				string[] parts = line.Split('\t');
-				message.ToAddresses.Add(parts[0], parts.Length > 1 && parts[1].Length > 0 ? parts[1] : null);
-			}
+			ReadAddresses(record.GetValue<string>("ToAddresses"), message.ToAddresses);
+			ReadAddresses(record.GetValue<string>("CcAddresses"), message.CcAddresses);
+			ReadAddresses(record.GetValue<string>("BccAddresses"), message.BccAddresses);
+			message.Attachments.AddRange(Lines(record.GetValue<string>("Attachments")));
 			message.Status.IsSent = record.GetValue<bool>("IsSent");
 			message.Status.ProcessedDate = record.GetValue<DateTime?>("ProcessedDate");
 			foreach (string line in Lines(record.GetValue<string>("ErrorSummaries")))
@@ -134,6 +142,15 @@ namespace BrariVan.Core.SystemNotification
 				message.Status.ErrorSummaries.Add(new ErrorSummary(int.Parse(parts[0], CultureInfo.InvariantCulture), parts.Length > 1 ? parts[1] : string.Empty));
 			}
 			return message;
+		}
+
+		private static void ReadAddresses(string text, ToAddressCollection addresses)
+		{
+			foreach (string line in Lines(text))
+			{
+				string[] parts = line.Split('\t');
+				addresses.Add(parts[0], parts.Length > 1 && parts[1].Length > 0 ? parts[1] : null);
+			}
 		}
 
 		private static IEnumerable<string> Lines(string text)

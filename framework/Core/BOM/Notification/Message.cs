@@ -1,5 +1,6 @@
 namespace BrariVan.Core.BOM.Notification
 {
+	using System.Collections.Generic;
 	using BrariVan.Core.SystemNotification;
 
 	/// <summary>A notification message (an e-mail) with its delivery status.</summary>
@@ -15,12 +16,33 @@ namespace BrariVan.Core.BOM.Notification
 		public string Body { get; set; }
 
 		private readonly ToAddressCollection _toAddresses = new ToAddressCollection();
+		private readonly ToAddressCollection _ccAddresses = new ToAddressCollection();
+		private readonly ToAddressCollection _bccAddresses = new ToAddressCollection();
+		private readonly List<string> _attachments = new List<string>();
 		private readonly MessageStatus _status = new MessageStatus();
 
 		/// <summary>The recipients.</summary>
 		public ToAddressCollection ToAddresses
 		{
 			get { return _toAddresses; }
+		}
+
+		/// <summary>The recipients of copies.</summary>
+		public ToAddressCollection CcAddresses
+		{
+			get { return _ccAddresses; }
+		}
+
+		/// <summary>The recipients of blind copies.</summary>
+		public ToAddressCollection BccAddresses
+		{
+			get { return _bccAddresses; }
+		}
+
+		/// <summary>The paths of the files sent with the message.</summary>
+		public List<string> Attachments
+		{
+			get { return _attachments; }
 		}
 
 		/// <summary>The address of the first recipient, or null.</summary>
