@@ -91,7 +91,7 @@ namespace Tests.Jobs
 		}
 
 		/// <summary>A local SMTP server that takes the messages sent to it.</summary>
-		private sealed class SmtpSink : IDisposable
+		internal sealed class SmtpSink : IDisposable
 		{
 			private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
 			public readonly List<string> Messages = new List<string>();
@@ -155,7 +155,7 @@ namespace Tests.Jobs
 			}
 		}
 
-		private static void UseSmtp(string host, int port)
+		internal static void UseSmtp(string host, int port)
 		{
 			SmtpConfiguration smtp = Administration.ConfigurationManager.SmtpConfiguration;
 			smtp.HostName = host;

@@ -412,16 +412,36 @@ namespace Tests.Jobs
 			Assert.Equal("team@example.com", StoredSchedules("Job new recipient").Single().GetValue<string>("ToAddress"));
 		}
 
+		/// <summary>F9: Check now mails a due schedule's report as an attachment and sets its next run; a schedule not due yet is left alone.</summary>
 		[Fact]
-		public void SchedulerMonitorPanelRunsACheckIntoItsLog()
+		public void CheckNowMailsTheReportOfADueSchedule()
 		{
-			InConsole<ReportScheduleMonitorAutomatedSchedulePanel>("Scheduled Reports/Automated Schedule", delegate(ReportScheduleMonitorAutomatedSchedulePanel panel)
+			using (ConfigurationPanelTests.SmtpSink sink = new ConfigurationPanelTests.SmtpSink())
 			{
-				Named<Button>(panel, "checkNowButton").PerformClick();
-			});
-			for (int i = 0; i < 50 && ObjectStore.Current.Select("vSystemLog", r => r.GetValue<int>("SystemLogContextId") == 4).Count == 0; i++)
-				System.Threading.Thread.Sleep(100);
-			Assert.Contains("ReportScheduleMonitor monitor cycle completed.", ObjectStore.Current.Select("vSystemLog", r => r.GetValue<int>("SystemLogContextId") == 4).Select(r => r.GetValue<string>("messageLocalSubst")));
+				ConfigurationPanelTests.UseSmtp("localhost", sink.Port);
+				foreach (string subject in new[] { "Job due", "Job tomorrow" })
+				{
+					AddSchedule(delegate(ReportScheduleDialog dialog)
+					{
+						Schedule(dialog, "AD_Technicians.rpt", "ops@example.com");
+						Named<BrariVanLabeledTextBox>(dialog, "subjectTextBox").Text = subject;
+						Named<BrariVanLabeledDateTimePicker>(dialog, "firstOccurrenceDateTimePicker").DateTime = subject == "Job due" ? DateTime.Today : DateTime.Today.AddDays(1);
+						ClientFixture.Find<RecurrenceControl>(dialog)[0].Recurrence = new BrariVan.Core.BOM.Common.Recurrence { Frequency = BrariVan.Core.BOM.Common.FrequencyType.Daily, Periodicity = 1, StartTime = "00:00", EndTime = "23:59" };
+					});
+				}
+				InConsole<ReportScheduleMonitorAutomatedSchedulePanel>("Scheduled Reports/Automated Schedule", delegate(ReportScheduleMonitorAutomatedSchedulePanel panel)
+				{
+					Named<Button>(panel, "checkNowButton").PerformClick();
+				});
+				DirectoryImporterTests.Until(() => ObjectStore.Current.Select("vSystemLog", r => Convert.ToString(r["Details"]).Contains("schedules were not due")).Count > 0);
+
+				string mail = sink.Messages.Single(m => m.Contains("Subject: Job "));
+				Assert.Contains("Subject: Job due", mail);
+				Assert.Contains("To: ops@example.com", mail);
+				Assert.Contains("AD_Technicians.rtf", mail);
+				Assert.Equal(DateTime.Today.AddDays(1), StoredSchedules("Job due").Single().GetValue<DateTime>("NextRun"));
+				Assert.False(StoredSchedules("Job tomorrow").Single().ContainsKey("NextRun"));
+			}
 		}
 
 		[Fact]
