@@ -298,34 +298,41 @@ namespace Tests.Jobs
 				configuration.FirstDirectoryLocation.ImportItems.Add(new UserImportItem(new ImportItem(DirectoryObjectClass.Group, "Staff", groups.Replace("/ou=", "/cn=Staff,ou="))));
 				configuration.FirstDirectoryLocation.ImportItems.Add(new TechnicianImportItem(new ImportItem(DirectoryObjectClass.Group, "Technicians", groups.Replace("/ou=", "/cn=Technicians,ou=")) { LicenseAllocation = LicenseAllocationType.NamedUser }));
 				configuration.Save(true);
+				// What the import adds is taken out again afterwards: other tests count the technicians.
+				string[] tables = { "User", "Technician", "Department", "Location" };
+				int[] last = tables.Select(t => ObjectStore.Current.Select(t).Select(r => r.Id).DefaultIfEmpty().Max()).ToArray();
 				bool scheduleShown = true;
-				for (int run = 0; run < 2; run++)
+				Stubs.Database.Record carol, bob;
+				try
 				{
-					bool completed = false;
-					EventHandler<EventArgs> onCompleted = delegate { completed = true; };
-					AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete += onCompleted;
-					try
+					for (int run = 0; run < 2; run++)
 					{
+						bool completed = false;
+						EventHandler<EventArgs> onCompleted = delegate { completed = true; };
+						AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete += onCompleted;
 						InConsole("DirectoryImportSchedulePanel", delegate(AdministrationConsoleShell console, Control panel)
 						{
 							scheduleShown = Named<Control>(panel, "scheduleGroupBox").Visible;
 							Named<Button>(panel, "checkNowButton").PerformClick();
 							Until(() => completed);
 						});
-					}
-					finally
-					{
 						AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete -= onCompleted;
 					}
+					carol = ObjectStore.Current.Select("User", r => r.GetValue<string>("SelfService.AuthorizationInfo.Internal.UserName") == "carol").Single();
+					bob = ObjectStore.Current.Select("Technician", r => r.GetValue<string>("Login") == "bob").Single();
+				}
+				finally
+				{
+					for (int i = 0; i < tables.Length; i++)
+						foreach (Stubs.Database.Record added in ObjectStore.Current.Select(tables[i], r => r.Id > last[i]))
+							ObjectStore.Current.Delete(tables[i], added.Id);
 				}
 
 				Assert.False(scheduleShown);
 				Assert.True(Logged("3 users and 2 technicians created, 0 updated, 0 skipped; 2 licences were not free"));
 				Assert.True(Logged("0 users and 0 technicians created, 5 updated"));
-				Stubs.Database.Record carol = ObjectStore.Current.Select("User", r => r.GetValue<string>("SelfService.AuthorizationInfo.Internal.UserName") == "carol").Single();
 				Assert.Equal("Carol King", carol["FullName"]);
 				Assert.Equal("carol@example.org", carol["Email.Address"]);
-				Stubs.Database.Record bob = ObjectStore.Current.Select("Technician", r => r.GetValue<string>("Login") == "bob").Single();
 				Assert.Equal("Bob Stone", bob["Name"]);
 				Assert.False(bob.ContainsKey("LicenseTypeId"));
 			}

@@ -435,8 +435,8 @@ namespace Tests.Jobs
 				});
 				DirectoryImporterTests.Until(() => ObjectStore.Current.Select("vSystemLog", r => Convert.ToString(r["Details"]).Contains("schedules were not due")).Count > 0);
 
-				string mail = sink.Messages.Single(m => m.Contains("Subject: Job "));
-				Assert.Contains("Subject: Job due", mail);
+				string mail = sink.Messages.Single(m => m.Contains("Subject: Job due"));
+				Assert.DoesNotContain(sink.Messages, m => m.Contains("Subject: Job tomorrow"));
 				Assert.Contains("To: ops@example.com", mail);
 				Assert.Contains("AD_Technicians.rtf", mail);
 				Assert.Equal(DateTime.Today.AddDays(1), StoredSchedules("Job due").Single().GetValue<DateTime>("NextRun"));
