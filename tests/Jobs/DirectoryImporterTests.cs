@@ -275,34 +275,58 @@ namespace Tests.Jobs
 			Assert.Equal("description", Saved.TechnicianFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
 		}
 
-		/// <summary>B8: under the demo licence the panel is the manual import; Import Now runs a cycle, logs it and raises the import's end.</summary>
+		/// <summary>
+		/// B8: under the demo licence the panel is the manual import; Import Now creates the people of the chosen
+		/// groups as users and technicians (technicians without the licence the demo licence lacks), a second run updates them.
+		/// </summary>
 		[Fact]
-		public void ImportNowRunsAMonitoringCycle()
+		public void ImportNowCreatesThePeopleOfTheChosenGroupsThenUpdatesThem()
 		{
 			using (TestDirectory directory = new TestDirectory())
 			{
 				UseDirectory(directory.Location);
-				bool completed = false;
+				DirectoryLocationConfiguration configuration = new DirectoryImporterConfigurationManager().LocationConfiguration;
+				string groups = "LDAP://" + directory.Location.Split('/')[0] + "/ou=Groups,dc=example,dc=org";
+				configuration.FirstDirectoryLocation.ImportItems.Add(new UserImportItem(new ImportItem(DirectoryObjectClass.Group, "Staff", groups.Replace("/ou=", "/cn=Staff,ou="))));
+				configuration.FirstDirectoryLocation.ImportItems.Add(new TechnicianImportItem(new ImportItem(DirectoryObjectClass.Group, "Technicians", groups.Replace("/ou=", "/cn=Technicians,ou=")) { LicenseAllocation = LicenseAllocationType.NamedUser }));
+				configuration.Save(true);
+				// What the import adds is taken out again afterwards: other tests count the technicians.
+				string[] tables = { "User", "Technician", "Department", "Location" };
+				int[] last = tables.Select(t => ObjectStore.Current.Select(t).Select(r => r.Id).DefaultIfEmpty().Max()).ToArray();
 				bool scheduleShown = true;
-				EventHandler<EventArgs> onCompleted = delegate { completed = true; };
-				AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete += onCompleted;
+				Stubs.Database.Record carol, bob;
 				try
 				{
-					InConsole("DirectoryImportSchedulePanel", delegate(AdministrationConsoleShell console, Control panel)
+					for (int run = 0; run < 2; run++)
 					{
-						scheduleShown = Named<Control>(panel, "scheduleGroupBox").Visible;
-						Named<Button>(panel, "checkNowButton").PerformClick();
-						Until(() => completed);
-					});
+						bool completed = false;
+						EventHandler<EventArgs> onCompleted = delegate { completed = true; };
+						AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete += onCompleted;
+						InConsole("DirectoryImportSchedulePanel", delegate(AdministrationConsoleShell console, Control panel)
+						{
+							scheduleShown = Named<Control>(panel, "scheduleGroupBox").Visible;
+							Named<Button>(panel, "checkNowButton").PerformClick();
+							Until(() => completed);
+						});
+						AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete -= onCompleted;
+					}
+					carol = ObjectStore.Current.Select("User", r => r.GetValue<string>("SelfService.AuthorizationInfo.Internal.UserName") == "carol").Single();
+					bob = ObjectStore.Current.Select("Technician", r => r.GetValue<string>("Login") == "bob").Single();
 				}
 				finally
 				{
-					AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete -= onCompleted;
+					for (int i = 0; i < tables.Length; i++)
+						foreach (Stubs.Database.Record added in ObjectStore.Current.Select(tables[i], r => r.Id > last[i]))
+							ObjectStore.Current.Delete(tables[i], added.Id);
 				}
 
 				Assert.False(scheduleShown);
-				Assert.True(completed);
-				Assert.True(Logged("4 user entries were read"));
+				Assert.True(Logged("3 users and 2 technicians created, 0 updated, 0 skipped; 2 licences were not free"));
+				Assert.True(Logged("0 users and 0 technicians created, 5 updated"));
+				Assert.Equal("Carol King", carol["FullName"]);
+				Assert.Equal("carol@example.org", carol["Email.Address"]);
+				Assert.Equal("Bob Stone", bob["Name"]);
+				Assert.False(bob.ContainsKey("LicenseTypeId"));
 			}
 		}
 	}

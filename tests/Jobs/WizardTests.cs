@@ -189,7 +189,7 @@ namespace Tests.Jobs
 				});
 
 				Assert.True(shown > 0);
-				Assert.Contains(ObjectStore.Current.Select("vSystemLog"), r => (Convert.ToString(r["Details"]) + Convert.ToString(r["messageLocalSubst"])).Contains("4 user entries were read"));
+				Assert.Contains(ObjectStore.Current.Select("vSystemLog"), r => (Convert.ToString(r["Details"]) + Convert.ToString(r["messageLocalSubst"])).Contains("import items were read from"));
 			}
 		}
 
