@@ -223,14 +223,15 @@ namespace Tests.Jobs
 			InPanel("Policies", delegate(BaseDataConfigurationPanel panel)
 			{
 				names = Column(panel, "NAME");
-				Focus(panel, "NAME", names[0]);
+				Focus(panel, "NAME", "Administrator");
 				addEnabled = Named<Button>(panel, "addButton").Enabled;
 				deleteEnabled = Named<Button>(panel, "deleteButton").Enabled;
 				Through<SecurityPolicyDialog>(panel, "editButton", d => Named<Control>(d, "policyDescriptionTextBox").Text = "edited");
 				described = Column(panel, "DESCRIPTION");
 				Module.Commands["NewPolicy"].Execute(null);
 			});
-			Assert.Equal("edited", described[0]);
+			Assert.Equal("edited", described[Array.IndexOf(names, "Administrator")]);
+			Assert.True(TDE.Security.IsAdministrator()); // the edited policy keeps its administrator right
 			Assert.False(addEnabled);
 			Assert.False(deleteEnabled);
 			Assert.Single(_client.Messages);

@@ -16,6 +16,12 @@ namespace BrariVan.Core.Security
 
 		private static readonly Dictionary<string, SecurableOperation> _operations = new Dictionary<string, SecurableOperation>(StringComparer.OrdinalIgnoreCase);
 
+		/// <summary>The security component's own operations (<see cref="SecuritySecurableOperations.Administrator"/>) are known from the start.</summary>
+		static SecurityRoleStore()
+		{
+			Register(SecuritySecurableOperations.Instance.Operations);
+		}
+
 		/// <summary>Makes the operations known, so stored permissions read back as these objects.</summary>
 		public static void Register(IEnumerable<SecurableOperation> operations)
 		{
