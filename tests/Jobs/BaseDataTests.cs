@@ -279,6 +279,26 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void E4AnEditedTechnicianKeepsItsPassword()
+		{
+			string stored = null;
+			InPanel("Technicians", delegate(BaseDataConfigurationPanel panel)
+			{
+				Through<TechnicianDialog>(panel, "addButton", delegate(TechnicianDialog d)
+				{
+					Named<Control>(d, "nameLabeledTextBox").Text = "Paula Pw";
+					Named<Control>(d, "userNameTextBox").Text = "paula";
+					Named<Control>(d, "passwordTextBox").Text = "pw1";
+				});
+				Focus(panel, "LOGIN", "paula");
+				Through<TechnicianDialog>(panel, "editButton", d => { });
+				stored = BrariVan.Application.TechnicianClient.Program.FindTechnician("paula").Password;
+				Named<Button>(panel, "deleteButton").PerformClick();
+			});
+			Assert.Equal("pw1", BrariVan.Utility.Encryption.ComponentEncryption.DecryptData(stored));
+		}
+
+		[Fact]
 		public void E5TechnicianLicencesChangeInBatchButNeverOnesOwnToNone()
 		{
 			string[] own = null, other = null;

@@ -144,8 +144,26 @@ namespace BrariVan.Application.Framework.WinForms
 				BindPanelToData();
 				PostBindPanelToData();
 				BrariVanForm.UseNullForEmptyReferences(this);
+				ShowTextsFormatted(this);
 			}
 			base.OnLoad(e);
+		}
+
+		/// <summary>
+		/// As WinForms does (Mono shows a bound text as soon as its source gets its data): a bound text is shown once the
+		/// panel is bound, through the Format handlers hooked while binding (e.g. a stored password shown decrypted).
+		/// </summary>
+		private static void ShowTextsFormatted(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				foreach (Binding binding in child.DataBindings)
+				{
+					if (binding.PropertyName == "Text" && binding.IsBinding)
+						binding.ReadValue();
+				}
+				ShowTextsFormatted(child);
+			}
 		}
 
 		#endregion
