@@ -299,6 +299,23 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void E4CancellingTheSignedInTechniciansDialogClosesIt()
+		{
+			bool open = true;
+			InPanel("Technicians", delegate(BaseDataConfigurationPanel panel)
+			{
+				Focus(panel, "LOGIN", "admin");
+				ClientFixture.WhenShown<TechnicianDialog>(delegate(TechnicianDialog d)
+				{
+					ClientFixture.Find<DialogButtonBar>(d)[0].CancelButton.PerformClick();
+					open = d.Visible;
+				});
+				Named<Button>(panel, "editButton").PerformClick();
+			});
+			Assert.False(open);
+		}
+
+		[Fact]
 		public void E5TechnicianLicencesChangeInBatchButNeverOnesOwnToNone()
 		{
 			string[] own = null, other = null;

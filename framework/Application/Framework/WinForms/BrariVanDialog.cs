@@ -23,6 +23,7 @@ namespace BrariVan.Application.Framework.WinForms
 		private EditableObjectChangeType _editableObjectChangeType;
 		private bool _closingHandled;
 		private bool _tracksChanges;
+		private bool _closeMessage;
 
 		#endregion
 
@@ -260,6 +261,25 @@ namespace BrariVan.Application.Framework.WinForms
 				TrackChanges(this);
 			}
 			IsDirty = false;
+		}
+
+		/// <summary>Notes a close message: Mono validates every control before it closes a form, Windows closes a dialog unvalidated.</summary>
+		protected override void WndProc(ref Message m)
+		{
+			_closeMessage = m.Msg == 0x0010; // WM_CLOSE
+			base.WndProc(ref m);
+			_closeMessage = false;
+		}
+
+		/// <summary>Validates the controls, except for Mono's validation of a closing dialog.</summary>
+		public override bool ValidateChildren()
+		{
+			if (_closeMessage)
+			{
+				_closeMessage = false;
+				return true;
+			}
+			return base.ValidateChildren();
 		}
 
 		/// <summary>Drops the edits of an object that was not saved when the dialog closes.</summary>
