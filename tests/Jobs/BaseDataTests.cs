@@ -458,6 +458,24 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void E12ADepartmentNumberAddedOnTheFlyIsStoredAsTyped()
+		{
+			object selected = null;
+			Run<DepartmentDialog>(Module.Commands["NewDepartment"], delegate(DepartmentDialog d)
+			{
+				Named<Control>(d, "departmentNameTextBox").Text = "Ops3";
+				ClientFixture.WhenShown<DepartmentNumberDialog>(delegate(DepartmentNumberDialog n)
+				{
+					Named<Control>(n, "departmentNoTextBox").Text += "D-300";
+					ClientFixture.Find<DialogButtonBar>(n)[0].AcceptButton.PerformClick();
+				});
+				ClientFixture.Find<Button>(Named<Control>(d, "departmentNoComboBox")).Single(b => b.Text == "+").PerformClick();
+				selected = Named<BrariVanLabeledComboBox>(d, "departmentNoComboBox").SelectedItem;
+			});
+			Assert.Equal("D-300", ((DepartmentNumberInfo)selected).Number);
+		}
+
+		[Fact]
 		public void TheDeleteKeyDeletesNoPolicyWithoutTheSecurityRoleLicence()
 		{
 			string[] after = null;

@@ -239,7 +239,8 @@ namespace BrariVan.Application.Framework.WinForms
 		{
 			_createEntityCommand.NewEntity = null;
 			_createEntityCommand.NewEntityInfo = null;
-			_createEntityCommand.EntityName = _editor.Text;
+			// the blank a combo box shows for its empty item is no name
+			_createEntityCommand.EntityName = _editor.Text.Trim();
 			_createEntityCommand.Execute(this);
 			object created = _createEntityCommand.NewEntityInfo ?? _createEntityCommand.NewEntity;
 			if (created != null)
