@@ -476,6 +476,38 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void E12ADepartmentHeadAddedOnTheFlyIsChosenAndTheDepartmentSaved()
+		{
+			Run<LocationDialog>(Module.Commands["NewLocation"], d => Named<Control>(d, "locationTextBox").Text = "Zug");
+			Run<LocationDialog>(Module.Commands["NewLocation"], d => Named<Control>(d, "locationTextBox").Text = "Aarau");
+			Run<DepartmentNumberDialog>(Module.Commands["NewDepartmentNumber"], d => Named<Control>(d, "departmentNoTextBox").Text = "N-9");
+			Run<DepartmentNumberDialog>(Module.Commands["NewDepartmentNumber"], d => Named<Control>(d, "departmentNoTextBox").Text = "N-1");
+			object[] before = null, after = null;
+			string head = null;
+			Run<DepartmentDialog>(Module.Commands["NewDepartment"], delegate(DepartmentDialog d)
+			{
+				Named<Control>(d, "departmentNameTextBox").Text = "Heads";
+				BrariVanLabeledComboBox location = Named<BrariVanLabeledComboBox>(d, "locationComboBox");
+				location.SelectedIndex = 1;
+				BrariVanLabeledComboBox number = Named<BrariVanLabeledComboBox>(d, "departmentNoComboBox");
+				number.SelectedIndex = 1;
+				before = new[] { location.SelectedItem, number.SelectedItem };
+				ClientFixture.WhenShown<UserDialog>(delegate(UserDialog u)
+				{
+					Named<Control>(u, "fullNameTextBox").Text = "Eve Adams";
+					ClientFixture.Find<DialogButtonBar>(u)[0].AcceptButton.PerformClick();
+				});
+				Control heads = Named<Control>(d, "departmentHeadSearchControl");
+				ClientFixture.Find<Button>(heads).Single(b => b.Text == "+").PerformClick();
+				after = new[] { location.SelectedItem, number.SelectedItem };
+				head = ClientFixture.Find<ComboBox>(heads)[0].Text;
+			});
+			Assert.Equal(before, after); // the nested user dialog leaves the other boxes alone
+			Assert.Contains("Eve Adams", head);
+			Assert.Contains(AdministrationAddIn.Instance.DataCache.DepartmentInfos.Cast<DepartmentInfo>(), i => i.Name == "Heads");
+		}
+
+		[Fact]
 		public void TheDeleteKeyDeletesNoPolicyWithoutTheSecurityRoleLicence()
 		{
 			string[] after = null;

@@ -49,11 +49,13 @@ namespace BrariVan.Business.Cache
 			lock (_sync)
 			{
 				IBOMCollection list;
-				if (!_refresh.Remove(entityType) && _lists.TryGetValue(entityType, out list))
-					return list;
-				list = Load(entityType, credentials ?? _credentials);
-				_lists[entityType] = list;
-				return list;
+				if (_refresh.Remove(entityType) || !_lists.TryGetValue(entityType, out list))
+					_lists[entityType] = list = Load(entityType, credentials ?? _credentials);
+				// each caller gets a list of its own, so that sorting or removing items in one form leaves the others' lists alone
+				IList copy = (IList)Activator.CreateInstance(entityType.CollectionType);
+				foreach (object item in (IEnumerable)list)
+					copy.Add(item);
+				return (IBOMCollection)copy;
 			}
 		}
 

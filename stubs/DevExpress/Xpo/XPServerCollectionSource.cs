@@ -61,9 +61,10 @@ namespace DevExpress.Xpo
 		/// <summary>False: the source is one list.</summary>
 		public bool ContainsListCollection { get { return false; } }
 
-		/// <summary>The records.</summary>
+		/// <summary>The records, listed anew: in server mode a bound control reads the records when it asks for them.</summary>
 		public IList GetList()
 		{
+			Reload();
 			return _list;
 		}
 	}

@@ -31,7 +31,7 @@ namespace DevExpress.XtraEditors
 			_rows = Properties.GetRows();
 			List<object> texts = new List<object>();
 			int selected = -1;
-			object current = GetSelectedDataRow();
+			object current = Properties.GetDataSourceRowByKeyValue(EditValue, _rows);
 			for (int i = 0; i < _rows.Count; i++)
 			{
 				if (object.ReferenceEquals(_rows[i], current) || (current != null && object.Equals(_rows[i], current)))

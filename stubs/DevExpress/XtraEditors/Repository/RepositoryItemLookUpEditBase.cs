@@ -58,9 +58,15 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>The row whose value is <paramref name="keyValue"/>, or null.</summary>
 		public object GetDataSourceRowByKeyValue(object keyValue)
 		{
+			return GetDataSourceRowByKeyValue(keyValue, GetRows());
+		}
+
+		/// <summary>The row among <paramref name="rows"/> whose value is <paramref name="keyValue"/>, or null.</summary>
+		internal object GetDataSourceRowByKeyValue(object keyValue, IList rows)
+		{
 			if (keyValue == null || keyValue is DBNull)
 				return null;
-			foreach (object row in GetRows())
+			foreach (object row in rows)
 			{
 				object key = GetKeyValue(row);
 				if (object.Equals(key, keyValue) || (key != null && key.GetType() != keyValue.GetType() && string.Equals(Convert.ToString(key), Convert.ToString(keyValue))))
