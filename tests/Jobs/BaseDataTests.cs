@@ -163,7 +163,7 @@ namespace Tests.Jobs
 					ComboBox users = ClientFixture.Find<ComboBox>(Named<Control>(d, "departmentHeadSearchControl"))[0];
 					users.SelectedIndex = users.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf("Hanna Head");
 				});
-				heads = Column(panel, "DepartmentHead");
+				heads = Column(panel, "DEPT_HEAD");
 			});
 			Assert.Contains("Hanna Head", heads);
 		}
@@ -363,6 +363,32 @@ namespace Tests.Jobs
 			Assert.Contains("Ursula U", edited);
 			Assert.DoesNotContain("Ursula User", edited);
 			Assert.DoesNotContain("Ursula U", deleted);
+		}
+
+		[Fact]
+		public void E6TheUsersGridAndTheUserSearchHaveTheViewsColumnsOnly()
+		{
+			string[] columns = null;
+			int found = -1;
+			InPanel("Users", delegate(BaseDataConfigurationPanel panel)
+			{
+				Through<UserDialog>(panel, "addButton", delegate(UserDialog d)
+				{
+					Named<Control>(d, "fullNameTextBox").Text = "Sam Secret";
+					ClientFixture.Find<TabControl>(d)[0].SelectedIndex = 1;
+					Named<Control>(d, "loginTextBox").Text = "sam";
+					Named<Control>(d, "passwordTextBox").Text = "pw2";
+				});
+				columns = Grid(panel).ActiveView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Select(c => c.FieldName).ToArray();
+				ApplicationCommand search = Module.Commands["SearchUsers"];
+				search.Data = Stubs.Database.ObjectStore.Current.Select("User").Single(r => r.GetValue<string>("FullName") == "Sam Secret").GetValue<string>("SelfService.AuthorizationInfo.Internal.Password").Substring(0, 12);
+				search.Execute(null);
+				found = ((System.Data.DataSet)search.Result).Tables[0].Rows.Count;
+				Focus(panel, "FULLNAME", "Sam Secret");
+				Named<Button>(panel, "deleteButton").PerformClick();
+			});
+			Assert.Equal(new[] { "LOGIN", "USERID", "FULLNAME", "EMAIL", "PHONE" }, columns);
+			Assert.Equal(0, found); // the password is no column of the view
 		}
 
 		[Fact]

@@ -3,6 +3,7 @@ namespace BrariVan.Core.DataAccess.Dictionary
 	using System;
 	using System.Collections.Generic;
 	using System.Data;
+	using System.Linq;
 	using Stubs.Database;
 
 	/// <summary>
@@ -26,7 +27,7 @@ namespace BrariVan.Core.DataAccess.Dictionary
 			Register("vStaff$Session", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address", "LICENSE_TYPE_ID=LicenseTypeId");
 			Register("STAF", "Technician", "ID", "NAME=Name", "LOGIN=Login", "EMAIL=Email.Address", "LICENSE_TYPE_ID=LicenseTypeId");
 			Register("TIUSER", "User", "USERID", "LOGIN=SelfService.AuthorizationInfo.Internal.UserName", "FULLNAME=FullName", "EMAIL=Email.Address", "PHONE=Phone.Number", "EMPLOYEE_ID=EmployeeId", "IMAGEPATH=ImagePath");
-			Register("DEPT", "Department", "DEPT_ID", "NAME=Name", "DEPT_NUM=Number");
+			Register("DEPT", "Department", "DEPT_ID", "NAME=Name", "DEPT_NUM=Number", "DEPT_HEAD=DepartmentHead");
 			Register("LOCATION", "Location", "ID", "NAME=Name");
 			Register("POLICY", "Policy", "POLICYID", "NAME=Name", "DESCRIPTION=Description", "ISPUBLIC=IsPublic");
 			Register("VENDOR", "Vendor", "ID", "NAME=Name");
@@ -35,7 +36,8 @@ namespace BrariVan.Core.DataAccess.Dictionary
 				Register("USERLOOKUP" + i, "UserLookup" + i, "ID", "VALUE=Value");
 			Register("vSystemLog", "vSystemLog", "SystemLogId");
 			Register("vHealthItem", "vHealthItem", "HealthItemId");
-			Register("vReportSchedules", "ReportSchedule", "Id");
+			Register("vReportSchedules", "ReportSchedule", "Id", "ReportKey=ReportKey", "ReportTitle=ReportTitle", "Frequency=Recurrence.Frequency",
+				"StartDate=StartDate", "StartTime=Recurrence.StartTime", "EndTime=Recurrence.EndTime");
 		}
 
 		/// <summary>
@@ -60,7 +62,10 @@ namespace BrariVan.Core.DataAccess.Dictionary
 			return Find(viewName).KeyColumn;
 		}
 
-		/// <summary>The rows of <paramref name="viewName"/>: the key column, a column per record field and the extra columns.</summary>
+		/// <summary>
+		/// The rows of <paramref name="viewName"/>: the key column and the view's columns; a view registered without
+		/// columns has a column per record field.
+		/// </summary>
 		public static DataTable GetView(ObjectStore store, string viewName)
 		{
 			View view = Find(viewName);
@@ -73,17 +78,30 @@ namespace BrariVan.Core.DataAccess.Dictionary
 				table.Columns.Remove(id);
 			else
 				id.ColumnName = view.KeyColumn;
+			List<string> names = new List<string> { view.KeyColumn };
 			foreach (string column in view.Columns)
 			{
 				string[] parts = column.Split('=');
+				names.Add(parts[0]);
+				DataColumn source = table.Columns[parts[1]];
+				// a record field named as the column in other letters (Name for NAME) gives way to it
+				if (source != null && string.Equals(source.ColumnName, parts[0], StringComparison.OrdinalIgnoreCase))
+					source.ColumnName = "." + source.ColumnName;
 				if (table.Columns.Contains(parts[0]))
 					continue;
-				DataColumn source = table.Columns[parts[1]];
 				bool flag = source != null && source.DataType == typeof(bool);
 				DataColumn target = table.Columns.Add(parts[0], source == null ? typeof(string) : flag ? typeof(int) : source.DataType);
 				if (source != null)
 					foreach (DataRow row in table.Rows)
 						row[target] = flag && row[source] != DBNull.Value ? ((bool)row[source] ? 1 : 0) : row[source];
+			}
+			// a view lists its own columns, not every field of its records (a user's password among them)
+			if (view.Columns.Length > 0)
+			{
+				foreach (DataColumn column in table.Columns.Cast<DataColumn>().Where(c => !names.Contains(c.ColumnName)).ToList())
+					table.Columns.Remove(column);
+				for (int i = 0; i < names.Count; i++)
+					table.Columns[names[i]].SetOrdinal(i);
 			}
 			table.PrimaryKey = new[] { table.Columns[view.KeyColumn] };
 			table.AcceptChanges();
