@@ -107,8 +107,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// <param name="locationAndDepartmentHandler"></param>
         public static void BindLocationInfos(ILocationAndDepartmentHandler locationAndDepartmentHandler)
         {
-            // The handler keeps a reference to the shared cached collection, so the sort below
-            // applies to that same cached list.
+            // The handler keeps the list the cache handed out (a copy of its own), so the sort
+            // below applies to that list alone.
             locationAndDepartmentHandler.LocationInfoCollection = AdministrationAddIn.Instance.DataCache.LocationInfos;
             if (locationAndDepartmentHandler.LocationInfoCollection.SupportsSorting)
             {
@@ -127,7 +127,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// <param name="locationAndDepartmentHandler"></param>
         public static void BindDepartmentInfos(ILocationAndDepartmentHandler locationAndDepartmentHandler)
         {
-            // This follows the same pattern as BindLocationInfos: share the cached list, sort it
+            // This follows the same pattern as BindLocationInfos: take the cached list, sort it
             // by the displayed member if it can be sorted, then bind it.
             locationAndDepartmentHandler.DepartmentInfoCollection = AdministrationAddIn.Instance.DataCache.DepartmentInfos;
             if (locationAndDepartmentHandler.DepartmentInfoCollection.SupportsSorting)

@@ -270,7 +270,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             LicenseTypeInfoCollection licenseTypeInfoCollection = AdministrationAddIn.Instance.DataCache.LicenseTypeInfos;
 
             // Removes license types that are not licensed or not allowed for this technician from
-            // the shared cached collection before it becomes the data source; the drop-down height
+            // the list the cache handed out before it becomes the data source; the drop-down height
             // then matches the remaining count.
             if (!TDE.Licensing.IsItemLicensed(LicenseItemName.ConcurrentUsers))
             {

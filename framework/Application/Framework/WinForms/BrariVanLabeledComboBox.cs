@@ -36,7 +36,7 @@ namespace BrariVan.Application.Framework.WinForms
 		{
 			ComboBox.SelectedIndexChanged += delegate(object sender, EventArgs e)
 			{
-				// the combo of a closed form still follows its list (a shared cached list the next form sorts): it reports nothing
+				// the combo of a closed form still follows its list: it reports nothing
 				if (IsDisposed)
 					return;
 				if (SelectedIndexChanged != null)
