@@ -163,7 +163,7 @@ namespace Tests.Jobs
 					ComboBox users = ClientFixture.Find<ComboBox>(Named<Control>(d, "departmentHeadSearchControl"))[0];
 					users.SelectedIndex = users.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf("Hanna Head");
 				});
-				heads = Column(panel, "DepartmentHead");
+				heads = Column(panel, "DEPT_HEAD");
 			});
 			Assert.Contains("Hanna Head", heads);
 		}
@@ -223,14 +223,15 @@ namespace Tests.Jobs
 			InPanel("Policies", delegate(BaseDataConfigurationPanel panel)
 			{
 				names = Column(panel, "NAME");
-				Focus(panel, "NAME", names[0]);
+				Focus(panel, "NAME", "Administrator");
 				addEnabled = Named<Button>(panel, "addButton").Enabled;
 				deleteEnabled = Named<Button>(panel, "deleteButton").Enabled;
 				Through<SecurityPolicyDialog>(panel, "editButton", d => Named<Control>(d, "policyDescriptionTextBox").Text = "edited");
 				described = Column(panel, "DESCRIPTION");
 				Module.Commands["NewPolicy"].Execute(null);
 			});
-			Assert.Equal("edited", described[0]);
+			Assert.Equal("edited", described[Array.IndexOf(names, "Administrator")]);
+			Assert.True(TDE.Security.IsAdministrator()); // the edited policy keeps its administrator right
 			Assert.False(addEnabled);
 			Assert.False(deleteEnabled);
 			Assert.Single(_client.Messages);
@@ -275,6 +276,43 @@ namespace Tests.Jobs
 		{
 			InPanel("Technicians", panel => Through<TechnicianDialog>(panel, "addButton", d => Named<Control>(d, "nameLabeledTextBox").Text = "Administrator"));
 			Assert.Equal("A technician with this name already exists.", _client.Messages[0].Trim());
+		}
+
+		[Fact]
+		public void E4AnEditedTechnicianKeepsItsPassword()
+		{
+			string stored = null;
+			InPanel("Technicians", delegate(BaseDataConfigurationPanel panel)
+			{
+				Through<TechnicianDialog>(panel, "addButton", delegate(TechnicianDialog d)
+				{
+					Named<Control>(d, "nameLabeledTextBox").Text = "Paula Pw";
+					Named<Control>(d, "userNameTextBox").Text = "paula";
+					Named<Control>(d, "passwordTextBox").Text = "pw1";
+				});
+				Focus(panel, "LOGIN", "paula");
+				Through<TechnicianDialog>(panel, "editButton", d => { });
+				stored = BrariVan.Application.TechnicianClient.Program.FindTechnician("paula").Password;
+				Named<Button>(panel, "deleteButton").PerformClick();
+			});
+			Assert.Equal("pw1", BrariVan.Utility.Encryption.ComponentEncryption.DecryptData(stored));
+		}
+
+		[Fact]
+		public void E4CancellingTheSignedInTechniciansDialogClosesIt()
+		{
+			bool open = true;
+			InPanel("Technicians", delegate(BaseDataConfigurationPanel panel)
+			{
+				Focus(panel, "LOGIN", "admin");
+				ClientFixture.WhenShown<TechnicianDialog>(delegate(TechnicianDialog d)
+				{
+					ClientFixture.Find<DialogButtonBar>(d)[0].CancelButton.PerformClick();
+					open = d.Visible;
+				});
+				Named<Button>(panel, "editButton").PerformClick();
+			});
+			Assert.False(open);
 		}
 
 		[Fact]
@@ -325,6 +363,32 @@ namespace Tests.Jobs
 			Assert.Contains("Ursula U", edited);
 			Assert.DoesNotContain("Ursula User", edited);
 			Assert.DoesNotContain("Ursula U", deleted);
+		}
+
+		[Fact]
+		public void E6TheUsersGridAndTheUserSearchHaveTheViewsColumnsOnly()
+		{
+			string[] columns = null;
+			int found = -1;
+			InPanel("Users", delegate(BaseDataConfigurationPanel panel)
+			{
+				Through<UserDialog>(panel, "addButton", delegate(UserDialog d)
+				{
+					Named<Control>(d, "fullNameTextBox").Text = "Sam Secret";
+					ClientFixture.Find<TabControl>(d)[0].SelectedIndex = 1;
+					Named<Control>(d, "loginTextBox").Text = "sam";
+					Named<Control>(d, "passwordTextBox").Text = "pw2";
+				});
+				columns = Grid(panel).ActiveView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Select(c => c.FieldName).ToArray();
+				ApplicationCommand search = Module.Commands["SearchUsers"];
+				search.Data = Stubs.Database.ObjectStore.Current.Select("User").Single(r => r.GetValue<string>("FullName") == "Sam Secret").GetValue<string>("SelfService.AuthorizationInfo.Internal.Password").Substring(0, 12);
+				search.Execute(null);
+				found = ((System.Data.DataSet)search.Result).Tables[0].Rows.Count;
+				Focus(panel, "FULLNAME", "Sam Secret");
+				Named<Button>(panel, "deleteButton").PerformClick();
+			});
+			Assert.Equal(new[] { "LOGIN", "USERID", "FULLNAME", "EMAIL", "PHONE" }, columns);
+			Assert.Equal(0, found); // the password is no column of the view
 		}
 
 		[Fact]
@@ -417,6 +481,56 @@ namespace Tests.Jobs
 			Assert.Empty(_client.Messages);
 			Assert.Equal("Tokyo", ((LocationInfo)selected).Name);
 			Assert.Contains(AdministrationAddIn.Instance.DataCache.LocationInfos.Cast<LocationInfo>(), l => l.Name == "Tokyo");
+		}
+
+		[Fact]
+		public void E12ADepartmentNumberAddedOnTheFlyIsStoredAsTyped()
+		{
+			object selected = null;
+			Run<DepartmentDialog>(Module.Commands["NewDepartment"], delegate(DepartmentDialog d)
+			{
+				Named<Control>(d, "departmentNameTextBox").Text = "Ops3";
+				ClientFixture.WhenShown<DepartmentNumberDialog>(delegate(DepartmentNumberDialog n)
+				{
+					Named<Control>(n, "departmentNoTextBox").Text += "D-300";
+					ClientFixture.Find<DialogButtonBar>(n)[0].AcceptButton.PerformClick();
+				});
+				ClientFixture.Find<Button>(Named<Control>(d, "departmentNoComboBox")).Single(b => b.Text == "+").PerformClick();
+				selected = Named<BrariVanLabeledComboBox>(d, "departmentNoComboBox").SelectedItem;
+			});
+			Assert.Equal("D-300", ((DepartmentNumberInfo)selected).Number);
+		}
+
+		[Fact]
+		public void E12ADepartmentHeadAddedOnTheFlyIsChosenAndTheDepartmentSaved()
+		{
+			Run<LocationDialog>(Module.Commands["NewLocation"], d => Named<Control>(d, "locationTextBox").Text = "Zug");
+			Run<LocationDialog>(Module.Commands["NewLocation"], d => Named<Control>(d, "locationTextBox").Text = "Aarau");
+			Run<DepartmentNumberDialog>(Module.Commands["NewDepartmentNumber"], d => Named<Control>(d, "departmentNoTextBox").Text = "N-9");
+			Run<DepartmentNumberDialog>(Module.Commands["NewDepartmentNumber"], d => Named<Control>(d, "departmentNoTextBox").Text = "N-1");
+			object[] before = null, after = null;
+			string head = null;
+			Run<DepartmentDialog>(Module.Commands["NewDepartment"], delegate(DepartmentDialog d)
+			{
+				Named<Control>(d, "departmentNameTextBox").Text = "Heads";
+				BrariVanLabeledComboBox location = Named<BrariVanLabeledComboBox>(d, "locationComboBox");
+				location.SelectedIndex = 1;
+				BrariVanLabeledComboBox number = Named<BrariVanLabeledComboBox>(d, "departmentNoComboBox");
+				number.SelectedIndex = 1;
+				before = new[] { location.SelectedItem, number.SelectedItem };
+				ClientFixture.WhenShown<UserDialog>(delegate(UserDialog u)
+				{
+					Named<Control>(u, "fullNameTextBox").Text = "Eve Adams";
+					ClientFixture.Find<DialogButtonBar>(u)[0].AcceptButton.PerformClick();
+				});
+				Control heads = Named<Control>(d, "departmentHeadSearchControl");
+				ClientFixture.Find<Button>(heads).Single(b => b.Text == "+").PerformClick();
+				after = new[] { location.SelectedItem, number.SelectedItem };
+				head = ClientFixture.Find<ComboBox>(heads)[0].Text;
+			});
+			Assert.Equal(before, after); // the nested user dialog leaves the other boxes alone
+			Assert.Contains("Eve Adams", head);
+			Assert.Contains(AdministrationAddIn.Instance.DataCache.DepartmentInfos.Cast<DepartmentInfo>(), i => i.Name == "Heads");
 		}
 
 		[Fact]
