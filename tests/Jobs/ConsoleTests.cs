@@ -37,6 +37,13 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void F9IsTheConsoleShortcut()
+		{
+			Assert.Equal(Keys.F9, TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].ShortcutKeys);
+			Assert.True(ToolStripManager.IsShortcutDefined(Keys.F9));
+		}
+
+		[Fact]
 		public void ApplySavesEveryLoadedPanelAndKeepsTheConsoleOpen()
 		{
 			bool open = false;

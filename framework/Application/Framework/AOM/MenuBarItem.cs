@@ -5,6 +5,8 @@ namespace BrariVan.Application.Framework.AOM
 	using System.Drawing;
 	using System.Windows.Forms;
 
+	using BrariVan.Application.Framework.WinForms;
+
 	/// <summary>
 	/// A menu of the <see cref="MainMenuBar"/> or an item of one: it wraps the
 	/// <see cref="ToolStripMenuItem"/> (<see cref="MenuItem"/>) the host's menu strip shows, and
@@ -15,7 +17,7 @@ namespace BrariVan.Application.Framework.AOM
 		#region Fields
 
 		private readonly string _key;
-		private readonly ToolStripMenuItem _menuItem;
+		private readonly BrariVanToolStripMenuItem _menuItem;
 		private readonly Dictionary<string, MenuBarItem> _items = new Dictionary<string, MenuBarItem>();
 		private readonly Dictionary<string, ToolStripSeparator> _separators = new Dictionary<string, ToolStripSeparator>();
 
@@ -25,7 +27,7 @@ namespace BrariVan.Application.Framework.AOM
 		public MenuBarItem(string key, string text, Image image)
 		{
 			_key = key;
-			_menuItem = new ToolStripMenuItem(text, image);
+			_menuItem = new BrariVanToolStripMenuItem(text, image, null);
 			_menuItem.Name = key;
 			_menuItem.Click += MenuItem_Click;
 		}

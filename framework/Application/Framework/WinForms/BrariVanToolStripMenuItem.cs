@@ -23,5 +23,20 @@ namespace BrariVan.Application.Framework.WinForms
 			: base(text, image, onClick)
 		{
 		}
+
+		/// <summary>
+		/// Gets or sets the shortcut keys. Mono registers a shortcut only as the item joins its menu
+		/// (or while the menu is shown), so an item already in a menu joins it again.
+		/// </summary>
+		public new Keys ShortcutKeys
+		{
+			get { return base.ShortcutKeys; }
+			set
+			{
+				base.ShortcutKeys = value;
+				if (Owner != null && value != Keys.None)
+					Owner.Items.Insert(Owner.Items.IndexOf(this), this);
+			}
+		}
 	}
 }
