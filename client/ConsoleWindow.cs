@@ -56,6 +56,12 @@ namespace BrariVan.Application.TechnicianClient.TechnicianClient
 		/// </summary>
 		private void TDE_ActiveExplorerChanged(object sender, ExplorerEventArgs e)
 		{
+			// Mono leaves the keyboard with a focused control taken off the window, and then no
+			// click gets it back: the browse area keeps it.
+			if (_browseArea.ContainsFocus)
+			{
+				ActiveControl = _browseArea;
+			}
 			_browseArea.Controls.Clear();
 			if (e.Explorer != null && e.Explorer.BrowseControl != null)
 			{
