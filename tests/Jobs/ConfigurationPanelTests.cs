@@ -203,6 +203,21 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void CheckForUpdatesEnabledAloneGetsANextRun()
+		{
+			InConsole("Check for Updates", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				Field<CheckBox>(panel, "enabledCheckBox").Checked = true;
+				Click(console, "okButton");
+			});
+
+			CheckUpdatesConfiguration updates = Administration.ConfigurationManager.GetCheckUpdatesConfiguration(TDE.Credentials);
+			DateTime nextRun = new DateTime(1899, 12, 30).AddDays(updates.NextRun);
+			Assert.InRange(nextRun, DateTime.Now.AddDays(updates.Interval).AddMinutes(-5), DateTime.Now.AddDays(updates.Interval).AddMinutes(1));
+		}
+
+		[Fact]
 		public void SmtpSettingsAreSavedAndTheTestMessageReachesTheServer()
 		{
 			using (SmtpSink sink = new SmtpSink())

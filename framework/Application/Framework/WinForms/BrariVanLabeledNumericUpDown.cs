@@ -12,7 +12,7 @@ namespace BrariVan.Application.Framework.WinForms
 
 		/// <summary>Creates the control.</summary>
 		public BrariVanLabeledNumericUpDown()
-			: base(new NumericUpDown())
+			: base(new ShownNumericUpDown())
 		{
 			NumericUpDown.ValueChanged += delegate(object sender, EventArgs e) { if (ValueChanged != null) ValueChanged(this, e); };
 		}
@@ -49,6 +49,19 @@ namespace BrariVan.Application.Framework.WinForms
 		{
 			get { return NumericUpDown.Increment; }
 			set { NumericUpDown.Increment = value; }
+		}
+
+		/// <summary>
+		/// A number box whose text, as the product's own one does, reports a change when it is first
+		/// shown, once the panel holding it has bound its value.
+		/// </summary>
+		private sealed class ShownNumericUpDown : NumericUpDown
+		{
+			protected override void OnHandleCreated(EventArgs e)
+			{
+				base.OnHandleCreated(e);
+				BeginInvoke((MethodInvoker)delegate { OnTextChanged(EventArgs.Empty); });
+			}
 		}
 	}
 }
