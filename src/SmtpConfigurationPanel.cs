@@ -190,8 +190,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         {
           errorProvider.SetError(passwordTextBox.TextBox, _passwordsMustMatchMessage);
           errorProvider.SetError(confirmPasswordTextBox.TextBox, _passwordsMustMatchMessage);
-          // Cancelling keeps focus in the box, and because the binding updates on validation the
-          // password is not pushed to the configuration until both match.
+          // Cancelling marks the boxes and refuses OK and Apply until both match.
           e.Cancel = true;
         }
         else

@@ -243,6 +243,28 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void SmtpPasswordsThatDifferLetTheUserOnToTheConfirmationButRefuseApply()
+		{
+			bool movedOn = false;
+			InConsole("Outgoing E-mail (SMTP)", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Field<CheckBox>(panel, "authenticateCheckBox").Checked = true;
+				BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox password = Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "passwordTextBox");
+				BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox confirmation = Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "confirmPasswordTextBox");
+				password.Control.Focus();
+				password.Text = "first";
+				confirmation.Control.Focus();
+				movedOn = confirmation.ContainsFocus;
+				Field<Button>(console, "applyButton").Focus();
+				Click(console, "applyButton");
+				_client.Answers.Enqueue(DialogResult.No);
+			});
+
+			Assert.True(movedOn);
+			Assert.NotEqual("first", Administration.ConfigurationManager.SmtpConfiguration.Password);
+		}
+
+		[Fact]
 		public void ATestMessageToAServerThatIsNotThereReportsTheError()
 		{
 			TcpListener unused = new TcpListener(IPAddress.Loopback, 0);

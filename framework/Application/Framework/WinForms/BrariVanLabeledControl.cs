@@ -213,6 +213,17 @@ namespace BrariVan.Application.Framework.WinForms
 			return new Size(Width, Padding.Vertical + (_labelPosition == LabelPosition.Top ? label + editor : Math.Max(label, editor)));
 		}
 
+		/// <summary>
+		/// A value refused on leaving the control keeps its error icon and lets the user go on (as the
+		/// registered validators do); only the validation of the whole panel (OK, Apply) is refused.
+		/// </summary>
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			base.OnValidating(e);
+			if (!ValidatorManager.FailControls)
+				e.Cancel = false;
+		}
+
 		/// <summary>Called with the entity created on the fly; the control adds and selects it.</summary>
 		protected virtual void RaiseAfterAddOnTheFly(object newEntity)
 		{
