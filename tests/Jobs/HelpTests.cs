@@ -222,6 +222,24 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void UserPreferencesRefuseDifferentPasswords()
+		{
+			DialogResult result = DialogResult.OK;
+			ClientFixture.WhenShown<UserPreferencesDialog>(delegate(UserPreferencesDialog dialog)
+			{
+				PasswordPanel panel = ClientFixture.Find<PasswordPanel>(dialog)[0];
+				ClientFixture.Named<BrariVanLabeledTextBox>(panel, "passwordTextBox").Text = "first";
+				ClientFixture.Named<BrariVanLabeledTextBox>(panel, "passwordConfirmTextBox").Text = "second";
+				Click(dialog, "OK");
+				result = dialog.DialogResult;
+				dialog.Close();
+			});
+			TDE.MainMenuBar["Tools"]["Tools.UserPreferences"].PerformClick();
+
+			Assert.Equal(DialogResult.None, result);
+		}
+
+		[Fact]
 		public void SupportCenterIsBehindTheDemoLicenceAndTheSupportWizardStartsFromTheServerFolder()
 		{
 			Assert.Null(TDE.MainMenuBar["Tools"]["Tools.SupportCenter"]);

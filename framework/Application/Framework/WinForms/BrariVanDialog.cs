@@ -196,7 +196,16 @@ namespace BrariVan.Application.Framework.WinForms
 		/// <summary>True when every control and every registered validator accepts its value.</summary>
 		protected virtual bool IsFormValid()
 		{
-			bool childrenValid = ValidateChildren();
+			bool childrenValid;
+			ValidatorManager.FailControls = true;
+			try
+			{
+				childrenValid = ValidateChildren();
+			}
+			finally
+			{
+				ValidatorManager.FailControls = false;
+			}
 			return ValidateRegisteredValidators() && childrenValid;
 		}
 

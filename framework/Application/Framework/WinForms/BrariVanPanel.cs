@@ -70,6 +70,18 @@ namespace BrariVan.Application.Framework.WinForms
 			}
 		}
 
+		/// <summary>
+		/// A value the panel refuses fails the validation of the whole panel or form (OK, Apply); on
+		/// leaving the panel it only keeps its error icon. Mono's data binding sets the result of its
+		/// own update over a refusal made before it: the refusal stands.
+		/// </summary>
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			bool refused = e.Cancel;
+			base.OnValidating(e);
+			e.Cancel = ValidatorManager.FailControls && (refused || e.Cancel);
+		}
+
 		#endregion
 
 		#region Metadata

@@ -9,7 +9,7 @@ namespace BrariVan.Application.Framework.WinForms
 	/// </summary>
 	public static class ValidatorManager
 	{
-		/// <summary>True while a panel validates its children: a failing validator then fails its control.</summary>
+		/// <summary>True while a panel or dialog validates its children (OK, Apply): a failing validator then fails its control.</summary>
 		internal static bool FailControls;
 
 		/// <summary>Registers <paramref name="validator"/> for <paramref name="controlToValidate"/> on the validator's form.</summary>
