@@ -340,6 +340,32 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void OperatingHoursKeepAnEditedHoliday()
+		{
+			DateTime day = new DateTime(2027, 8, 2), moved = new DateTime(2027, 8, 3);
+			foreach (string button in new[] { "_addBrariVanButton", "_editBrariVanButton" })
+			{
+				InConsole("Operating Hours", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					ListView list = Field<ListView>(panel, "_additionalNonWorkDaysBrariVanListView");
+					foreach (ListViewItem item in list.Items)
+						item.Selected = item.Text == day.ToShortDateString();
+					ClientFixture.WhenShown<ConfigureNonWorkingDayDialog>(delegate(ConfigureNonWorkingDayDialog dialog)
+					{
+						Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledDateTimePicker>(dialog, "_dateBrariVanLabeledDateTimePicker").DateTime = button == "_addBrariVanButton" ? day : moved;
+						Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(dialog, "_descriptionBrariVanLabeledTextBox").Text = button;
+						Field<Button>(dialog, "_okBrariVanButton").PerformClick();
+					});
+					Field<Button>(panel, button).PerformClick();
+					Click(console, "okButton");
+				});
+			}
+
+			using (OperatingScheduleConfiguration hours = Administration.ConfigurationManager.GetOperatingScheduleConfiguration(TDE.Credentials))
+				Assert.Contains(hours.OperatingSchedule.ScheduledHolidays.Cast<ScheduledHoliday>(), h => h.HolidayDate.Date == moved && h.Description == "_editBrariVanButton");
+		}
+
+		[Fact]
 		public void OperatingHoursWithNoWorkingDayAreRefusedAndTheConsoleStaysOpen()
 		{
 			bool open = false;

@@ -25,10 +25,12 @@ namespace BrariVan.Business.Administration
 		/// <summary>The operating schedule.</summary>
 		public OperatingSchedule OperatingSchedule { get; private set; }
 
-		/// <summary>Writes the operating schedule to the store.</summary>
+		/// <summary>Writes the operating schedule and its non-working days, edited ones included, to the store.</summary>
 		public void SaveChanges()
 		{
 			_session.Save(OperatingSchedule);
+			foreach (ScheduledHoliday holiday in OperatingSchedule.ScheduledHolidays)
+				_session.Save(holiday);
 			_session.SaveChanges();
 		}
 
