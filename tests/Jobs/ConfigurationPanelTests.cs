@@ -366,6 +366,32 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void OperatingHoursEditShowsTheHolidaysDate()
+		{
+			DateTime day = new DateTime(2027, 9, 6);
+			DateTime shown = DateTime.MinValue;
+			InConsole("Operating Hours", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				ClientFixture.WhenShown<ConfigureNonWorkingDayDialog>(delegate(ConfigureNonWorkingDayDialog dialog)
+				{
+					Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledDateTimePicker>(dialog, "_dateBrariVanLabeledDateTimePicker").DateTime = day;
+					Field<Button>(dialog, "_okBrariVanButton").PerformClick();
+				});
+				Field<Button>(panel, "_addBrariVanButton").PerformClick();
+				Field<ListView>(panel, "_additionalNonWorkDaysBrariVanListView").Items.Cast<ListViewItem>().First(i => i.Text == day.ToShortDateString()).Selected = true;
+				ClientFixture.WhenShown<ConfigureNonWorkingDayDialog>(delegate(ConfigureNonWorkingDayDialog dialog)
+				{
+					shown = ClientFixture.Find<DateTimePicker>(dialog)[0].Value;
+					dialog.Close();
+				});
+				Field<Button>(panel, "_editBrariVanButton").PerformClick();
+				_client.Answers.Enqueue(DialogResult.No);
+			});
+
+			Assert.Equal(day, shown.Date);
+		}
+
+		[Fact]
 		public void OperatingHoursWithNoWorkingDayAreRefusedAndTheConsoleStaysOpen()
 		{
 			bool open = false;

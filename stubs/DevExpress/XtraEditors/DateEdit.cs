@@ -20,6 +20,20 @@ namespace DevExpress.XtraEditors
 			set { EditValue = value; }
 		}
 
+		/// <summary>The text shown; a date given as text becomes the value, as in the real editor.</summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set
+			{
+				DateTime date;
+				if (DateTime.TryParse(value, out date))
+					EditValue = date;
+				else
+					base.Text = value;
+			}
+		}
+
 		/// <inheritdoc/>
 		protected override RepositoryItem CreateRepositoryItem()
 		{
