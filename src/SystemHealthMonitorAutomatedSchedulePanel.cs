@@ -107,13 +107,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         #region Designer generated code
 
         /// <summary>
-        /// The texts of the schedule control, the same ids the directory import schedule uses.
+        /// The texts of the schedule control that are not the directory import's: the choices and
+        /// the button keep the schedule control's own texts of a check.
         /// </summary>
         private void AddScheduleMetadata()
         {
-            string[] names = { "scheduleGroupBox", "doNotCheckRadioButton", "checkIntervalLabel", "checkDailyRadioButton",
-                "checkIntervalRadioButton", "checkNowButton", "purgeSystemLogButton", "detailsButton", "refreshButton" };
-            int[] ids = { 7011, 7012, 7021, 7013, 7015, 7017, 7396, 7394, 7395 };
+            string[] names = { "scheduleGroupBox", "checkIntervalLabel", "purgeSystemLogButton", "detailsButton", "refreshButton" };
+            int[] ids = { 7011, 7021, 7396, 7394, 7395 };
             for (int i = 0; i < names.Length; i++)
             {
                 MetadataLeaf leaf = new MetadataLeaf();

@@ -543,6 +543,24 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void SystemHealthScheduleIsInMinutesWithTheTextsOfACheck()
+		{
+			string unit = null, button = null;
+			InConsole("Automated Schedule", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				unit = Named<Control>(panel, "checkIntervalLabel").Text;
+				button = Named<Control>(panel, "checkNowButton").Text;
+				Named<RadioButton>(panel, "checkIntervalRadioButton").Checked = true;
+				Named<DevExpress.XtraEditors.SpinEdit>(panel, "checkIntervalSpinEdit").EditValue = 3;
+				Click(console, "okButton");
+			});
+
+			Assert.Equal("minutes", unit);
+			Assert.Equal("Check Now", button);
+			Assert.Equal(TimeSpan.FromMinutes(3), new MonitorScheduleConfiguration(ServicesNames.SystemHealthMonitor).MonitorCycleSleepInterval);
+		}
+
+		[Fact]
 		public void SystemLogShowsAnEntryItsDetailsAndIsPurgedOnConfirmation()
 		{
 			SystemLogHelper.Create(Context.SystemHealth, EventType.Error, "Disk almost full", "Only 1% left on /var.");

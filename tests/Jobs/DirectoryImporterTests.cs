@@ -281,7 +281,7 @@ namespace Tests.Jobs
 			Assert.Equal("description", Saved.TechnicianFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
 		}
 
-		/// <summary>B8: under the demo licence the panel is the manual import; Import Now runs a cycle, logs it and raises the import's end.</summary>
+		/// <summary>B8: under the demo licence the panel is the manual import (its interval in minutes); Import Now runs a cycle, logs it and raises the import's end.</summary>
 		[Fact]
 		public void ImportNowRunsAMonitoringCycle()
 		{
@@ -290,6 +290,7 @@ namespace Tests.Jobs
 				UseDirectory(directory.Location ?? "localhost:9/dc=example,dc=org");
 				bool completed = false;
 				bool scheduleShown = true;
+				string unit = null;
 				EventHandler<EventArgs> onCompleted = delegate { completed = true; };
 				AdministrationAddIn.Instance.AdministrationModule.Events.DirectoryImportComplete += onCompleted;
 				try
@@ -297,6 +298,7 @@ namespace Tests.Jobs
 					InConsole("DirectoryImportSchedulePanel", delegate(AdministrationConsoleShell console, Control panel)
 					{
 						scheduleShown = Named<Control>(panel, "scheduleGroupBox").Visible;
+						unit = Named<Control>(panel, "checkIntervalLabel").Text;
 						Named<Button>(panel, "checkNowButton").PerformClick();
 						Until(() => completed);
 					});
@@ -307,6 +309,7 @@ namespace Tests.Jobs
 				}
 
 				Assert.False(scheduleShown);
+				Assert.Equal("minutes", unit);
 				Assert.True(completed);
 				Assert.True(Logged(directory.Location != null ? "4 user entries were read" : "DirectoryImporterMonitor monitor cycle failed"));
 			}
