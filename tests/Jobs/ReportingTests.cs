@@ -192,6 +192,13 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void ReportsToolStripIsNamed()
+		{
+			OpenReports();
+			Assert.Contains(ClientFixture.Find<BrariVanToolStrip>(_client.Window), t => t.Text == "Standard");
+		}
+
+		[Fact]
 		public void PreviewShowsTheSelectedReportsRecords()
 		{
 			BrariVanGrid grid = OpenReports();

@@ -173,6 +173,26 @@ namespace Tests.Jobs
 			}
 		}
 
+		/// <summary>D2, D3: the import pages show the texts of their lists and licence charts.</summary>
+		[Fact]
+		public void ImportPagesShowTheirTexts()
+		{
+			DirectoryImporterTests.UseDirectory("localhost:9/dc=example,dc=org");
+			List<string> texts = new List<string>();
+			InWizard(delegate(ConfigurationWizard wizard)
+			{
+				NextTo(wizard, "AddImportItemsPanel");
+				texts.AddRange(ClientFixture.Find<Label>(wizard).Select(l => l.Text));
+				NextTo(wizard, "ImportStatsPanel");
+				texts.AddRange(ClientFixture.Find<Label>(wizard).Select(l => l.Text));
+			});
+
+			Assert.Contains("Select the directory groups of users to import.", texts);
+			Assert.Contains("Named Licenses", texts);
+			Assert.Contains("Concurrent Licenses", texts);
+			Assert.DoesNotContain(texts, t => t.Length > 0 && t.All(char.IsDigit));
+		}
+
 		/// <summary>D3: the statistics page runs the first import and shows it in its log.</summary>
 		[Fact]
 		public void FirstImportRunsOnTheStatisticsPage()
