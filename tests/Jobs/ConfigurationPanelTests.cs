@@ -203,6 +203,21 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void CheckForUpdatesEnabledAloneGetsANextRun()
+		{
+			InConsole("Check for Updates", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				Field<CheckBox>(panel, "enabledCheckBox").Checked = true;
+				Click(console, "okButton");
+			});
+
+			CheckUpdatesConfiguration updates = Administration.ConfigurationManager.GetCheckUpdatesConfiguration(TDE.Credentials);
+			DateTime nextRun = new DateTime(1899, 12, 30).AddDays(updates.NextRun);
+			Assert.InRange(nextRun, DateTime.Now.AddDays(updates.Interval).AddMinutes(-5), DateTime.Now.AddDays(updates.Interval).AddMinutes(1));
+		}
+
+		[Fact]
 		public void SmtpSettingsAreSavedAndTheTestMessageReachesTheServer()
 		{
 			using (SmtpSink sink = new SmtpSink())
@@ -225,6 +240,28 @@ namespace Tests.Jobs
 				Assert.Contains("To: helpdesk@example.org", sink.Messages.Single());
 				Assert.Contains(_client.Messages, m => m.Contains("sent successfully"));
 			}
+		}
+
+		[Fact]
+		public void SmtpPasswordsThatDifferLetTheUserOnToTheConfirmationButRefuseApply()
+		{
+			bool movedOn = false;
+			InConsole("Outgoing E-mail (SMTP)", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				Field<CheckBox>(panel, "authenticateCheckBox").Checked = true;
+				BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox password = Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "passwordTextBox");
+				BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox confirmation = Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "confirmPasswordTextBox");
+				password.Control.Focus();
+				password.Text = "first";
+				confirmation.Control.Focus();
+				movedOn = confirmation.ContainsFocus;
+				Field<Button>(console, "applyButton").Focus();
+				Click(console, "applyButton");
+				_client.Answers.Enqueue(DialogResult.No);
+			});
+
+			Assert.True(movedOn);
+			Assert.NotEqual("first", Administration.ConfigurationManager.SmtpConfiguration.Password);
 		}
 
 		[Fact]
@@ -300,6 +337,58 @@ namespace Tests.Jobs
 				Assert.Contains(hours.OperatingSchedule.ScheduledHolidays.Cast<ScheduledHoliday>(), h => h.HolidayDate.Date == day && h.Description == "Closed");
 				Assert.Equal("0800", hours.OperatingSchedule.StartTime);
 			}
+		}
+
+		[Fact]
+		public void OperatingHoursKeepAnEditedHoliday()
+		{
+			DateTime day = new DateTime(2027, 8, 2), moved = new DateTime(2027, 8, 3);
+			foreach (string button in new[] { "_addBrariVanButton", "_editBrariVanButton" })
+			{
+				InConsole("Operating Hours", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					ListView list = Field<ListView>(panel, "_additionalNonWorkDaysBrariVanListView");
+					foreach (ListViewItem item in list.Items)
+						item.Selected = item.Text == day.ToShortDateString();
+					ClientFixture.WhenShown<ConfigureNonWorkingDayDialog>(delegate(ConfigureNonWorkingDayDialog dialog)
+					{
+						Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledDateTimePicker>(dialog, "_dateBrariVanLabeledDateTimePicker").DateTime = button == "_addBrariVanButton" ? day : moved;
+						Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(dialog, "_descriptionBrariVanLabeledTextBox").Text = button;
+						Field<Button>(dialog, "_okBrariVanButton").PerformClick();
+					});
+					Field<Button>(panel, button).PerformClick();
+					Click(console, "okButton");
+				});
+			}
+
+			using (OperatingScheduleConfiguration hours = Administration.ConfigurationManager.GetOperatingScheduleConfiguration(TDE.Credentials))
+				Assert.Contains(hours.OperatingSchedule.ScheduledHolidays.Cast<ScheduledHoliday>(), h => h.HolidayDate.Date == moved && h.Description == "_editBrariVanButton");
+		}
+
+		[Fact]
+		public void OperatingHoursEditShowsTheHolidaysDate()
+		{
+			DateTime day = new DateTime(2027, 9, 6);
+			DateTime shown = DateTime.MinValue;
+			InConsole("Operating Hours", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				ClientFixture.WhenShown<ConfigureNonWorkingDayDialog>(delegate(ConfigureNonWorkingDayDialog dialog)
+				{
+					Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledDateTimePicker>(dialog, "_dateBrariVanLabeledDateTimePicker").DateTime = day;
+					Field<Button>(dialog, "_okBrariVanButton").PerformClick();
+				});
+				Field<Button>(panel, "_addBrariVanButton").PerformClick();
+				Field<ListView>(panel, "_additionalNonWorkDaysBrariVanListView").Items.Cast<ListViewItem>().First(i => i.Text == day.ToShortDateString()).Selected = true;
+				ClientFixture.WhenShown<ConfigureNonWorkingDayDialog>(delegate(ConfigureNonWorkingDayDialog dialog)
+				{
+					shown = ClientFixture.Find<DateTimePicker>(dialog)[0].Value;
+					dialog.Close();
+				});
+				Field<Button>(panel, "_editBrariVanButton").PerformClick();
+				_client.Answers.Enqueue(DialogResult.No);
+			});
+
+			Assert.Equal(day, shown.Date);
 		}
 
 		[Fact]
@@ -453,6 +542,24 @@ namespace Tests.Jobs
 			Assert.Equal(4, ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0].GetValue<int>("HealthStatusId"));
 			Assert.Equal("Administrator", ConfigurationSection.Load(SystemHealthMonitorWorkOrderGenerationPanel.SectionName).GetStringParameterValue("AssignedTechnician", true));
 			Assert.Contains(DateTime.Now.Year.ToString(), cycle);
+		}
+
+		[Fact]
+		public void SystemHealthScheduleIsInMinutesWithTheTextsOfACheck()
+		{
+			string unit = null, button = null;
+			InConsole("Automated Schedule", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				unit = Named<Control>(panel, "checkIntervalLabel").Text;
+				button = Named<Control>(panel, "checkNowButton").Text;
+				Named<RadioButton>(panel, "checkIntervalRadioButton").Checked = true;
+				Named<DevExpress.XtraEditors.SpinEdit>(panel, "checkIntervalSpinEdit").EditValue = 3;
+				Click(console, "okButton");
+			});
+
+			Assert.Equal("minutes", unit);
+			Assert.Equal("Check Now", button);
+			Assert.Equal(TimeSpan.FromMinutes(3), new MonitorScheduleConfiguration(ServicesNames.SystemHealthMonitor).MonitorCycleSleepInterval);
 		}
 
 		[Fact]

@@ -276,7 +276,7 @@ namespace Tests.Jobs
 		}
 
 		/// <summary>
-		/// B8: under the demo licence the panel is the manual import; Import Now creates the people of the chosen
+		/// B8: under the demo licence the panel is the manual import (its interval in minutes); Import Now creates the people of the chosen
 		/// groups as users and technicians (technicians without the licence the demo licence lacks), a second run updates them.
 		/// </summary>
 		[Fact]
@@ -295,6 +295,7 @@ namespace Tests.Jobs
 				int[] last = tables.Select(t => ObjectStore.Current.Select(t).Select(r => r.Id).DefaultIfEmpty().Max()).ToArray();
 				bool scheduleShown = true;
 				Stubs.Database.Record carol, bob;
+				string unit = null;
 				try
 				{
 					for (int run = 0; run < 2; run++)
@@ -305,6 +306,7 @@ namespace Tests.Jobs
 						InConsole("DirectoryImportSchedulePanel", delegate(AdministrationConsoleShell console, Control panel)
 						{
 							scheduleShown = Named<Control>(panel, "scheduleGroupBox").Visible;
+							unit = Named<Control>(panel, "checkIntervalLabel").Text;
 							Named<Button>(panel, "checkNowButton").PerformClick();
 							Until(() => completed);
 						});
@@ -321,6 +323,7 @@ namespace Tests.Jobs
 				}
 
 				Assert.False(scheduleShown);
+				Assert.Equal("minutes", unit);
 				Assert.True(Logged("3 users and 2 technicians created, 0 updated, 0 skipped; 2 licences were not free"));
 				Assert.True(Logged("0 users and 0 technicians created, 5 updated"));
 				Assert.Equal("Carol King", carol["FullName"]);
