@@ -93,9 +93,9 @@ namespace Tests.Jobs
 		}
 
 		/// <summary>Imports <paramref name="file"/> (a report on the table Technician) with <paramref name="title"/> through File &gt; Import Report.</summary>
-		private static void Import(string file, string title, string parameter = null)
+		private static void Import(string file, string title, string parameter = null, string filter = "")
 		{
-			File.WriteAllText(file, "<report title=\"" + title + "\" table=\"Technician\">"
+			File.WriteAllText(file, "<report title=\"" + title + "\" table=\"Technician\" filter=\"" + filter + "\">"
 				+ (parameter == null ? "" : "<parameter name=\"" + parameter + "\" />") + "</report>");
 			ClientFixture.WhenShown<ImportReportDialog>(delegate(ImportReportDialog dialog)
 			{
@@ -198,6 +198,16 @@ namespace Tests.Jobs
 			Focus(grid, "AD_Technicians.rpt");
 			Click("File", "File.PreviewReport");
 			Assert.Equal(new[] { 1 }, TakePreviews());
+		}
+
+		[Fact]
+		public void PreviewOfAnImportedReportKeepsTheFilesFilter()
+		{
+			BrariVanGrid grid = OpenReports();
+			Import(Path.Combine(Path.GetTempPath(), "JobFiltered.rpt"), "Other technicians", filter: "Login = 'nobody'");
+			Focus(grid, "JobFiltered.rpt");
+			Click("File", "File.PreviewReport");
+			Assert.Equal(new[] { 0 }, TakePreviews());
 		}
 
 		[Fact]

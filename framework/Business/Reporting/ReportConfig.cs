@@ -19,6 +19,8 @@ namespace BrariVan.Business.Reporting
 
 		private IList<ReportFilterField>[] _filters = new IList<ReportFilterField>[0];
 		private ReportSortFieldList _sortFields = new ReportSortFieldList();
+		private ReportDocument _fileFilterDocument;
+		private string _fileFilter = "";
 
 		#endregion
 
@@ -62,10 +64,14 @@ namespace BrariVan.Business.Reporting
 			get { return ReportDocument != null; }
 		}
 
-		/// <summary>The filter in DataColumn expression syntax.</summary>
+		/// <summary>The report file's own filter and the filters, in DataColumn expression syntax.</summary>
 		internal string Formula
 		{
-			get { return ReportFilterField.ToFormula(_filters); }
+			get
+			{
+				string filters = ReportFilterField.ToFormula(_filters);
+				return _fileFilter.Length == 0 ? filters : filters.Length == 0 ? _fileFilter : "(" + _fileFilter + ") AND " + filters;
+			}
 		}
 
 		#endregion
@@ -87,6 +93,11 @@ namespace BrariVan.Business.Reporting
 			ReportDocument document = ReportDocument as ReportDocument;
 			if (document == null || !document.IsLoaded)
 				return;
+			if (!ReferenceEquals(document, _fileFilterDocument))
+			{
+				_fileFilterDocument = document;
+				_fileFilter = document.RecordSelectionFormula;
+			}
 			document.RecordSelectionFormula = Formula;
 			document.SetDataSource(SelectRecords(document.TableName));
 		}
