@@ -342,6 +342,29 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void ScheduleOfADeletedReportOpensWithNoReportSelected()
+		{
+			BrariVanGrid reports = OpenReports();
+			Import(Path.Combine(Path.GetTempPath(), "JobGone.rpt"), "Gone");
+			AddSchedule(dialog => Schedule(dialog, "JobGone.rpt", "ops@example.com"));
+			Focus(reports, "JobGone.rpt");
+			Click("Edit", "Edit.DeleteReport");
+			object selected = "";
+			InConsole<ReportSchedulesPanel>("Report Schedules", delegate(ReportSchedulesPanel panel)
+			{
+				BrariVanGrid grid = ClientFixture.Find<BrariVanGrid>(panel)[0];
+				grid.ActiveView.FocusedRowHandle = Enumerable.Range(0, grid.ActiveView.DataRowCount).First(r => Convert.ToString(grid.ActiveView.GetRowCellValue(r, "ReportKey")) == "JobGone.rpt");
+				ClientFixture.WhenShown<ReportScheduleDialog>(delegate(ReportScheduleDialog dialog)
+				{
+					selected = Named<BrariVanLabeledGridLookUpEdit>(dialog, "selectedReportGridLookUpEdit").SelectedValue;
+					ClientFixture.Find<DialogButtonBar>(dialog)[0].CancelButton.PerformClick();
+				});
+				Named<Button>(panel, "editButton").PerformClick();
+			});
+			Assert.Null(selected);
+		}
+
+		[Fact]
 		public void ReportWithParametersIsRefusedForScheduling()
 		{
 			AddSchedule(delegate(ReportScheduleDialog dialog)

@@ -262,6 +262,12 @@ namespace BrariVan.Application.Framework.WinForms
 			IsDirty = false;
 		}
 
+		/// <summary>Closing with Cancel validates no control, as a modal dialog's close does on Windows (Mono's close validates them all).</summary>
+		public override bool ValidateChildren()
+		{
+			return (_closingHandled && DialogResult == DialogResult.Cancel) || base.ValidateChildren();
+		}
+
 		/// <summary>Drops the edits of an object that was not saved when the dialog closes.</summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{

@@ -40,12 +40,12 @@ namespace BrariVan.Application.Framework.WinForms
 			set { Properties.DataSource = value; }
 		}
 
-		/// <summary>The key of the selected row (same as <see cref="EditValue"/>).</summary>
+		/// <summary>The key of the selected row (same as <see cref="EditValue"/>); set to a key not listed, no row is selected and it is null.</summary>
 		[Browsable(false)]
 		public object SelectedValue
 		{
 			get { return EditValue; }
-			set { EditValue = value; }
+			set { EditValue = Properties.GetDataSourceRowByKeyValue(value) == null ? null : value; }
 		}
 
 		/// <summary>The value (the key of the selected row).</summary>
