@@ -43,6 +43,7 @@ namespace BrariVan.Application.TechnicianClient
 			{
 				TDE.LoadAddIn(new AdministrationAddIn());
 				ActivateStartupModule();
+				ShowGettingStartedWhenShown(window);
 				System.Windows.Forms.Application.Run(window);
 				TDE.UnloadAddIns();
 			}
@@ -71,6 +72,15 @@ namespace BrariVan.Application.TechnicianClient
 					return;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Runs the registered "DisplayGettingStarted" command once <paramref name="window"/> shows: the
+		/// Getting Started window opens unless the technician ticked "Don't show this window next time".
+		/// </summary>
+		public static void ShowGettingStartedWhenShown(System.Windows.Forms.Form window)
+		{
+			window.Shown += delegate { AdministrationAddIn.Instance.AdministrationModule.Commands["DisplayGettingStarted"].Execute(window); };
 		}
 
 		/// <summary>

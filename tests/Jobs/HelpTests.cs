@@ -164,6 +164,21 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void A3GettingStartedOpensWhenTheMainWindowShows()
+		{
+			using (BrariVanForm window = new BrariVanForm())
+			{
+				Program.ShowGettingStartedWhenShown(window);
+				window.Show();
+				for (int i = 0; i < 10; i++)
+					System.Windows.Forms.Application.DoEvents();
+				GettingStarted gettingStarted = OpenForm<GettingStarted>();
+				Assert.NotNull(gettingStarted);
+				gettingStarted.Close();
+			}
+		}
+
+		[Fact]
 		public void HelpGettingStartedLinksOpenTheConsoleAtThePanelAndDontShowIsSaved()
 		{
 			if (TDE.ActiveExplorer == null)
