@@ -43,7 +43,7 @@ namespace Stubs.Database
 				"AskAQuestionURL", Topics + "ask.htm?lang={0}", "AvailableBrariVanTrainingURL", Topics + "training.htm?lang={0}",
 				"AttendABrariVanWebinarURL", Topics + "webinar.htm?lang={0}", "AttendABrariVanSoftwareWebinarURL", Topics + "webinar.htm?lang={0}",
 				"EvaluationGuideAndKeyFeaturesURL", Topics + "evaluation.htm?lang={0}", "MySupportCenterURL", Topics + "?lang={0}",
-				"OtherBrariVanSoftwareSolutionsURL", Topics + "?lang={0}",
+				"OtherBrariVanSoftwareSolutionsURL", Topics + "?lang={0}", "OrderLicensesURL", Topics + "kb_licence_demo.htm",
 				// The demo experience's pages ({0} takes the query string, the webinar's the language code).
 				"DemoExperienceAskAQuestionURL", Topics + "ask.htm?{0}", "DemoExperienceWebinarURL", Topics + "webinar.htm?lang={0}") });
 

@@ -252,6 +252,13 @@ namespace Tests.Jobs
 			}
 		}
 
+		/// <summary>B6: the licence panel's "Contact us to order more licenses" link has the help server's licence page to open.</summary>
+		[Fact]
+		public void OrderLicensesLinkHasTheHelpServersLicencePage()
+		{
+			Assert.Equal("http://localhost:8731/topics/kb_licence_demo.htm", HelpConfiguration.OrderLicensesURL);
+		}
+
 		/// <summary>B7: a source attribute changed in the mapping grid, saved and read back.</summary>
 		[Fact]
 		public void FieldMappingIsSavedAndReloaded()
