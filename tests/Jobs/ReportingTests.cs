@@ -93,9 +93,9 @@ namespace Tests.Jobs
 		}
 
 		/// <summary>Imports <paramref name="file"/> (a report on the table Technician) with <paramref name="title"/> through File &gt; Import Report.</summary>
-		private static void Import(string file, string title, string parameter = null)
+		private static void Import(string file, string title, string parameter = null, string filter = "")
 		{
-			File.WriteAllText(file, "<report title=\"" + title + "\" table=\"Technician\">"
+			File.WriteAllText(file, "<report title=\"" + title + "\" table=\"Technician\" filter=\"" + filter + "\">"
 				+ (parameter == null ? "" : "<parameter name=\"" + parameter + "\" />") + "</report>");
 			ClientFixture.WhenShown<ImportReportDialog>(delegate(ImportReportDialog dialog)
 			{
@@ -205,6 +205,16 @@ namespace Tests.Jobs
 			Focus(grid, "AD_Technicians.rpt");
 			Click("File", "File.PreviewReport");
 			Assert.Equal(new[] { 1 }, TakePreviews());
+		}
+
+		[Fact]
+		public void PreviewOfAnImportedReportKeepsTheFilesFilter()
+		{
+			BrariVanGrid grid = OpenReports();
+			Import(Path.Combine(Path.GetTempPath(), "JobFiltered.rpt"), "Other technicians", filter: "Login = 'nobody'");
+			Focus(grid, "JobFiltered.rpt");
+			Click("File", "File.PreviewReport");
+			Assert.Equal(new[] { 0 }, TakePreviews());
 		}
 
 		[Fact]
@@ -336,6 +346,29 @@ namespace Tests.Jobs
 			});
 			Assert.Contains("AD_Technicians.rpt", listed);
 			Assert.Equal("ops@example.com", StoredSchedules("Job schedule").Single().GetValue<string>("ToAddress"));
+		}
+
+		[Fact]
+		public void ScheduleOfADeletedReportOpensWithNoReportSelected()
+		{
+			BrariVanGrid reports = OpenReports();
+			Import(Path.Combine(Path.GetTempPath(), "JobGone.rpt"), "Gone");
+			AddSchedule(dialog => Schedule(dialog, "JobGone.rpt", "ops@example.com"));
+			Focus(reports, "JobGone.rpt");
+			Click("Edit", "Edit.DeleteReport");
+			object selected = "";
+			InConsole<ReportSchedulesPanel>("Report Schedules", delegate(ReportSchedulesPanel panel)
+			{
+				BrariVanGrid grid = ClientFixture.Find<BrariVanGrid>(panel)[0];
+				grid.ActiveView.FocusedRowHandle = Enumerable.Range(0, grid.ActiveView.DataRowCount).First(r => Convert.ToString(grid.ActiveView.GetRowCellValue(r, "ReportKey")) == "JobGone.rpt");
+				ClientFixture.WhenShown<ReportScheduleDialog>(delegate(ReportScheduleDialog dialog)
+				{
+					selected = Named<BrariVanLabeledGridLookUpEdit>(dialog, "selectedReportGridLookUpEdit").SelectedValue;
+					ClientFixture.Find<DialogButtonBar>(dialog)[0].CancelButton.PerformClick();
+				});
+				Named<Button>(panel, "editButton").PerformClick();
+			});
+			Assert.Null(selected);
 		}
 
 		[Fact]
