@@ -27,6 +27,8 @@ namespace BrariVan.Application.TechnicianClient
 		public static int Main(string[] args)
 		{
 			System.Windows.Forms.Application.EnableVisualStyles();
+			// As on Windows, an error in an event handler is shown and the client goes on (Mono ends the program).
+			System.Windows.Forms.Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { TDE.ShowErrorDialog(e.Exception); };
 			// Programs the add-in starts by file name alone (iexplore.exe) are found beside the client.
 			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 			string login = args.Length > 0 ? args[0] : "admin";
