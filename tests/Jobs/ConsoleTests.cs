@@ -41,6 +41,12 @@ namespace Tests.Jobs
 		{
 			Assert.Equal(Keys.F9, TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].ShortcutKeys);
 			Assert.True(ToolStripManager.IsShortcutDefined(Keys.F9));
+
+			// ... also once a dialog has closed: the keyboard is back in the main window.
+			_client.Window.Show();
+			ClientFixture.WhenShown<AdministrationConsoleShell>(console => console.Close());
+			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
+			Assert.True(_client.Window.ContainsFocus);
 		}
 
 		[Fact]

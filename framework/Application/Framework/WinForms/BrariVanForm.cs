@@ -368,6 +368,17 @@ namespace BrariVan.Application.Framework.WinForms
 				handler(this, e);
 		}
 
+		/// <summary>
+		/// As on Windows, where the owner of a closing modal dialog is activated (Mono leaves that to the window
+		/// manager): a form enabled again, as a closing modal dialog does to the forms it disabled, takes the keyboard back.
+		/// </summary>
+		protected override void OnEnabledChanged(EventArgs e)
+		{
+			base.OnEnabledChanged(e);
+			if (Enabled && Visible && TopLevel)
+				(ActiveControl ?? this).Focus();
+		}
+
 		/// <summary>F1 asks for help.</summary>
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
