@@ -568,10 +568,13 @@ namespace Tests.Jobs
 			SystemLogHelper.Create(Context.SystemHealth, EventType.Error, "Disk almost full", "Only 1% left on /var.");
 			int before = 0, after = -1;
 			bool detailsShown = false, detailsEnabledAfter = true;
+			List<string> headers = new List<string>();
 			InConsole("Automated Schedule", delegate(AdministrationConsoleShell console, Control panel)
 			{
 				SystemLogViewer viewer = ClientFixture.Find<SystemLogViewer>(panel).Single();
 				BrariVan.Application.Framework.WinForms.BrariVanGrid grid = ClientFixture.Find<BrariVan.Application.Framework.WinForms.BrariVanGrid>(viewer).Single();
+				DataGridView table = ClientFixture.Find<DataGridView>(grid).Single();
+				headers.Add(string.Join("|", table.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
 				Field<Button>(viewer, "refreshButton").PerformClick();
 				before = grid.ActiveView.RowCount;
 				ClientFixture.WhenShown<SystemLogEventDetailsDialog>(delegate(SystemLogEventDetailsDialog dialog)
@@ -583,8 +586,12 @@ namespace Tests.Jobs
 				_client.Answers.Enqueue(DialogResult.Yes);
 				Field<Button>(viewer, "purgeSystemLogButton").PerformClick();
 				after = grid.ActiveView.RowCount;
+				headers.Add(string.Join("|", table.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
 				detailsEnabledAfter = Field<Button>(viewer, "detailsButton").Enabled;
 			});
+
+			// the event type column has no caption, on opening and after the log is read again
+			Assert.All(headers, h => Assert.Equal("|SystemLogEventTypeName|CreateDate|messageLocalSubst", h));
 
 			Assert.True(before >= 1);
 			Assert.True(detailsShown);

@@ -669,9 +669,10 @@ namespace BrariVan.Application.Framework.WinForms
 		private void BuildColumns(List<string> fieldNames)
 		{
 			ViewDefinition definition = ActiveViewDefinition;
-			Dictionary<string, int> widths = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+			// a column read again keeps what was set on it (width, caption, options)
+			Dictionary<string, GridColumn> kept = new Dictionary<string, GridColumn>(StringComparer.OrdinalIgnoreCase);
 			foreach (GridColumn column in _view.Columns)
-				widths[column.FieldName] = column.Width;
+				kept[column.FieldName] = column;
 			List<string> ordered = new List<string>();
 			if (definition != null)
 			{
@@ -691,15 +692,16 @@ namespace BrariVan.Application.Framework.WinForms
 			int visibleIndex = 0;
 			foreach (string name in ordered)
 			{
-				GridColumn column = _view.Columns.AddField(name);
+				GridColumn column;
+				if (kept.TryGetValue(name, out column))
+					_view.Columns.Add(column);
+				else
+					column = _view.Columns.AddField(name);
 				bool hidden = definition != null && (definition.HiddenFields.Contains(name) || definition.HideKeyFields && definition.KeyFields.Contains(name));
 				column.Visible = !hidden;
 				column.OptionsColumn.AllowEdit = false;
 				if (!hidden)
 					column.VisibleIndex = visibleIndex++;
-				int width;
-				if (widths.TryGetValue(name, out width))
-					column.Width = width;
 			}
 			if (definition != null)
 			{

@@ -24,6 +24,12 @@ namespace DevExpress.XtraGrid.Columns
 
 		#endregion
 
+		/// <summary>A column whose header shows its options as they are set.</summary>
+		public GridColumn()
+		{
+			OptionsColumn.Changed = Changed;
+		}
+
 		#region Properties
 
 		/// <summary>The view the column belongs to.</summary>

@@ -6,6 +6,12 @@ namespace DevExpress.XtraGrid.Columns
 	/// <summary>What a user may do with a column.</summary>
 	public class OptionsColumn
 	{
+		private bool _allowSize = true;
+		private bool _showCaption = true;
+
+		/// <summary>Called when an option the header shows changes.</summary>
+		internal System.Action Changed { get; set; }
+
 		/// <summary>Cells may be edited.</summary>
 		public bool AllowEdit { get; set; } = true;
 
@@ -19,12 +25,12 @@ namespace DevExpress.XtraGrid.Columns
 		public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
 
 		/// <summary>The column may be resized.</summary>
-		public bool AllowSize { get; set; } = true;
+		public bool AllowSize { get { return _allowSize; } set { _allowSize = value; Changed?.Invoke(); } }
 
 		/// <summary>The column may be moved.</summary>
 		public bool AllowMove { get; set; } = true;
 
 		/// <summary>The header shows the caption.</summary>
-		public bool ShowCaption { get; set; } = true;
+		public bool ShowCaption { get { return _showCaption; } set { _showCaption = value; Changed?.Invoke(); } }
 	}
 }
