@@ -265,6 +265,29 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void ClosingTheConsoleFromAnSmtpPasswordBoxRaisesNoError()
+		{
+			Exception error = null;
+			ThreadExceptionEventHandler handler = (sender, e) => error = e.Exception;
+			Application.ThreadException += handler;
+			try
+			{
+				InConsole("Outgoing E-mail (SMTP)", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					Field<CheckBox>(panel, "authenticateCheckBox").Checked = true;
+					Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "passwordTextBox").Control.Focus();
+					_client.Answers.Enqueue(DialogResult.No);
+					console.Close();
+				});
+			}
+			finally
+			{
+				Application.ThreadException -= handler;
+			}
+			Assert.Null(error);
+		}
+
+		[Fact]
 		public void ATestMessageToAServerThatIsNotThereReportsTheError()
 		{
 			TcpListener unused = new TcpListener(IPAddress.Loopback, 0);

@@ -215,10 +215,14 @@ namespace BrariVan.Application.Framework.WinForms
 
 		/// <summary>
 		/// A value refused on leaving the control keeps its error icon and lets the user go on (as the
-		/// registered validators do); only the validation of the whole panel (OK, Apply) is refused.
+		/// registered validators do); only the validation of the whole panel (OK, Apply) is refused. A control
+		/// taken off its form (its panel disposed as the console closes) is not validated on leaving, as on
+		/// Windows; Mono validates it after it has left the form.
 		/// </summary>
 		protected override void OnValidating(CancelEventArgs e)
 		{
+			if (!ValidatorManager.FailControls && FindForm() == null)
+				return;
 			base.OnValidating(e);
 			if (!ValidatorManager.FailControls)
 				e.Cancel = false;
