@@ -265,6 +265,29 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
+		public void ClosingTheConsoleFromAnSmtpPasswordBoxRaisesNoError()
+		{
+			Exception error = null;
+			ThreadExceptionEventHandler handler = (sender, e) => error = e.Exception;
+			Application.ThreadException += handler;
+			try
+			{
+				InConsole("Outgoing E-mail (SMTP)", delegate(AdministrationConsoleShell console, Control panel)
+				{
+					Field<CheckBox>(panel, "authenticateCheckBox").Checked = true;
+					Field<BrariVan.Application.Framework.WinForms.BrariVanLabeledTextBox>(panel, "passwordTextBox").Control.Focus();
+					_client.Answers.Enqueue(DialogResult.No);
+					console.Close();
+				});
+			}
+			finally
+			{
+				Application.ThreadException -= handler;
+			}
+			Assert.Null(error);
+		}
+
+		[Fact]
 		public void ATestMessageToAServerThatIsNotThereReportsTheError()
 		{
 			TcpListener unused = new TcpListener(IPAddress.Loopback, 0);
@@ -568,10 +591,13 @@ namespace Tests.Jobs
 			SystemLogHelper.Create(Context.SystemHealth, EventType.Error, "Disk almost full", "Only 1% left on /var.");
 			int before = 0, after = -1;
 			bool detailsShown = false, detailsEnabledAfter = true;
+			List<string> headers = new List<string>();
 			InConsole("Automated Schedule", delegate(AdministrationConsoleShell console, Control panel)
 			{
 				SystemLogViewer viewer = ClientFixture.Find<SystemLogViewer>(panel).Single();
 				BrariVan.Application.Framework.WinForms.BrariVanGrid grid = ClientFixture.Find<BrariVan.Application.Framework.WinForms.BrariVanGrid>(viewer).Single();
+				DataGridView table = ClientFixture.Find<DataGridView>(grid).Single();
+				headers.Add(string.Join("|", table.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
 				Field<Button>(viewer, "refreshButton").PerformClick();
 				before = grid.ActiveView.RowCount;
 				ClientFixture.WhenShown<SystemLogEventDetailsDialog>(delegate(SystemLogEventDetailsDialog dialog)
@@ -583,8 +609,12 @@ namespace Tests.Jobs
 				_client.Answers.Enqueue(DialogResult.Yes);
 				Field<Button>(viewer, "purgeSystemLogButton").PerformClick();
 				after = grid.ActiveView.RowCount;
+				headers.Add(string.Join("|", table.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
 				detailsEnabledAfter = Field<Button>(viewer, "detailsButton").Enabled;
 			});
+
+			// the event type column has no caption, on opening and after the log is read again
+			Assert.All(headers, h => Assert.Equal("|SystemLogEventTypeName|CreateDate|messageLocalSubst", h));
 
 			Assert.True(before >= 1);
 			Assert.True(detailsShown);
