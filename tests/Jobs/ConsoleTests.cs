@@ -42,11 +42,23 @@ namespace Tests.Jobs
 			Assert.Equal(Keys.F9, TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].ShortcutKeys);
 			Assert.True(ToolStripManager.IsShortcutDefined(Keys.F9));
 
-			// ... also once a dialog has closed: the keyboard is back in the main window.
+			// ... also once a dialog has closed, with Getting Started open beside it: the keyboard is back in the main window.
 			_client.Window.Show();
-			ClientFixture.WhenShown<AdministrationConsoleShell>(console => console.Close());
-			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
-			Assert.True(_client.Window.ContainsFocus);
+			if (TDE.ActiveExplorer == null)
+				BrariVan.Application.TechnicianClient.Program.ActivateStartupModule();
+			TDE.MainMenuBar["Help"]["Help.GettingStarted"].PerformClick();
+			Form gettingStarted = System.Windows.Forms.Application.OpenForms.OfType<GettingStarted>().First(f => f.Visible);
+			try
+			{
+				_client.Window.Focus();
+				ClientFixture.WhenShown<AdministrationConsoleShell>(console => console.Close());
+				TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
+				Assert.True(_client.Window.ContainsFocus);
+			}
+			finally
+			{
+				gettingStarted.Close();
+			}
 		}
 
 		[Fact]

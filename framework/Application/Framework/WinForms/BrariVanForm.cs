@@ -24,6 +24,7 @@ namespace BrariVan.Application.Framework.WinForms
 		private IEditableObject _editableObject;
 		private int _formMetadataId = -1;
 		private int _helpContextId = -1;
+		private bool _hadKeyboard;
 		private bool _isDirty;
 		private bool _readOnly;
 
@@ -370,12 +371,14 @@ namespace BrariVan.Application.Framework.WinForms
 
 		/// <summary>
 		/// As on Windows, where the owner of a closing modal dialog is activated (Mono leaves that to the window
-		/// manager): a form enabled again, as a closing modal dialog does to the forms it disabled, takes the keyboard back.
+		/// manager): the form that had the keyboard when a modal dialog disabled it takes it back when enabled again.
 		/// </summary>
 		protected override void OnEnabledChanged(EventArgs e)
 		{
 			base.OnEnabledChanged(e);
-			if (Enabled && Visible && TopLevel)
+			if (!Enabled)
+				_hadKeyboard = ContainsFocus;
+			else if (_hadKeyboard && Visible && TopLevel)
 				(ActiveControl ?? this).Focus();
 		}
 
