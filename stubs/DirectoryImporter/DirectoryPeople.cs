@@ -87,9 +87,21 @@ namespace Stubs.DirectoryImporter
 		{
 			bool anonymous = _location.UseAnonymousAuthentication;
 			using (DirectoryEntry root = DirectorySearchHelper.GetDirectoryEntry(_host + "/" + dn, anonymous ? null : _location.UserName, anonymous ? null : _location.DecryptedPassword))
-			using (DirectorySearcher searcher = DirectorySearchHelper.CreateSearcher(root, filter, null, scope))
-			using (SearchResultCollection found = searcher.FindAll())
-				return found.Cast<SearchResult>().Select(DirectorySearchHelper.ToResult).ToList();
+			{
+				DirectorySearcher searcher = DirectorySearchHelper.CreateSearcher(root, filter, null, scope);
+				List<DirectoryAsyncSearchResult> entries;
+				using (SearchResultCollection found = searcher.FindAll())
+					entries = found.Cast<SearchResult>().Select(DirectorySearchHelper.ToResult).ToList();
+				try
+				{
+					searcher.Dispose();
+				}
+				catch (NullReferenceException)
+				{
+					// Mono's LDAP client can race its own reader thread as it disconnects; the entries are read by then.
+				}
+				return entries;
+			}
 		}
 
 		#endregion
