@@ -197,16 +197,7 @@ namespace BrariVan.Application.Framework.WinForms
 		/// <summary>True when every control and every registered validator accepts its value.</summary>
 		protected virtual bool IsFormValid()
 		{
-			bool childrenValid;
-			ValidatorManager.FailControls = true;
-			try
-			{
-				childrenValid = ValidateChildren();
-			}
-			finally
-			{
-				ValidatorManager.FailControls = false;
-			}
+			bool childrenValid = ValidatorManager.ValidateFailingControls(ValidateChildren);
 			return ValidateRegisteredValidators() && childrenValid;
 		}
 

@@ -59,15 +59,7 @@ namespace BrariVan.Application.Framework.WinForms
 		/// <summary>Validates the child controls; one whose registered validator fails fails the panel.</summary>
 		public override bool ValidateChildren()
 		{
-			ValidatorManager.FailControls = true;
-			try
-			{
-				return base.ValidateChildren();
-			}
-			finally
-			{
-				ValidatorManager.FailControls = false;
-			}
+			return ValidatorManager.ValidateFailingControls(() => base.ValidateChildren());
 		}
 
 		/// <summary>

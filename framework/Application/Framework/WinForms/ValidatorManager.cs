@@ -12,6 +12,20 @@ namespace BrariVan.Application.Framework.WinForms
 		/// <summary>True while a panel or dialog validates its children (OK, Apply): a failing validator then fails its control.</summary>
 		internal static bool FailControls;
 
+		/// <summary>Runs <paramref name="validateChildren"/> (a panel's or dialog's ValidateChildren) with <see cref="FailControls"/> set.</summary>
+		internal static bool ValidateFailingControls(System.Func<bool> validateChildren)
+		{
+			FailControls = true;
+			try
+			{
+				return validateChildren();
+			}
+			finally
+			{
+				FailControls = false;
+			}
+		}
+
 		/// <summary>Registers <paramref name="validator"/> for <paramref name="controlToValidate"/> on the validator's form.</summary>
 		public static void Register(BaseValidator validator, Control controlToValidate)
 		{
