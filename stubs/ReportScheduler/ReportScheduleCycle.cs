@@ -126,11 +126,9 @@ namespace Stubs.ReportScheduler
 			using (OperatingScheduleConfiguration configuration = new OperatingScheduleConfiguration(credentials))
 			{
 				OperatingSchedule hours = configuration.OperatingSchedule;
-				TimeSpan opens = DateTime.ParseExact(hours.StartTime, "HHmm", CultureInfo.InvariantCulture).TimeOfDay;
-				TimeSpan closes = DateTime.ParseExact(hours.EndTime, "HHmm", CultureInfo.InvariantCulture).TimeOfDay;
 				return hours.OperatingDays[(OperatingDayOfWeek)(int)now.DayOfWeek].IsOperatingDay
 					&& !hours.ScheduledHolidays.Any(h => h.HolidayDate.Date == now.Date)
-					&& now.TimeOfDay >= opens && now.TimeOfDay <= closes;
+					&& hours.IsWithinHours(now.TimeOfDay);
 			}
 		}
 

@@ -2,6 +2,7 @@ namespace BrariVan.Core.BOM.Administration
 {
 	using System;
 	using System.ComponentModel;
+	using System.Globalization;
 
 	/// <summary>The help desk's operating hours: the working time of day, the working weekdays and the non-working days.</summary>
 	public class OperatingSchedule : EditableObject, INotifyPropertyChanged
@@ -45,6 +46,13 @@ namespace BrariVan.Core.BOM.Administration
 		public ScheduledHolidayCollection ScheduledHolidays
 		{
 			get { return _scheduledHolidays; }
+		}
+
+		/// <summary>True when <paramref name="time"/> lies between <see cref="StartTime"/> and <see cref="EndTime"/>, both included.</summary>
+		public bool IsWithinHours(TimeSpan time)
+		{
+			return time >= DateTime.ParseExact(StartTime, "HHmm", CultureInfo.InvariantCulture).TimeOfDay
+				&& time <= DateTime.ParseExact(EndTime, "HHmm", CultureInfo.InvariantCulture).TimeOfDay;
 		}
 
 		private void SetTime(ref string field, string value, string name)

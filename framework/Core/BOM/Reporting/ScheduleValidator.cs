@@ -2,7 +2,6 @@ namespace BrariVan.Core.BOM.Reporting
 {
 	using System;
 	using System.Collections.Generic;
-	using System.Globalization;
 	using BrariVan.Business.Administration;
 	using BrariVan.Core.BOM.Administration;
 	using BrariVan.Core.BOM.Common;
@@ -35,13 +34,11 @@ namespace BrariVan.Core.BOM.Reporting
 			TimeSpan start = Scheduler.MergeDateAndTime(DateTime.Today, recurrence.StartTime).TimeOfDay;
 			if (schedule.ObeyOperatingHours)
 			{
-				TimeSpan opens = DateTime.ParseExact(hours.StartTime, "HHmm", CultureInfo.InvariantCulture).TimeOfDay;
-				TimeSpan closes = DateTime.ParseExact(hours.EndTime, "HHmm", CultureInfo.InvariantCulture).TimeOfDay;
-				bool inside = start >= opens && start <= closes;
+				bool inside = hours.IsWithinHours(start);
 				if (recurrence.Frequency == FrequencyType.Hourly && !string.IsNullOrEmpty(recurrence.EndTime))
 				{
 					TimeSpan end = Scheduler.MergeDateAndTime(DateTime.Today, recurrence.EndTime).TimeOfDay;
-					if (!inside || end < opens || end > closes)
+					if (!inside || !hours.IsWithinHours(end))
 						results.Add(ValidationResult.ScheduleTimeRangeOutsideOfOperatingHours);
 				}
 				else if (!inside)
