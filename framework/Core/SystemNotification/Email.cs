@@ -111,9 +111,9 @@ namespace BrariVan.Core.SystemNotification
 				record["FromAddress"] = message.FromAddress.Address;
 				record["FromName"] = message.FromAddress.Name;
 			}
-			record["ToAddresses"] = string.Join("\n", message.ToAddresses.Select(a => a.Address + "\t" + a.Name));
-			record["CcAddresses"] = string.Join("\n", message.CcAddresses.Select(a => a.Address + "\t" + a.Name));
-			record["BccAddresses"] = string.Join("\n", message.BccAddresses.Select(a => a.Address + "\t" + a.Name));
+			record["ToAddresses"] = WriteAddresses(message.ToAddresses);
+			record["CcAddresses"] = WriteAddresses(message.CcAddresses);
+			record["BccAddresses"] = WriteAddresses(message.BccAddresses);
 			record["Attachments"] = string.Join("\n", message.Attachments);
 			record["IsSent"] = message.Status.IsSent;
 			record["ProcessedDate"] = message.Status.ProcessedDate;
@@ -142,6 +142,11 @@ namespace BrariVan.Core.SystemNotification
 				message.Status.ErrorSummaries.Add(new ErrorSummary(int.Parse(parts[0], CultureInfo.InvariantCulture), parts.Length > 1 ? parts[1] : string.Empty));
 			}
 			return message;
+		}
+
+		private static string WriteAddresses(ToAddressCollection addresses)
+		{
+			return string.Join("\n", addresses.Select(a => a.Address + "\t" + a.Name));
 		}
 
 		private static void ReadAddresses(string text, ToAddressCollection addresses)
