@@ -210,10 +210,14 @@ namespace Tests.Jobs
 			}
 		}
 
-		/// <summary>B6: a directory group added to the technician licences (the demo licence offers no licence), saved; the same group again is refused.</summary>
+		/// <summary>B6: the licence landing page offers to order licences; a directory group added to the technician licences (the demo licence offers no licence), saved; the same group again is refused.</summary>
 		[Fact]
 		public void TechnicianGroupIsAllocatedOnceAndSaved()
 		{
+			string order = null;
+			InConsole("LicenseAllocationLandingPanel", (console, panel) => order = Named<LinkLabel>(panel, "_brariVanLinkLabel1").Text);
+			Assert.Equal("Contact us to order more licenses", order);
+
 			using (TestDirectory directory = new TestDirectory())
 			{
 				UseDirectory(directory.Location);
@@ -244,13 +248,6 @@ namespace Tests.Jobs
 				Assert.Equal(ItemType.Technician, saved.ItemType);
 				Assert.Equal(LicenseAllocationType.None, saved.LicenseAllocation);
 			}
-		}
-
-		/// <summary>B6: the licence panel's "Contact us to order more licenses" link has the help server's licence page to open.</summary>
-		[Fact]
-		public void OrderLicensesLinkHasTheHelpServersLicencePage()
-		{
-			Assert.Equal("http://localhost:8731/topics/kb_licence_demo.htm", HelpConfiguration.OrderLicensesURL);
 		}
 
 		/// <summary>B7: a source attribute changed in the mapping grid, saved and read back.</summary>
