@@ -735,6 +735,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // The command is looked up by the name "DisplayAdministrationConsole" and run with a
             // null argument.
             ApplicationCommand displayAdministrationConsoleCommand = this.Commands["DisplayAdministrationConsole"];
+            ((DisplayAdministrationConsole)displayAdministrationConsoleCommand).PanelToOpenName = null;
             displayAdministrationConsoleCommand.Execute(null);
         }
 

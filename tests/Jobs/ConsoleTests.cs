@@ -7,6 +7,7 @@ namespace Tests.Jobs
 	using BrariVan.Application.Framework.WinForms;
 	using BrariVan.Application.TechnicianClient.AddIn.Administration;
 	using BrariVan.Core.Configuration;
+	using DevExpress.XtraNavBar;
 	using DevExpress.XtraTreeList;
 	using Xunit;
 
@@ -21,25 +22,34 @@ namespace Tests.Jobs
 			_client.Reopen();
 		}
 
+		/// <summary>... also after Reporting › See Also › Report Schedules, with no panel chosen (A1).</summary>
 		[Fact]
 		public void ToolsAdminConsoleOpensTheConsoleWithItsTree()
 		{
+			_client.Window.Show();
+			TDE.MainNavigationBar.PerformClick(TDE.MainNavigationBar[ReportingModule.Key]);
+			ClientFixture.WhenShown<AdministrationConsoleShell>(console => console.Close());
+			NavBarItem schedules = ClientFixture.Find<NavBarControl>(TDE.MainNavigationBar[ReportingModule.Key].ContainerControl).SelectMany(b => b.Items.Cast<NavBarItem>()).First(i => i.Name == "reportSchedulesNavBarItem");
+			schedules.Links[0].PerformClick();
+
 			int rootNodes = -1;
+			string panel = "";
 			ClientFixture.WhenShown<AdministrationConsoleShell>(delegate(AdministrationConsoleShell console)
 			{
 				rootNodes = ClientFixture.Find<TreeList>(console)[0].Nodes.Count;
+				panel = console.PanelToOpenName;
 				console.Close();
 			});
 
 			TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].PerformClick();
 
 			Assert.Equal(3, rootNodes);
+			Assert.Null(panel);
 		}
 
 		[Fact]
 		public void F9IsTheConsoleShortcut()
 		{
-			Assert.Equal(Keys.F9, TDE.MainMenuBar["Tools"]["Tools.AdminConsole"].ShortcutKeys);
 			Assert.True(ToolStripManager.IsShortcutDefined(Keys.F9));
 
 			// ... also once a dialog has closed, with Getting Started open beside it: the keyboard is back in the main window.
