@@ -46,14 +46,14 @@ namespace Stubs.ReportScheduler
 					foreach (ReportSchedule schedule in session.Find<ReportSchedule>(s => s.IsEnabled))
 					{
 						Record record = store.Get(ScheduleTable, schedule.Id);
-						DateTime due = ScheduleRecurrence.Next(schedule, record.GetValue<DateTime?>("LastRun") ?? schedule.StartDate.Date.AddTicks(-1));
-						if (due > now || (schedule.ObeyOperatingHours && !WithinOperatingHours(credentials, now)))
-						{
-							waiting++;
-							continue;
-						}
 						try
 						{
+							DateTime due = ScheduleRecurrence.Next(schedule, record.GetValue<DateTime?>("LastRun") ?? schedule.StartDate.Date.AddTicks(-1));
+							if (due > now || (schedule.ObeyOperatingHours && !WithinOperatingHours(credentials, now)))
+							{
+								waiting++;
+								continue;
+							}
 							string recipients = Mail(credentials, schedule);
 							record["LastRun"] = now;
 							record["NextRun"] = ScheduleRecurrence.Next(schedule, now);

@@ -11,7 +11,7 @@ namespace Stubs.ReportScheduler
 	/// <summary>
 	/// The runs of a report schedule: from its start date, every N hours between the start and end
 	/// time of each day (hourly), every N days or weeks at the start time, or monthly on day N (the
-	/// last day of shorter months) at the start time.
+	/// last day of shorter months) at the start time. An hourly window that ends before it starts has no run.
 	/// </summary>
 	internal static class ScheduleRecurrence
 	{
@@ -27,8 +27,11 @@ namespace Stubs.ReportScheduler
 				case FrequencyType.Hourly:
 					for (; ; day = day.AddDays(1))
 					{
+						DateTime first = Scheduler.MergeDateAndTime(day, recurrence.StartTime);
 						DateTime last = string.IsNullOrEmpty(recurrence.EndTime) ? day.AddDays(1).AddTicks(-1) : Scheduler.MergeDateAndTime(day, recurrence.EndTime);
-						for (DateTime run = Scheduler.MergeDateAndTime(day, recurrence.StartTime); run <= last; run = run.AddHours(every))
+						if (last < first)
+							throw new InvalidOperationException("The schedule's end time is before its start time, so it never runs.");
+						for (DateTime run = first; run <= last; run = run.AddHours(every))
 						{
 							if (run > after)
 								return run;

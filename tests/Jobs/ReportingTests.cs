@@ -459,14 +459,17 @@ namespace Tests.Jobs
 			using (ConfigurationPanelTests.SmtpSink sink = new ConfigurationPanelTests.SmtpSink())
 			{
 				ConfigurationPanelTests.UseSmtp("localhost", sink.Port);
-				foreach (string subject in new[] { "Job due", "Job tomorrow" })
+				// An hourly window that ends before it starts has no run: it fails alone.
+				foreach (string subject in new[] { "Job never", "Job due", "Job tomorrow" })
 				{
 					AddSchedule(delegate(ReportScheduleDialog dialog)
 					{
 						Schedule(dialog, "AD_Technicians.rpt", "ops@example.com");
 						Named<BrariVanLabeledTextBox>(dialog, "subjectTextBox").Text = subject;
-						Named<BrariVanLabeledDateTimePicker>(dialog, "firstOccurrenceDateTimePicker").DateTime = subject == "Job due" ? DateTime.Today : DateTime.Today.AddDays(1);
-						ClientFixture.Find<RecurrenceControl>(dialog)[0].Recurrence = new BrariVan.Core.BOM.Common.Recurrence { Frequency = BrariVan.Core.BOM.Common.FrequencyType.Daily, Periodicity = 1, StartTime = "00:00", EndTime = "23:59" };
+						Named<BrariVanLabeledDateTimePicker>(dialog, "firstOccurrenceDateTimePicker").DateTime = subject == "Job tomorrow" ? DateTime.Today.AddDays(1) : DateTime.Today;
+						ClientFixture.Find<RecurrenceControl>(dialog)[0].Recurrence = subject == "Job never"
+							? new BrariVan.Core.BOM.Common.Recurrence { Frequency = BrariVan.Core.BOM.Common.FrequencyType.Hourly, Periodicity = 1, StartTime = "10:00", EndTime = "09:00" }
+							: new BrariVan.Core.BOM.Common.Recurrence { Frequency = BrariVan.Core.BOM.Common.FrequencyType.Daily, Periodicity = 1, StartTime = "00:00", EndTime = "23:59" };
 					});
 				}
 				InConsole<ReportScheduleMonitorAutomatedSchedulePanel>("Scheduled Reports/Automated Schedule", delegate(ReportScheduleMonitorAutomatedSchedulePanel panel)
@@ -474,6 +477,7 @@ namespace Tests.Jobs
 					Named<Button>(panel, "checkNowButton").PerformClick();
 				});
 				DirectoryImporterTests.Until(() => ObjectStore.Current.Select("vSystemLog", r => Convert.ToString(r["Details"]).Contains("schedules were not due")).Count > 0);
+				Assert.Contains(ObjectStore.Current.Select("vSystemLog"), r => Convert.ToString(r["Details"]).Contains("end time is before its start time"));
 
 				string mail = sink.Messages.Single(m => m.Contains("Subject: Job due"));
 				Assert.DoesNotContain(sink.Messages, m => m.Contains("Subject: Job tomorrow"));
