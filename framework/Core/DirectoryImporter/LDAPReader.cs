@@ -10,7 +10,7 @@ namespace BrariVan.Core.DirectoryImporter
 
 	/// <summary>
 	/// Reads what the directory importer needs from a directory over LDAP: the classes of user
-	/// entries, the attributes of users, the number of users, and whether a location can be read.
+	/// entries and whether a location can be read.
 	/// </summary>
 	public static class LDAPReader
 	{
@@ -51,12 +51,6 @@ namespace BrariVan.Core.DirectoryImporter
 				}
 			}
 			return classes.Count == 0 ? GetDefaultUserClasses() : new StringList(classes);
-		}
-
-		/// <summary>The number of user entries below the location.</summary>
-		public static int CountUsers(DirectoryLocation directoryLocation)
-		{
-			return Find(directoryLocation, UserFilter(directoryLocation), new[] { "objectClass" }, 0).Count;
 		}
 
 		/// <summary>Tests that the location can be read with its login and holds entries of its user class.</summary>
@@ -116,14 +110,13 @@ namespace BrariVan.Core.DirectoryImporter
 			return Enumerable.Empty<object>();
 		}
 
-		/// <summary>The entries below the location that match; at most <paramref name="sizeLimit"/> (0: all).</summary>
+		/// <summary>The entries below the location that match; at most <paramref name="sizeLimit"/>.</summary>
 		private static List<SearchResult> Find(DirectoryLocation directoryLocation, string filter, string[] properties, int sizeLimit)
 		{
 			using (DirectoryEntry root = DirectorySearchHelper.GetDirectoryEntry(directoryLocation))
 			using (DirectorySearcher searcher = DirectorySearchHelper.CreateSearcher(root, filter, properties, SearchScope.Subtree))
 			{
-				if (sizeLimit > 0)
-					searcher.SizeLimit = sizeLimit;
+				searcher.SizeLimit = sizeLimit;
 				using (SearchResultCollection found = searcher.FindAll())
 					return found.Cast<SearchResult>().ToList();
 			}
