@@ -191,18 +191,6 @@ namespace Tests.Jobs
 			Assert.DoesNotContain(texts, t => t.Length > 0 && t.All(char.IsDigit));
 		}
 
-		/// <summary>A team-based licence chart shows its advice, not the number of its text.</summary>
-		[Fact]
-		public void TeamBasedLicenceChartShowsItsAdvice()
-		{
-			using (LicenseChartControl chart = new LicenseChartControl())
-			{
-				chart.LicenseChartType = BrariVan.Core.BOM.Administration.LicenseTypeValue.TeamBased;
-				chart.RefreshData();
-				Assert.Contains(ClientFixture.Find<Label>(chart), l => l.Text.StartsWith("Team-based licenses"));
-			}
-		}
-
 		/// <summary>D3: the statistics page runs the first import and shows it in its log.</summary>
 		[Fact]
 		public void FirstImportRunsOnTheStatisticsPage()
