@@ -209,10 +209,14 @@ namespace Tests.Jobs
 			{
 				System.Windows.Forms.Application.DoEvents();
 				Field<CheckBox>(panel, "enabledCheckBox").Checked = true;
+				TextBox days = ClientFixture.Find<TextBox>(Field<Control>(panel, "_daysBrariVanNumericUpDown"))[0];
+				days.Text = "1"; // typed key by key
+				days.Text = "14";
 				Click(console, "okButton");
 			});
 
 			CheckUpdatesConfiguration updates = Administration.ConfigurationManager.GetCheckUpdatesConfiguration(TDE.Credentials);
+			Assert.Equal(14, updates.Interval);
 			DateTime nextRun = new DateTime(1899, 12, 30).AddDays(updates.NextRun);
 			Assert.InRange(nextRun, DateTime.Now.AddDays(updates.Interval).AddMinutes(-5), DateTime.Now.AddDays(updates.Interval).AddMinutes(1));
 		}

@@ -62,6 +62,16 @@ namespace BrariVan.Application.Framework.WinForms
 				base.OnHandleCreated(e);
 				BeginInvoke((MethodInvoker)delegate { OnTextChanged(EventArgs.Empty); });
 			}
+
+			/// <summary>
+			/// As WinForms does, ends the own text change even when the text stays the same (Mono
+			/// then keeps it open and takes the next typed key for its own, so Value misses it).
+			/// </summary>
+			protected override void UpdateEditText()
+			{
+				base.UpdateEditText();
+				ChangingText = false;
+			}
 		}
 	}
 }
