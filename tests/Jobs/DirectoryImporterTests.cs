@@ -282,6 +282,20 @@ namespace Tests.Jobs
 			Assert.Equal("description", Saved.TechnicianFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
 		}
 
+		/// <summary>B8: under the demo licence the Manual Import page, chosen in the open console's tree, shows the manual import's description.</summary>
+		[Fact]
+		public void ManualImportPageShowsItsDescription()
+		{
+			string description = null;
+			ConfigurationPanelTests.InConsole("Directory Importer", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				TreeList tree = ClientFixture.Find<TreeList>(console)[0];
+				tree.FocusedNode = FindNode(tree.Nodes, "Manual Import"); // the next page, chosen in the open console
+				description = Named<Control>(console.ActiveConfigurationPanel.UIControl, "descriptionLabel").Text;
+			});
+			Assert.Equal("Import users and technicians from the directory now.", description);
+		}
+
 		/// <summary>
 		/// B8: under the demo licence the panel is the manual import (its interval in minutes); Import Now creates the people of the chosen
 		/// groups as users and technicians (technicians without the licence the demo licence lacks), a second run updates them.

@@ -18,6 +18,8 @@ namespace BrariVan.Application.Framework.WinForms
 
 		private readonly MetadataIdCollection _metadataIds = new MetadataIdCollection();
 
+		private bool _loadWhenShown;
+
 		#endregion
 
 		#region Constructors
@@ -137,6 +139,28 @@ namespace BrariVan.Application.Framework.WinForms
 		#endregion
 
 		#region Overrides
+
+		/// <summary>
+		/// As WinForms does, a panel placed under a hidden parent loads once it is shown, after the texts given to it
+		/// meanwhile and after the panels it holds (Mono loads it at once).
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			_loadWhenShown = !Visible;
+			if (!_loadWhenShown)
+				base.OnCreateControl();
+		}
+
+		/// <summary>Loads the panel that waited to be shown, after the panels it holds.</summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (_loadWhenShown && Visible)
+			{
+				_loadWhenShown = false;
+				base.OnCreateControl();
+			}
+		}
 
 		/// <summary>Applies the metadata texts, then binds the data (not in the designer).</summary>
 		protected override void OnLoad(EventArgs e)
