@@ -387,7 +387,7 @@ namespace Tests.Jobs
 				Focus(panel, "FULLNAME", "Sam Secret");
 				Named<Button>(panel, "deleteButton").PerformClick();
 			});
-			Assert.Equal(new[] { "LOGIN", "USERID", "FULLNAME", "EMAIL", "PHONE" }, columns);
+			Assert.Equal(new[] { "LOGIN", "FULLNAME", "EMAIL", "PHONE" }, columns); // the key USERID is loaded, not shown
 			Assert.Equal(0, found); // the password is no column of the view
 		}
 

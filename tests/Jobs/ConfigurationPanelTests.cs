@@ -539,8 +539,11 @@ namespace Tests.Jobs
 		[Fact]
 		public void SystemHealthItemIsSwitchedOffByItsCheckBoxAndTheMonitorRunsOnRequest()
 		{
+			string[] columns = null;
 			InConsole("System Health", delegate(AdministrationConsoleShell console, Control panel)
 			{
+				columns = ClientFixture.Find<BrariVan.Application.Framework.WinForms.BrariVanGrid>(panel)[0].ActiveView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>()
+					.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Select(c => c.FieldName).ToArray();
 				DataGridView table = ClientFixture.Find<DataGridView>(panel)[0];
 				int column = table.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewCheckBoxColumn).Index;
 				table.CurrentCell = table[column, 0];
@@ -562,6 +565,7 @@ namespace Tests.Jobs
 				cycle = Field<Label>(panel, "lastMonitorCycleTimeLabel").Text;
 			});
 
+			Assert.Equal(new[] { "HealthItemName_Local", "ActionRequiredName", "HealthStatusDescr", "IsEnabled", "SupportArticleURL" }, columns);
 			Assert.Equal(4, ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0].GetValue<int>("HealthStatusId"));
 			Assert.Equal("Administrator", ConfigurationSection.Load(SystemHealthMonitorWorkOrderGenerationPanel.SectionName).GetStringParameterValue("AssignedTechnician", true));
 			Assert.Contains(DateTime.Now.Year.ToString(), cycle);

@@ -687,6 +687,9 @@ namespace BrariVan.Application.Framework.WinForms
 				if (!ordered.Exists(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)))
 					ordered.Add(name);
 			}
+			// a computed field is one column, its unbound one, even when the data has the field too
+			if (definition != null)
+				ordered.RemoveAll(n => definition.UnboundFields.Contains(n));
 			_view.BeginUpdate();
 			_view.Columns.Clear();
 			int visibleIndex = 0;

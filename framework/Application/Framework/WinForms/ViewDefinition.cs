@@ -21,8 +21,8 @@ namespace BrariVan.Application.Framework.WinForms
 		/// <summary>The most rows shown; 0 for no limit.</summary>
 		public int MaxRows { get; set; }
 
-		/// <summary>True to hide the key fields.</summary>
-		public bool HideKeyFields { get; set; }
+		/// <summary>True (the default) to hide the key fields.</summary>
+		public bool HideKeyFields { get; set; } = true;
 
 		/// <summary>The key of the view's metadata (captions).</summary>
 		public string MetaDataKey { get; set; }
