@@ -205,6 +205,12 @@ namespace Tests.Jobs
 			Focus(grid, "AD_Technicians.rpt");
 			Click("File", "File.PreviewReport");
 			Assert.Equal(new[] { 1 }, TakePreviews());
+			// Enter previews the focused report and stays on it
+			int row = grid.ActiveView.FocusedRowHandle;
+			typeof(DataGridView).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(ClientFixture.Find<DataGridView>(grid)[0], new object[] { new KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+			Assert.Equal(new[] { 1 }, TakePreviews());
+			Assert.Equal(row, grid.ActiveView.FocusedRowHandle);
 		}
 
 		[Fact]

@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid
 
 		#region Fields
 
-		private readonly DataGridView _table = new DataGridView();
+		private readonly DataGridView _table = new Table();
 		private readonly Label _filterPanel = new Label();
 		private readonly List<GridColumn> _shownColumns = new List<GridColumn>();
 		private readonly List<BaseView> _viewCollection = new List<BaseView>();
@@ -489,6 +489,15 @@ namespace DevExpress.XtraGrid
 		{
 			if (_mainView != null)
 				_mainView.EndUpdate();
+		}
+
+		/// <summary>The table: its KeyDown (the view's) sees a key first, and a key handled there moves nothing.</summary>
+		private class Table : DataGridView
+		{
+			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+			{
+				return e.Handled || base.ProcessDataGridViewKey(e);
+			}
 		}
 	}
 }
