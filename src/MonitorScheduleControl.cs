@@ -329,7 +329,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 		public void SetDescriptionLabel(int metadataId)
 		{
-			descriptionLabel.Text = AdministrationAddIn.Instance.Localizer[metadataId];
+			SetMetadataId(descriptionLabel, metadataId);
 		}
 
 		private void RaiseRequestingMonitorCycle(CancelEventArgs args)

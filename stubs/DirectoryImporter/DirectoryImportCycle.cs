@@ -114,8 +114,8 @@ namespace Stubs.DirectoryImporter
 
 		/// <summary>
 		/// Creates or updates the user or technician of <paramref name="person"/>; null (skipped) when the
-		/// person has no value for the linking field. <paramref name="licensed"/> turns false when the
-		/// allocated licence was not free.
+		/// person has no value for the linking field, or when the other kind holds the person's login.
+		/// <paramref name="licensed"/> turns false when the allocated licence was not free.
 		/// </summary>
 		private static object Import(DBSession session, Administration service, DirectoryAsyncSearchResult person, ImportFieldCollection fields,
 			Dictionary<string, KeyValuePair<Func<object, string>, Setter>> known, LicenseAllocationType allocation, out bool created, ref bool licensed)
@@ -127,6 +127,11 @@ namespace Stubs.DirectoryImporter
 				return null;
 			Func<object, string> keyOf = known[key.FieldName].Key;
 			bool technician = ReferenceEquals(known, _technicianFields);
+			// a login belongs to one technician or one user: a person whose login the other kind holds is skipped
+			ImportField loginField = fields.Cast<ImportField>().FirstOrDefault(f => f.FieldName == "Login" && f.IsMappingEnabled);
+			string login = loginField == null ? null : ValueOf(person, loginField);
+			if (login != null && (technician ? session.Find<User>(u => SameText(u.Login, login)).Any() : session.Find<Technician>(t => SameText(t.Login, login)).Any()))
+				return null;
 			object found = technician
 				? (object)session.Find<Technician>(t => SameText(keyOf(t), keyValue)).FirstOrDefault()
 				: session.Find<User>(u => SameText(keyOf(u), keyValue)).FirstOrDefault();

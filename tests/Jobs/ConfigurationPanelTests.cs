@@ -544,14 +544,19 @@ namespace Tests.Jobs
 		public void SystemHealthItemIsSwitchedOffByItsCheckBoxAndTheMonitorRunsOnRequest()
 		{
 			string[] columns = null;
+			object address = null;
 			InConsole("System Health", delegate(AdministrationConsoleShell console, Control panel)
 			{
-				columns = ClientFixture.Find<BrariVan.Application.Framework.WinForms.BrariVanGrid>(panel)[0].ActiveView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>()
-					.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Select(c => c.FieldName).ToArray();
+				DevExpress.XtraGrid.Views.Base.ColumnView view = (DevExpress.XtraGrid.Views.Base.ColumnView)ClientFixture.Find<BrariVan.Application.Framework.WinForms.BrariVanGrid>(panel)[0].ActiveView;
+				columns = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Select(c => c.FieldName).ToArray();
+				// a handler added after the panel's sees the address the panel looked up, and opens nothing itself
+				((DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit)view.Columns["SupportArticleURL"].RealColumnEdit).OpenLink += (sender, e) => { address = e.EditValue; e.Handled = true; };
 				DataGridView table = ClientFixture.Find<DataGridView>(panel)[0];
+				MethodInfo contentClick = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic);
+				contentClick.Invoke(table, new object[] { new DataGridViewCellEventArgs(table.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewLinkColumn).Index, 0) });
 				int column = table.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewCheckBoxColumn).Index;
 				table.CurrentCell = table[column, 0];
-				typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new DataGridViewCellEventArgs(column, 0) });
+				contentClick.Invoke(table, new object[] { new DataGridViewCellEventArgs(column, 0) });
 				Click(console, "okButton");
 			});
 			InConsole("Work Order Generation", delegate(AdministrationConsoleShell console, Control panel)
@@ -570,6 +575,7 @@ namespace Tests.Jobs
 			});
 
 			Assert.Equal(new[] { "HealthItemName_Local", "ActionRequiredName", "HealthStatusDescr", "IsEnabled", "SupportArticleURL" }, columns);
+			Assert.Equal(ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0]["SupportArticleURL"], address);
 			Assert.Equal(4, ObjectStore.Current.Select("vHealthItem", r => r.Id == 1)[0].GetValue<int>("HealthStatusId"));
 			Assert.Equal("Administrator", ConfigurationSection.Load(SystemHealthMonitorWorkOrderGenerationPanel.SectionName).GetStringParameterValue("AssignedTechnician", true));
 			Assert.Contains(DateTime.Now.Year.ToString(), cycle);

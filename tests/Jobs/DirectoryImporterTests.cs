@@ -2,6 +2,7 @@ namespace Tests.Jobs
 {
 	using System;
 	using System.Collections;
+	using System.Collections.Generic;
 	using System.Linq;
 	using System.Windows.Forms;
 
@@ -279,23 +280,27 @@ namespace Tests.Jobs
 			Assert.Equal("description", Saved.TechnicianFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
 		}
 
-		/// <summary>B8: under the demo licence the Manual Import page, chosen in the open console's tree, shows the manual import's description.</summary>
+		/// <summary>B8: under the demo licence the Manual Import page, chosen in the open console's tree, shows the manual import's description, on every visit.</summary>
 		[Fact]
 		public void ManualImportPageShowsItsDescription()
 		{
-			string description = null;
+			List<string> descriptions = new List<string>();
 			ConfigurationPanelTests.InConsole("Directory Importer", delegate(AdministrationConsoleShell console, Control panel)
 			{
 				TreeList tree = ClientFixture.Find<TreeList>(console)[0];
-				tree.FocusedNode = FindNode(tree.Nodes, "Manual Import"); // the next page, chosen in the open console
-				description = Named<Control>(console.ActiveConfigurationPanel.UIControl, "descriptionLabel").Text;
+				foreach (string page in new[] { "Manual Import", "Directory Importer", "Manual Import" }) // chosen in the open console, then again after another
+				{
+					tree.FocusedNode = FindNode(tree.Nodes, page);
+					if (page == "Manual Import")
+						descriptions.Add(Named<Control>(console.ActiveConfigurationPanel.UIControl, "descriptionLabel").Text);
+				}
 			});
-			Assert.Equal("Import users and technicians from the directory now.", description);
+			Assert.Equal(new[] { "Import users and technicians from the directory now.", "Import users and technicians from the directory now." }, descriptions);
 		}
 
 		/// <summary>
 		/// B8: under the demo licence the panel is the manual import (its interval in minutes); Import Now creates the people of the chosen
-		/// groups as users and technicians (technicians without the licence the demo licence lacks), a second run updates them.
+		/// groups as users and technicians (technicians without the licence the demo licence lacks), a second run updates them; a login taken by the other kind is skipped.
 		/// </summary>
 		[Fact]
 		public void ImportNowCreatesThePeopleOfTheChosenGroupsThenUpdatesThem()
@@ -313,6 +318,7 @@ namespace Tests.Jobs
 				int[] last = tables.Select(t => ObjectStore.Current.Select(t).Select(r => r.Id).DefaultIfEmpty().Max()).ToArray();
 				bool scheduleShown = true;
 				Stubs.Database.Record carol, bob;
+				int[] annKinds;
 				string unit = null;
 				try
 				{
@@ -332,6 +338,9 @@ namespace Tests.Jobs
 					}
 					carol = ObjectStore.Current.Select("User", r => r.GetValue<string>("SelfService.AuthorizationInfo.Internal.UserName") == "carol").Single();
 					bob = ObjectStore.Current.Select("Technician", r => r.GetValue<string>("Login") == "bob").Single();
+					// ann is in both groups: the users' import came first, so her login is a user's and she is no technician
+					annKinds = new[] { ObjectStore.Current.Select("User", r => r.GetValue<string>("SelfService.AuthorizationInfo.Internal.UserName") == "ann").Count,
+						ObjectStore.Current.Select("Technician", r => r.GetValue<string>("Login") == "ann").Count };
 				}
 				finally
 				{
@@ -342,8 +351,9 @@ namespace Tests.Jobs
 
 				Assert.False(scheduleShown);
 				Assert.Equal("minutes", unit);
-				Assert.True(Logged("3 users and 2 technicians created, 0 updated, 0 skipped; 2 licences were not free"));
-				Assert.True(Logged("0 users and 0 technicians created, 5 updated"));
+				Assert.True(Logged("3 users and 1 technicians created, 0 updated, 1 skipped; 1 licences were not free"));
+				Assert.True(Logged("0 users and 0 technicians created, 4 updated, 1 skipped"));
+				Assert.Equal(new[] { 1, 0 }, annKinds);
 				Assert.Equal("Carol King", carol["FullName"]);
 				Assert.Equal("carol@example.org", carol["Email.Address"]);
 				Assert.Equal("Bob Stone", bob["Name"]);

@@ -185,6 +185,7 @@ namespace Tests.Jobs
 				texts.AddRange(ClientFixture.Find<Label>(wizard).Select(l => l.Text));
 			});
 
+			Assert.Contains("Select the directory groups of technicians to import.", texts);
 			Assert.Contains("Select the directory groups of users to import.", texts);
 			Assert.Contains("Named Licenses", texts);
 			Assert.Contains("Concurrent Licenses", texts);

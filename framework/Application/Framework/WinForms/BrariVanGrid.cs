@@ -11,6 +11,7 @@ namespace BrariVan.Application.Framework.WinForms
 	using BrariVan.Core.Credential;
 	using BrariVan.Core.DataAccess;
 	using DevExpress.Data;
+	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraGrid;
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Localization;
@@ -716,6 +717,9 @@ namespace BrariVan.Application.Framework.WinForms
 					// a computed check column is ticked in place; the other columns stay read-only
 					if (column.UnboundType == UnboundColumnType.Boolean)
 						_view.OptionsBehavior.Editable = true;
+					// a computed web-address field (its name ends in URL) is a link that opens on a click
+					if (field.FieldName.EndsWith("URL", StringComparison.OrdinalIgnoreCase))
+						column.ColumnEdit = new RepositoryItemHyperLinkEdit();
 					column.Visible = true;
 					column.VisibleIndex = visibleIndex++;
 				}
