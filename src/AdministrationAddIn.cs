@@ -320,14 +320,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			{
 			    byte[] imageBytes = adminMgr.GetFileAttachment(repositoryName, Id, imageName);
 				// The stream stays open until the using block ends, so Image.FromStream can finish
-				// reading the encoded bytes before it is disposed; the returned Image is built
-				// while the stream is still open.
+				// reading the encoded bytes before it is disposed; the returned Image is a copy
+				// that does not depend on the stream.
 				MemoryStream imageStream = new MemoryStream(imageBytes, 0, imageBytes.Length);
 
 			    using (imageStream)
+			    using (Image image = Image.FromStream(imageStream, true))
 			    {
-			        Image image = Image.FromStream(imageStream, true);
-			        return image;
+			        return new Bitmap(image);
 			    }
 			}
 		}
