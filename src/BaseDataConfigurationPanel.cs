@@ -96,9 +96,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
       if( _viewDefinition != null )
       {
-        // This line reads _deleteCommand directly, so a view definition needs a delete command
-        // too.
-        baseDataGrid.MultiSelect = _deleteCommand.SupportsMultiDelete;
+        // Multi-select is allowed only when a delete command is given and supports multi-delete.
+        baseDataGrid.MultiSelect = _deleteCommand != null && _deleteCommand.SupportsMultiDelete;
         // The view key is built from the table name, so each lookup table keeps its own grid
         // settings, e.g. "BaseDataGrid.Priority".
         baseDataGrid.ViewKey = "BaseDataGrid." + _viewDefinition.TableName;
@@ -193,9 +192,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         }
       }
 
-      // This runs on every bind, but the command objects exist only after SetUpCommands, so a
-      // panel with no view definition reaches here with them still null.
-      UpdateCommandState();
+      // This runs on every bind once the command objects exist; they are created only in
+      // SetUpCommands, so a panel with no view definition skips it.
+      if( _initialized )
+      {
+        UpdateCommandState();
+      }
     }
 
     private void SetUpCommands()
@@ -308,9 +310,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
       _deleteBaseDataCommand.EntityId = id;
       _deleteBaseDataCommand.ValidateCommandState();
-      // Delete stays enabled only when edit is: with several rows selected enableEdit is false, so
-      // delete is off for a multi-row selection even when the grid allows multi-select.
-      _deleteBaseDataCommand.Enabled &= enableEdit;
+      // Delete stays enabled when edit is, or for a multi-row selection when the grid allows
+      // multi-select.
+      _deleteBaseDataCommand.Enabled &= enableEdit || ( ids.Length > 1 && baseDataGrid.MultiSelect );
     }
 
     #region Utilities 

@@ -171,7 +171,7 @@ namespace Tests.Jobs
 		[Fact]
 		public void E2LocationsAreAddedEditedAndDeletedAndDuplicatesRefused()
 		{
-			string[] added = null, edited = null, deleted = null;
+			string[] added = null, edited = null, deleted = null, multiDeleted = null;
 			System.Collections.Generic.List<string> changes = new System.Collections.Generic.List<string>();
 			EventHandler<LocationChangeEventArgs> listener = (o, e) => changes.Add(Convert.ToInt32(e.EditableObjectChangeType) + " " + e.Location.Name);
 			Module.Events.LocationChange += listener;
@@ -185,6 +185,14 @@ namespace Tests.Jobs
 				edited = Column(panel, "NAME");
 				Named<Button>(panel, "deleteButton").PerformClick();
 				deleted = Column(panel, "NAME");
+				// Two rows selected together are deleted together.
+				Through<LocationDialog>(panel, "addButton", d => Named<Control>(d, "locationTextBox").Text = "Oslo");
+				Through<LocationDialog>(panel, "addButton", d => Named<Control>(d, "locationTextBox").Text = "Rome");
+				DataGridView table = ClientFixture.Find<DataGridView>(Grid(panel))[0];
+				table.Rows[Array.IndexOf(Column(panel, "NAME"), "Oslo")].Selected = true;
+				table.Rows[Array.IndexOf(Column(panel, "NAME"), "Rome")].Selected = true;
+				Named<Button>(panel, "deleteButton").PerformClick();
+				multiDeleted = Column(panel, "NAME");
 			});
 			Assert.Single(added, "Berlin");
 			Assert.Equal("A location with this name already exists.", _client.Messages[0].Trim());
@@ -192,7 +200,10 @@ namespace Tests.Jobs
 			Assert.DoesNotContain("Berlin", edited);
 			Assert.DoesNotContain("Bonn", deleted);
 			Module.Events.LocationChange -= listener;
-			Assert.Equal(new[] { (int)EditableObjectChangeType.New + " Berlin", (int)EditableObjectChangeType.Update + " Bonn", (int)EditableObjectChangeType.Deleted + " Bonn" }, changes);
+			Assert.DoesNotContain("Oslo", multiDeleted);
+			Assert.DoesNotContain("Rome", multiDeleted);
+			Assert.Equal(new[] { (int)EditableObjectChangeType.New + " Berlin", (int)EditableObjectChangeType.Update + " Bonn", (int)EditableObjectChangeType.Deleted + " Bonn",
+				(int)EditableObjectChangeType.New + " Oslo", (int)EditableObjectChangeType.New + " Rome", (int)EditableObjectChangeType.Deleted + " Oslo", (int)EditableObjectChangeType.Deleted + " Rome" }, changes);
 		}
 
 		[Fact]
