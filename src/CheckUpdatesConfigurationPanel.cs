@@ -76,6 +76,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // id -1.
             _lastRunBrariVanLabel.Text = BuildScanDate(_checkUpdatesConfiguration.LastRun,_lastRunText);
             _nextRunBrariVanLabel.Text = BuildScanDate(_checkUpdatesConfiguration.NextRun, _nextRunText);
+            _nextScanValue = _checkUpdatesConfiguration.NextRun;
             
             // The next-run date is shown only while checks are enabled. The last-run date always
             // stays visible.

@@ -200,6 +200,15 @@ namespace Tests.Jobs
 			Assert.Equal(3, updates.Interval);
 			DateTime nextRun = new DateTime(1899, 12, 30).AddDays(updates.NextRun);
 			Assert.InRange(nextRun, DateTime.Now.AddDays(3).AddMinutes(-5), DateTime.Now.AddDays(3).AddMinutes(1));
+
+			// Changing only the work-order check box keeps the stored next run.
+			InConsole("Check for Updates", delegate(AdministrationConsoleShell console, Control panel)
+			{
+				CheckBox workOrder = Field<CheckBox>(panel, "_workOrderCreationBrariVanCheckBox");
+				workOrder.Checked = !workOrder.Checked;
+				Click(console, "okButton");
+			});
+			Assert.Equal(updates.NextRun, Administration.ConfigurationManager.GetCheckUpdatesConfiguration(TDE.Credentials).NextRun);
 		}
 
 		[Fact]
