@@ -198,10 +198,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         {
             if (Panel == null)
             {
-                Panel = _configurationPanelFactory.GetPanel(this);
-                // Runs after PanelCreated has fired, so event handlers cannot rely on the panel's
-                // ConfigurationPanelDescriptor already being set.
-                Panel.ConfigurationPanelDescriptor = this;
+                IConfigurationPanel panel = _configurationPanelFactory.GetPanel(this);
+                if (panel != null)
+                {
+                    Panel = panel;
+                    // Runs after PanelCreated has fired, so event handlers cannot rely on the panel's
+                    // ConfigurationPanelDescriptor already being set.
+                    Panel.ConfigurationPanelDescriptor = this;
+                }
             }
 
             return Panel;
