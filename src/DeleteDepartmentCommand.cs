@@ -81,6 +81,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
                     // Store the departments deleted
                     Dictionary<int, string> departmentsDeleted = new Dictionary<int, string>(entityIDs.Length);
+                    List<Department> deletedDepartments = new List<Department>(entityIDs.Length);
 
                     dbSession.BeginTransaction();
 
@@ -96,13 +97,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                             // repeated id throws from Dictionary.Add and leaves this method
                             // uncaught.
                             departmentsDeleted.Add(department.Id, department.Name);
-                            // Raised per department before the commit, so listeners may see a
-                            // deletion that is later rolled back.
-                            RaiseBaseDataDeleted(department);
+                            // Kept so the deletion can be announced once the commit succeeds.
+                            deletedDepartments.Add(department);
                         }
 
                         dbSession.SaveChanges();
                         dbSession.CommitTransaction();
+                        foreach (Department deletedDepartment in deletedDepartments)
+                            RaiseBaseDataDeleted(deletedDepartment);
                     }
                     catch (ProviderException)
                     {
