@@ -81,6 +81,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
                     // Store the locations deleted
                     Dictionary<int, string> locationsDeleted = new Dictionary<int, string>(entityIDs.Length);
+                    List<Location> deletedLocations = new List<Location>(entityIDs.Length);
 
                     dbSession.BeginTransaction();
 
@@ -96,13 +97,15 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                             // uncaught.
                             locationsDeleted.Add(location.Id, location.Name);
                             AdministrationAddIn.Instance.AdministrationModule.Service.DeleteLocation(dbSession, location);
-                            // Raised per location before the commit, so listeners may see a
-                            // deletion that is later rolled back.
-                            RaiseBaseDataDeleted(location);
+                            // Deletion events are raised only after the commit succeeds.
+                            deletedLocations.Add(location);
                         }
 
                         dbSession.SaveChanges();
                         dbSession.CommitTransaction();
+
+                        foreach (Location deletedLocation in deletedLocations)
+                            RaiseBaseDataDeleted(deletedLocation);
                     }
                     catch (ProviderException)
                     {
