@@ -202,7 +202,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			this.toAddressTextBox.LabelPosition = BrariVan.Application.Framework.WinForms.LabelPosition.Left;
 			this.toAddressTextBox.Margin = new System.Windows.Forms.Padding(3, 3, 5, 3);
 			this.toAddressTextBox.Name = "toAddressTextBox";
-			this.toAddressTextBox.IsRequired = true;
+			this.toAddressTextBox.IsRequired = false;
 			this.toAddressTextBox.Size = new System.Drawing.Size(609, 20);
 			this.toAddressTextBox.TabIndex = 0;
 			// 
