@@ -137,7 +137,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// </summary>
         private void departmentNoComboBox_Parse(object sender, ConvertEventArgs e)
         {
-            if (e.Value == this.departmentNoComboBox.NullListItem)
+            if (e.Value == null || e.Value == this.departmentNoComboBox.NullListItem)
             {
                 e.Value = null;
             }
