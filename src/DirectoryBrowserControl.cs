@@ -286,7 +286,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 		{
 			TreeListNode node = dirTreeView.FocusedNode;
 			// The root cannot be chosen. Only nodes below it can be imported.
-			return node != null && node.ParentNode != null;
+			return node != null && node.ParentNode != null && node.Tag != null;
 		}
 
 		private void OnAfterFocusNode(object sender, NodeEventArgs e)
@@ -491,7 +491,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			// Strips the search base plus its separating comma from the end of the path, e.g.
 			// "CN=Ann,OU=Staff,DC=x,DC=y" with base "DC=x,DC=y" (9 chars) removes 10 characters
 			// and leaves "CN=Ann,OU=Staff". This assumes the path really ends with ",basePath"; a
-			// path no longer than the base makes Remove throw.
+			// path no longer than the base yields an empty string.
+			if (path.Length <= basePath.Length)
+				return string.Empty;
 			return path.Remove(path.Length - basePath.Length - 1);
 		}
 
@@ -586,6 +588,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			if (node == null)
 				return null;
 			BrariVan.Core.DirectoryImporter.DirectoryAsyncSearchResult info = node.Tag as BrariVan.Core.DirectoryImporter.DirectoryAsyncSearchResult;
+			if (info == null)
+				return null;
 			// we might have to strip the filter from the original path
 			string entryPath;
 			string entryFilter;
