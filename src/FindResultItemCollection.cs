@@ -114,12 +114,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			{
 				return null;
 			}
+			CurrentItemIndex -= 2;
 			if (CurrentItemIndex < 0 || CurrentItemIndex >= Count)
 			{
 				CurrentItemIndex = Count - 1;
 			}
-			// The index can drop to -1 here, which makes the next call wrap to the last item.
-			return this[CurrentItemIndex--];
+			// The index is left one past the item returned, as Next leaves it, and wraps to the last item before the first.
+			return this[CurrentItemIndex++];
 		}
 		public void Sort()
 		{
