@@ -485,13 +485,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration {
         }
 
         /// <summary>
-        /// This expects a culture name containing a hyphen and keeps only the part before it, so
-        /// "fr-CA" gives "fr". A name without a hyphen makes IndexOf return -1, and Substring then
-        /// throws ArgumentOutOfRangeException.
+        /// This keeps only the part of the culture name before its hyphen, so
+        /// "fr-CA" gives "fr". A name without a hyphen, such as "en", is returned
+        /// whole.
         /// </summary>
         private static string GetLanguageCode() {
             var language = Localization.ConfigurationManager.GetTechnicianLanguageConfiguration(TDE.Session.PrincipalName).LanguagePreference;
-            var languageCode = language.CultureName.Substring(0, language.CultureName.IndexOf("-"));
+            var hyphenIndex = language.CultureName.IndexOf("-");
+            var languageCode = hyphenIndex < 0 ? language.CultureName : language.CultureName.Substring(0, hyphenIndex);
             return languageCode;
         }
 
