@@ -171,8 +171,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 var selectedLanguage = languageConfiguration.LanguagePreference;
 
                 // Keeps the part of the culture name before the first hyphen, so "en-US" gives
-                // "en"; a name with no hyphen makes IndexOf return -1 and Substring throw.
-                LanguageCode = selectedLanguage.CultureName.Substring(0, selectedLanguage.CultureName.IndexOf("-"));
+                // "en"; a name with no hyphen is used whole.
+                int hyphenIndex = selectedLanguage.CultureName.IndexOf("-");
+                LanguageCode = hyphenIndex < 0 ? selectedLanguage.CultureName : selectedLanguage.CultureName.Substring(0, hyphenIndex);
                 LanguageId = selectedLanguage.TranslatId.ToString();
 
 
