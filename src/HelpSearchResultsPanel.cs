@@ -50,7 +50,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             'http://www.w3.org/TR/html4/loose.dtd'>
             <html>
             <head>
-            <meta http-equiv='Content-Type' content='text/html; charset=iso-8859-1'>
+            <meta http-equiv='Content-Type' content='text/html; charset=utf-8'>
             <title></title>
             <style>
             <!--
@@ -357,11 +357,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         }
 
         /// <summary>
-        /// The page is written as UTF-32, whatever charset its meta tag declares.
+        /// The page is written as UTF-8, the charset its meta tag declares.
         /// </summary>
         private byte[] StrToByteArray(string str)
         {
-            UTF32Encoding encoding = new UTF32Encoding();
+            UTF8Encoding encoding = new UTF8Encoding();
             return encoding.GetBytes(str);
         }
 
