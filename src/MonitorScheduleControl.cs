@@ -393,6 +393,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 		private void StartMonitorThread()
 		{
+			// A watcher that is still polling keeps watching the monitor; a second one is not
+			// started.
+			if (_monitorWatcher != null)
+			{
+				return;
+			}
+
 			string name = MonitorName + "Watcher";
 			// The control itself is the IThreadable, so the worker runs Run below on its own
 			// thread.
