@@ -108,7 +108,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			if (string.Compare(e.Column.FieldName, "StartDate", true) == 0)
 			{
 				if (e.Value is DateTime)
-					e.DisplayText = ((DateTime)e.Value).ToUniversalTime().ToShortDateString();
+					e.DisplayText = ((DateTime)e.Value).ToShortDateString();
 				return;
 			}
 		}
