@@ -263,13 +263,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                                                                                   ReportingCommand.ActiveModule);
 
                         // The list key is the bare file name, for example "Sales.rpt" from
-                        // "C:\r\Sales.rpt". The stored report, however, is added under the full
-                        // path.
+                        // "C:\r\Sales.rpt". The stored report is added under the same key.
                         string key = System.IO.Path.GetFileName(dlg.SelectedReportFile);
                         Reports.AddProxy(reportConfig, key);
                         // Runs after AddProxy, so if storing fails the list already holds a proxy
                         // for the report.
-                        reporting.AddReport(dlg.SelectedReportFile, ReportSource.Plugin, System.IO.File.ReadAllBytes(dlg.SelectedReportFile));
+                        reporting.AddReport(key, ReportSource.Plugin, System.IO.File.ReadAllBytes(dlg.SelectedReportFile));
                     }
 
 
