@@ -403,7 +403,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             // When the module name is empty or there are no reports, the three default items are
             // all left visible.
-            if (!string.IsNullOrEmpty(moduleName) && ReportsRegistry.Count != 0)
+            if (!string.IsNullOrEmpty(moduleName) && ReportsAreLoaded && ReportsRegistry.Count != 0)
             {
                 // The check runs after the add, so up to 16 report items can appear before the
                 // loop breaks.
