@@ -115,7 +115,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 UserSynchArgs commandArgs = args as UserSynchArgs;
                 string password = TDE.Session.ClientPassword;
                 if(!string.IsNullOrEmpty(password))
-                    ComponentEncryption.DecryptData(TDE.Session.ClientPassword);
+                    password = ComponentEncryption.DecryptData(TDE.Session.ClientPassword);
      
                 if (commandArgs != null && commandArgs.WizardMode)
                 {
