@@ -89,6 +89,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             _securityRole = securityRole;
             InitializeComponent();
             InitializeTabs();
+            SetSecurityRoleForDependents(_securityRole);
         }
 
         #endregion
