@@ -56,6 +56,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         public bool TestUserLoginInAD(string userNamePath, string userPassword)
         {
             string userName = ExtractUserName(userNamePath);
+            if (string.IsNullOrEmpty(userPassword))
+                return false;
 
             // A null path binds to the default directory of the current domain, using the supplied
             // credentials for the bind.
