@@ -810,10 +810,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration {
         private LanguageDetailCollection _languageDetailInfoCollection;
         private BrariVanForm _parentForm;
         /// <summary>
-        /// This field is static, so every instance of the panel shares the user assigned by the
-        /// most recently constructed one.
+        /// The user edited by this instance of the panel.
         /// </summary>
-        private static User _user;
+        private User _user;
         private System.ComponentModel.IContainer components;
         private BrariVanGroupBox _brariVanGroupBoxContactInfo;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
