@@ -39,7 +39,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 		#endregion
 
 		#region DestroyIcon
-		[DllImport("shell32.dll")]
+		[DllImport("user32.dll")]
 		public static extern IntPtr DestroyIcon(IntPtr hIcon);
 		#endregion
 
