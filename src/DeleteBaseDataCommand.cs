@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 using BrariVan.Application.Framework.WinForms;
@@ -38,6 +39,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// </summary>
         private int _entityId = -1;
         private int[] _entityIDs;
+        private List<object> _deletedEntities = new List<object>();
 
         #endregion Declarations
 
@@ -171,6 +173,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                             // Every delete in the batch runs in one transaction, so a failure on
                             // any id rolls back all of them.
                             dbSession.BeginTransaction();
+                            _deletedEntities.Clear();
 
                             // If it's a multidelete, then get the entities that the user wants deleted.
                             if (EntityIDs != null)
@@ -193,6 +196,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                             dbSession.SaveChanges();
                             
                             dbSession.CommitTransaction();
+                            foreach (object deletedEntity in _deletedEntities)
+                                RaiseBaseDataDeleted(deletedEntity);
                         }
                         catch (ProviderException)
                         {
@@ -282,9 +287,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                    service,
                    new object[] { dbSession, entity });
 
-                // Listeners are told about each entity as soon as it is deleted, before the
-                // transaction commits.
-                RaiseBaseDataDeleted(entity);
+                // Listeners are told about each entity once the transaction commits.
+                _deletedEntities.Add(entity);
             }
             catch (Exception)
             {
