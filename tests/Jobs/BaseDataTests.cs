@@ -13,7 +13,7 @@ namespace Tests.Jobs
 	using Xunit;
 	using static Tests.Jobs.ClientFixture;
 
-	/// <summary>The base data jobs (E1–E12): Tools &gt; Admin Console &gt; Base Data, the grids and their dialogs.</summary>
+	/// <summary>The base data jobs: Tools &gt; Admin Console &gt; Base Data, the grids and their dialogs.</summary>
 	[Collection("Client")]
 	public class BaseDataTests
 	{
@@ -128,7 +128,7 @@ namespace Tests.Jobs
 		#endregion
 
 		[Fact]
-		public void E1DepartmentsAreAddedEditedAndDeletedAndDuplicatesRefused()
+		public void DepartmentsAreAddedEditedAndDeletedAndDuplicatesRefused()
 		{
 			string[] added = null, edited = null, deleted = null;
 			InPanel("Departments", delegate(BaseDataConfigurationPanel panel)
@@ -151,7 +151,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E1ADepartmentHeadPickedFromTheUserListIsSaved()
+		public void ADepartmentHeadPickedFromTheUserListIsSaved()
 		{
 			Run<UserDialog>(Module.Commands["NewUser"], d => Named<Control>(d, "fullNameTextBox").Text = "Hanna Head");
 			string[] heads = null;
@@ -169,7 +169,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E2LocationsAreAddedEditedAndDeletedAndDuplicatesRefused()
+		public void LocationsAreAddedEditedAndDeletedAndDuplicatesRefused()
 		{
 			string[] added = null, edited = null, deleted = null, multiDeleted = null;
 			System.Collections.Generic.List<string> changes = new System.Collections.Generic.List<string>();
@@ -207,7 +207,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E8VendorsAreAddedEditedAndDeleted()
+		public void VendorsAreAddedEditedAndDeleted()
 		{
 			string[] added = null, edited = null, deleted = null;
 			InPanel("Vendors", delegate(BaseDataConfigurationPanel panel)
@@ -227,7 +227,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E3PoliciesAreEditedAndNewOrDeleteStopAtTheSecurityRoleLicence()
+		public void PoliciesAreEditedAndNewOrDeleteStopAtTheSecurityRoleLicence()
 		{
 			bool addEnabled = true, deleteEnabled = true;
 			string[] names = null, described = null;
@@ -250,7 +250,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E4TechniciansAreAddedEditedAndDeletedAndDuplicateLoginsRefused()
+		public void TechniciansAreAddedEditedAndDeletedAndDuplicateLoginsRefused()
 		{
 			string[] added = null, edited = null, deleted = null;
 			int charts = -1;
@@ -283,14 +283,14 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E4ADuplicateTechnicianNameIsRefusedWithAReadableMessage()
+		public void ADuplicateTechnicianNameIsRefusedWithAReadableMessage()
 		{
 			InPanel("Technicians", panel => Through<TechnicianDialog>(panel, "addButton", d => Named<Control>(d, "nameLabeledTextBox").Text = "Administrator"));
 			Assert.Equal("A technician with this name already exists.", _client.Messages[0].Trim());
 		}
 
 		[Fact]
-		public void E4AnEditedTechnicianKeepsItsPassword()
+		public void AnEditedTechnicianKeepsItsPassword()
 		{
 			string stored = null;
 			InPanel("Technicians", delegate(BaseDataConfigurationPanel panel)
@@ -310,7 +310,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E4CancellingTheSignedInTechniciansDialogClosesIt()
+		public void CancellingTheSignedInTechniciansDialogClosesIt()
 		{
 			bool open = true;
 			InPanel("Technicians", delegate(BaseDataConfigurationPanel panel)
@@ -327,7 +327,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E5TechnicianLicencesChangeInBatchButNeverOnesOwnToNone()
+		public void TechnicianLicencesChangeInBatchButNeverOnesOwnToNone()
 		{
 			string[] own = null, other = null;
 			int licenceItems = -1;
@@ -357,7 +357,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E6UsersAreAddedEditedAndDeleted()
+		public void UsersAreAddedEditedAndDeleted()
 		{
 			string[] added = null, edited = null, deleted = null;
 			InPanel("Users", delegate(BaseDataConfigurationPanel panel)
@@ -377,7 +377,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E6TheUsersGridAndTheUserSearchHaveTheViewsColumnsOnly()
+		public void TheUsersGridAndTheUserSearchHaveTheViewsColumnsOnly()
 		{
 			string[] columns = null;
 			int found = -1;
@@ -403,7 +403,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E7SelfServiceInclusionIsNotOfferedUnderTheDemoLicence()
+		public void SelfServiceInclusionIsNotOfferedUnderTheDemoLicence()
 		{
 			int items = -1;
 			InPanel("Users", panel => items = Grid(panel).ContextMenuStrip.Items.Count);
@@ -411,7 +411,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E9NetworksAreAddedAndEditedAndDuplicatesRefused()
+		public void NetworksAreAddedAndEditedAndDuplicatesRefused()
 		{
 			Run<NetworkDialog>(Module.Commands["NewNetwork"], d => Named<Control>(d, "networkTextBox").Text = "LAN");
 			Run<NetworkDialog>(Module.Commands["NewNetwork"], d => Named<Control>(d, "networkTextBox").Text = "LAN");
@@ -425,7 +425,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E10UserLookupValuesAreAddedAndEditedAndDuplicatesRefused()
+		public void UserLookupValuesAreAddedAndEditedAndDuplicatesRefused()
 		{
 			NewUserLookup4Command add = new NewUserLookup4Command(Module);
 			Run<UserLookupCommonDialog<UserLookup4>>(add, d => Named<Control>(d, "valueTextBox").Text = "Gold");
@@ -440,7 +440,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E11SearchFindsADepartmentAndTurnsTheRowIntoIt()
+		public void SearchFindsADepartmentAndTurnsTheRowIntoIt()
 		{
 			Run<DepartmentDialog>(Module.Commands["NewDepartment"], d => Named<Control>(d, "departmentNameTextBox").Text = "Research");
 			ApplicationCommand search = Module.Commands["SearchDepartments"];
@@ -456,7 +456,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E1DepartmentNumbersAreAddedAndOfferedToDepartments()
+		public void DepartmentNumbersAreAddedAndOfferedToDepartments()
 		{
 			string[] numbers = null;
 			object offered = null;
@@ -475,7 +475,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E12ALocationIsAddedOnTheFlyFromTheDepartmentDialog()
+		public void ALocationIsAddedOnTheFlyFromTheDepartmentDialog()
 		{
 			object selected = null;
 			Run<DepartmentDialog>(Module.Commands["NewDepartment"], delegate(DepartmentDialog d)
@@ -495,7 +495,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E12ADepartmentNumberAddedOnTheFlyIsStoredAsTyped()
+		public void ADepartmentNumberAddedOnTheFlyIsStoredAsTyped()
 		{
 			object selected = null;
 			Run<DepartmentDialog>(Module.Commands["NewDepartment"], delegate(DepartmentDialog d)
@@ -513,7 +513,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E12ADepartmentHeadAddedOnTheFlyIsChosenAndTheDepartmentSaved()
+		public void ADepartmentHeadAddedOnTheFlyIsChosenAndTheDepartmentSaved()
 		{
 			Run<LocationDialog>(Module.Commands["NewLocation"], d => Named<Control>(d, "locationTextBox").Text = "Zug");
 			Run<LocationDialog>(Module.Commands["NewLocation"], d => Named<Control>(d, "locationTextBox").Text = "Aarau");
@@ -561,7 +561,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E12ChoosingADepartmentFillsItsNumberInTheUserDialog()
+		public void ChoosingADepartmentFillsItsNumberInTheUserDialog()
 		{
 			Run<DepartmentNumberDialog>(Module.Commands["NewDepartmentNumber"], d => Named<Control>(d, "departmentNoTextBox").Text = "D-200");
 			Run<DepartmentDialog>(Module.Commands["NewDepartment"], delegate(DepartmentDialog d)
@@ -585,7 +585,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E6ASecondUserWithTheSameLoginIsRefused()
+		public void ASecondUserWithTheSameLoginIsRefused()
 		{
 			for (int i = 0; i < 2; i++)
 				Run<UserDialog>(Module.Commands["NewUser"], delegate(UserDialog d)
@@ -598,7 +598,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E6ANewUserDialogChoosesNoDepartmentAfterAnEarlierOne()
+		public void ANewUserDialogChoosesNoDepartmentAfterAnEarlierOne()
 		{
 			Run<DepartmentDialog>(Module.Commands["NewDepartment"], d => Named<Control>(d, "departmentNameTextBox").Text = "Preset");
 			object[] chosen = new object[2];
@@ -613,10 +613,10 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void E11TheSearchToolStripShowsTheDepartmentsFound()
+		public void TheSearchToolStripShowsTheDepartmentsFound()
 		{
 			Run<DepartmentDialog>(Module.Commands["NewDepartment"], d => Named<Control>(d, "departmentNameTextBox").Text = "Findme");
-			using (BrariVanSearchToolStripPanel panel = new BrariVanSearchToolStripPanel("E11"))
+			using (BrariVanSearchToolStripPanel panel = new BrariVanSearchToolStripPanel("DepartmentSearch"))
 			{
 				panel.ToolStrip.Items.OfType<ToolStripTextBox>().Single().Text = "Findme";
 				panel.ToolStrip.Items.OfType<ToolStripButton>().Single().PerformClick();

@@ -29,7 +29,7 @@ namespace Tests.Jobs
 	using Xunit;
 	using static Tests.Jobs.ClientFixture;
 
-	/// <summary>The console's configuration panels (B1–B4, B9–B15) and logs (C1, C2): Tools &gt; Admin Console &gt; the panel.</summary>
+	/// <summary>The console's configuration panels and logs: Tools &gt; Admin Console &gt; the panel.</summary>
 	[Collection("Client")]
 	public class ConfigurationPanelTests
 	{
@@ -645,7 +645,7 @@ namespace Tests.Jobs
 			Assert.False(detailsEnabledAfter);
 		}
 
-		/// <summary>C2: an audit-trail panel as another add-in subclasses it, over a table of the store.</summary>
+		/// <summary>An audit-trail panel as another add-in subclasses it, over a table of the store.</summary>
 		private sealed class LocationAutoLogPanel : AutoLogAdminConsolePanel
 		{
 			public LocationAutoLogPanel()
@@ -673,7 +673,7 @@ namespace Tests.Jobs
 			}
 		}
 
-		/// <summary>C2: a subclass added under Auto Log lists its table's changes; View details is behind the audit-trail licence, which the demo licence lacks.</summary>
+		/// <summary>A subclass added under Auto Log lists its table's changes; View details is behind the audit-trail licence, which the demo licence lacks.</summary>
 		[Fact]
 		public void AuditTrailPanelListsItsTableAndKeepsDetailsBehindTheLicence()
 		{

@@ -22,7 +22,7 @@ namespace Tests.Jobs
 			_client.Reopen();
 		}
 
-		/// <summary>... also after Reporting › See Also › Report Schedules, with no panel chosen (A1).</summary>
+		/// <summary>... also after Reporting › See Also › Report Schedules, with no panel chosen.</summary>
 		[Fact]
 		public void ToolsAdminConsoleOpensTheConsoleWithItsTree()
 		{

@@ -15,7 +15,7 @@ namespace Tests.Jobs
 	using Xunit;
 	using static Tests.Jobs.ClientFixture;
 
-	/// <summary>The directory importer in the Administration Console (B5–B8), on the directory of stubs/Directory.</summary>
+	/// <summary>The directory importer in the Administration Console, on the directory of stubs/Directory.</summary>
 	[Collection("Client")]
 	public class DirectoryImporterTests
 	{
@@ -101,7 +101,7 @@ namespace Tests.Jobs
 
 		#endregion
 
-		/// <summary>B5: server and login entered, Test Login, Apply.</summary>
+		/// <summary>Server and login entered, Test Login, Apply.</summary>
 		[Fact]
 		public void DirectoryLocationIsTestedAndSaved()
 		{
@@ -128,7 +128,7 @@ namespace Tests.Jobs
 			}
 		}
 
-		/// <summary>B5: in the Browse dialog, Find opens the tree down to the entry found and focuses it; with more matches it becomes Find Next.</summary>
+		/// <summary>In the Browse dialog, Find opens the tree down to the entry found and focuses it; with more matches it becomes Find Next.</summary>
 		[Fact]
 		public void BrowseFindFocusesTheEntryFound()
 		{
@@ -162,7 +162,7 @@ namespace Tests.Jobs
 			}
 		}
 
-		/// <summary>B5 rule: choosing Active Directory replaces the (default) LDAP field mappings by Active Directory's.</summary>
+		/// <summary>Choosing Active Directory replaces the (default) LDAP field mappings by Active Directory's.</summary>
 		[Fact]
 		public void ChangingTheDirectoryTypeResetsTheMappings()
 		{
@@ -184,7 +184,7 @@ namespace Tests.Jobs
 			Assert.Equal("uid", Saved.UserFields.Cast<ImportField>().First(f => f.IsKeyField).ExternalName);
 		}
 
-		/// <summary>B5: choosing Active Directory over a stored LDAP location does not take the domain controller box's caption as the server.</summary>
+		/// <summary>Choosing Active Directory over a stored LDAP location does not take the domain controller box's caption as the server.</summary>
 		[Fact]
 		public void ActiveDirectoryServerIsNotTheBoxCaption()
 		{
@@ -199,7 +199,7 @@ namespace Tests.Jobs
 			Assert.NotEqual(BrariVan.Core.Localization.Localization.GetDefaultLocalizer().GetLabelLocalized(6949), Saved.Location);
 		}
 
-		/// <summary>B5 rule: what Test Login reports for a wrong password, a closed port and no server.</summary>
+		/// <summary>What Test Login reports for a wrong password, a closed port and no server.</summary>
 		[Fact]
 		public void TestLoginTellsWrongPasswordFromAMissingServer()
 		{
@@ -211,7 +211,7 @@ namespace Tests.Jobs
 			}
 		}
 
-		/// <summary>B6: the licence landing page offers to order licences; a directory group added to the technician licences (the demo licence offers no licence), saved; the same group again is refused.</summary>
+		/// <summary>The licence landing page offers to order licences; a directory group added to the technician licences (the demo licence offers no licence), saved; the same group again is refused.</summary>
 		[Fact]
 		public void TechnicianGroupIsAllocatedOnceAndSaved()
 		{
@@ -251,7 +251,7 @@ namespace Tests.Jobs
 			}
 		}
 
-		/// <summary>B7: a source attribute changed in the mapping grid, saved and read back.</summary>
+		/// <summary>A source attribute changed in the mapping grid, saved and read back.</summary>
 		[Fact]
 		public void FieldMappingIsSavedAndReloaded()
 		{
@@ -280,7 +280,7 @@ namespace Tests.Jobs
 			Assert.Equal("description", Saved.TechnicianFields.Cast<ImportField>().First(f => f.FieldName == "Title").ExternalName);
 		}
 
-		/// <summary>B8: under the demo licence the Manual Import page, chosen in the open console's tree, shows the manual import's description, on every visit.</summary>
+		/// <summary>Under the demo licence the Manual Import page, chosen in the open console's tree, shows the manual import's description, on every visit.</summary>
 		[Fact]
 		public void ManualImportPageShowsItsDescription()
 		{
@@ -299,7 +299,7 @@ namespace Tests.Jobs
 		}
 
 		/// <summary>
-		/// B8: under the demo licence the panel is the manual import (its interval in minutes); Import Now creates the people of the chosen
+		/// Under the demo licence the panel is the manual import (its interval in minutes); Import Now creates the people of the chosen
 		/// groups as users and technicians (technicians without the licence the demo licence lacks), a second run updates them; a login taken by the other kind is skipped.
 		/// </summary>
 		[Fact]

@@ -17,7 +17,7 @@ namespace Tests.Jobs
 	using Xunit;
 	using static Tests.Jobs.ClientFixture;
 
-	/// <summary>The experience jobs (H1–H5): the Experience navigation bar item, its guided tasks and links.</summary>
+	/// <summary>The experience jobs: the Experience navigation bar item, its guided tasks and links.</summary>
 	[Collection("Client")]
 	public class ExperienceTests : IDisposable
 	{
@@ -102,7 +102,7 @@ namespace Tests.Jobs
 		#endregion
 
 		[Fact]
-		public void H1TryItCreateTechnicianRunsThroughTheConsoleTheDialogAndSaveAndIsLoggedDone()
+		public void TryItCreateTechnicianRunsThroughTheConsoleTheDialogAndSaveAndIsLoggedDone()
 		{
 			GuidedTask task = (GuidedTask)TryIt(OpenExperience(), "CreateTechnician").Tag;
 			Click(TryIt(OpenExperience(), "CreateTechnician"));
@@ -144,7 +144,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void H1ViewPredefinedReportOpensReportsThenWaitsForTheInventoryModule()
+		public void ViewPredefinedReportOpensReportsThenWaitsForTheInventoryModule()
 		{
 			Click(TryIt(OpenExperience(), "ViewPredefinedReport"));
 			Assert.Equal("OpenReportsModule", StepName);
@@ -158,7 +158,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void H2StopTheRunningTaskAsksThenStopsIt()
+		public void StopTheRunningTaskAsksThenStopsIt()
 		{
 			Click(TryIt(OpenExperience(), "AuditLocalMachine"));
 			Assert.Equal("OpenInventoryModule", StepName);
@@ -183,7 +183,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void H2ResetYourProgressDeletesTheLogsAndClearsTheMarks()
+		public void ResetYourProgressDeletesTheLogsAndClearsTheMarks()
 		{
 			GuidedTask task = (GuidedTask)TryIt(OpenExperience(), "CreateRequestor").Tag;
 			task.IsCompleted = true;
@@ -209,7 +209,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void H3SendUsAQuestionAsksWhetherToSendTheProgressAndCancelSendsNothing()
+		public void SendUsAQuestionAsksWhetherToSendTheProgressAndCancelSendsNothing()
 		{
 			OpenExperience();
 			_client.Answers.Enqueue(DialogResult.Cancel);
@@ -237,7 +237,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void H4SignUpForAWebinarOpensTheWebinarPageInTheUsersLanguage()
+		public void SignUpForAWebinarOpensTheWebinarPageInTheUsersLanguage()
 		{
 			OpenExperience();
 			SignUpForWebinar command = (SignUpForWebinar)TDE.Modules[ExperienceModule.Key].Commands["SignUpForWebinar"];
@@ -250,7 +250,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void H5SelfServiceExperienceIsOfferedOnlyWhereTheSelfServiceWebIsInstalled()
+		public void SelfServiceExperienceIsOfferedOnlyWhereTheSelfServiceWebIsInstalled()
 		{
 			ApplicationModule module;
 
@@ -281,7 +281,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void I1ConsolePanelsOfOtherAddInsAreAddedWhenTheConsoleLoads()
+		public void ConsolePanelsOfOtherAddInsAreAddedWhenTheConsoleLoads()
 		{
 			bool raised = false;
 			EventHandler<EventArgs> load = delegate { raised = true; };
@@ -307,7 +307,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void I1SharedServicesListTheTechniciansAndGridPublishingIsOffUnderTheDemoLicence()
+		public void SharedServicesListTheTechniciansAndGridPublishingIsOffUnderTheDemoLicence()
 		{
 			TechnicianInfoCollection technicians = AdministrationAddIn.GetTechnicians(BrariVan.Business.Administration.ShowTechniciansConfiguration.TechniciansArea.Assignment);
 

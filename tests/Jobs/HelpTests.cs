@@ -164,7 +164,7 @@ namespace Tests.Jobs
 		}
 
 		[Fact]
-		public void A3GettingStartedOpensWhenTheMainWindowShows()
+		public void GettingStartedOpensWhenTheMainWindowShows()
 		{
 			using (BrariVanForm window = new BrariVanForm())
 			{

@@ -16,7 +16,7 @@ namespace Tests.Jobs
 	using static Tests.Jobs.ClientFixture;
 	using Record = Stubs.Database.Record;
 
-	/// <summary>The reporting jobs (F1–F11): the Reports navigation bar item, its explorer and the console's Reporting panels.</summary>
+	/// <summary>The reporting jobs: the Reports navigation bar item, its explorer and the console's Reporting panels.</summary>
 	[Collection("Client")]
 	public class ReportingTests
 	{
@@ -458,7 +458,7 @@ namespace Tests.Jobs
 			Assert.Equal("team@example.com", StoredSchedules("Job new recipient").Single().GetValue<string>("ToAddress"));
 		}
 
-		/// <summary>F9: Check now mails a due schedule's report as an attachment and sets its next run; a schedule not due yet is left alone.</summary>
+		/// <summary>Check now mails a due schedule's report as an attachment and sets its next run; a schedule not due yet is left alone.</summary>
 		[Fact]
 		public void CheckNowMailsTheReportOfADueSchedule()
 		{

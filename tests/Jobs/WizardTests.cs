@@ -14,7 +14,7 @@ namespace Tests.Jobs
 	using Stubs.Database;
 	using Xunit;
 
-	/// <summary>Tools › Configuration Wizard (A2) and its pages (D1–D4).</summary>
+	/// <summary>Tools › Configuration Wizard and its pages.</summary>
 	[Collection("Client")]
 	public class WizardTests
 	{
@@ -91,7 +91,7 @@ namespace Tests.Jobs
 
 		#endregion
 
-		/// <summary>A2: Next walks the pages in the order of StepsLogic; Finish closes the wizard.</summary>
+		/// <summary>Next walks the pages in the order of StepsLogic; Finish closes the wizard.</summary>
 		[Fact]
 		public void WizardWalksItsPagesInStepsLogicOrder()
 		{
@@ -119,7 +119,7 @@ namespace Tests.Jobs
 			Assert.Empty(AdministrationAddIn.Instance.AdministrationModule.ConfigurationWizardPanels.Cast<object>());
 		}
 
-		/// <summary>D1: with TIUserSync installed, its page runs it (exit code 1) and moves on by itself; without it the page says so and stays.</summary>
+		/// <summary>With TIUserSync installed, its page runs it (exit code 1) and moves on by itself; without it the page says so and stays.</summary>
 		[Fact]
 		public void UserSyncPageRunsTIUserSyncAndMovesOn()
 		{
@@ -148,7 +148,7 @@ namespace Tests.Jobs
 			Assert.Contains(_client.Messages, m => m.Contains("Legacy Network Share"));
 		}
 
-		/// <summary>D2: technician and user groups chosen on the page are saved, with default field mappings, on Next.</summary>
+		/// <summary>Technician and user groups chosen on the page are saved, with default field mappings, on Next.</summary>
 		[Fact]
 		public void GroupsChosenInTheWizardAreSaved()
 		{
@@ -171,7 +171,7 @@ namespace Tests.Jobs
 			}
 		}
 
-		/// <summary>D2, D3: the import pages show the texts of their lists and licence charts.</summary>
+		/// <summary>The import pages show the texts of their lists and licence charts.</summary>
 		[Fact]
 		public void ImportPagesShowTheirTexts()
 		{
@@ -192,7 +192,7 @@ namespace Tests.Jobs
 			Assert.DoesNotContain(texts, t => t.Length > 0 && t.All(char.IsDigit));
 		}
 
-		/// <summary>D3: the statistics page runs the first import and shows it in its log.</summary>
+		/// <summary>The statistics page runs the first import and shows it in its log.</summary>
 		[Fact]
 		public void FirstImportRunsOnTheStatisticsPage()
 		{
@@ -214,7 +214,7 @@ namespace Tests.Jobs
 			}
 		}
 
-		/// <summary>D4: "no asset discovery" is the page's decision, and StepsLogic sends it to the finish page.</summary>
+		/// <summary>"no asset discovery" is the page's decision, and StepsLogic sends it to the finish page.</summary>
 		[Fact]
 		public void NoAssetDiscoveryLeadsToTheFinishPage()
 		{
@@ -233,7 +233,7 @@ namespace Tests.Jobs
 			Assert.Equal("WizardFinishPanel", next);
 		}
 
-		/// <summary>The rule A2 rests on: a page's decision named in the steps logic jumps to its page; Back returns.</summary>
+		/// <summary>The rule the wizard's walk rests on: a page's decision named in the steps logic jumps to its page; Back returns.</summary>
 		[Fact]
 		public void DecisionInStepsLogicSkipsToItsPage()
 		{
