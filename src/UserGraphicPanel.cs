@@ -153,7 +153,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                         HideImageNotFoundLabel();
                         FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                         Image image = Image.FromStream(fs);
-                        fs.Close();
 
                         // re-draw image
                         Bitmap bmp = new Bitmap(image.Width, image.Height, PixelFormat.Format24bppRgb);
@@ -164,6 +163,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
                         // dispose of other Image
                         image.Dispose();
+                        fs.Close();
 
                         imagePictureBox.Image = bmp;
                     }
