@@ -323,7 +323,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         private bool SaveWizardPanel()
         {
             // user pressed Finish. we should execute validateandsave
-            bool setCancel = true;
+            bool saved = true;
             // A panel that does not implement IConfigurationPanel is treated as saved, so wizard
             // navigation proceeds without saving.
             if (this is IConfigurationPanel)
@@ -334,9 +334,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 }
                 catch (BaseException be)
                 {
-                    // The name is inverted: true means the save went through, and false means the
-                    // caller must cancel navigation.
-                    setCancel = false;
+                    // false tells the caller to cancel navigation.
+                    saved = false;
                     if (be.ErrorCode == AdministrationModuleErrorCode.AdministrationConsolePanelValidationError)
                     {
                         ShowValidationErrorDialog();
@@ -349,7 +348,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     }
                 }
             }
-            return setCancel;
+            return saved;
         }
 
         #endregion
@@ -395,8 +394,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         {
             // A failed validation cancels Finish so the wizard stays open on this page with its
             // data intact.
-            bool setCancel = SaveWizardPanel();
-            if (setCancel == false)
+            bool saved = SaveWizardPanel();
+            if (saved == false)
             {
                 e.Cancel = true;
             }
@@ -411,8 +410,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         {
             // Moving forward requires a successful save, so an invalid page blocks Next;
             // PreviousPage deliberately skips this check.
-            bool setCancel = SaveWizardPanel();
-            if (setCancel == false)
+            bool saved = SaveWizardPanel();
+            if (saved == false)
             {
                 e.Cancel = true;
             }

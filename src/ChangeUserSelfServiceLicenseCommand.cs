@@ -120,7 +120,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 						{
 							foreach ( int userId in selectedIds )
 							{
-								User theUserInfo = AdministrationAddIn.Instance.AdministrationModule.Service.GetUser( dbSession, userId );
+								User user = AdministrationAddIn.Instance.AdministrationModule.Service.GetUser( dbSession, userId );
 								// Only users absent from all three failure lists are checked for
 								// missing sign-in data, so a failed user is never also warned.
 								if ( !( unknownFailureItems.Contains( userId ) || lockFailureIds.Contains( userId ) || knownFailureItems.Contains( userId ) ) )
@@ -128,14 +128,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 									// Logon users need an internal user name and Active users need
 									// a Windows domain user; without it the user is licensed but
 									// flagged with a warning.
-									if ( theUserInfo.SelfService.AuthorizationType == AuthorizationType.Logon )
+									if ( user.SelfService.AuthorizationType == AuthorizationType.Logon )
 									{
-										if ( string.IsNullOrEmpty( theUserInfo.SelfService.AuthorizationInfo.Internal.UserName ) )
+										if ( string.IsNullOrEmpty( user.SelfService.AuthorizationInfo.Internal.UserName ) )
 											warnedItems.Add( userId );
 									}
-									else if ( theUserInfo.SelfService.AuthorizationType == AuthorizationType.Active )
+									else if ( user.SelfService.AuthorizationType == AuthorizationType.Active )
 									{
-										if ( string.IsNullOrEmpty( theUserInfo.SelfService.AuthorizationInfo.Windows.DomainUser ) )
+										if ( string.IsNullOrEmpty( user.SelfService.AuthorizationInfo.Windows.DomainUser ) )
 											warnedItems.Add( userId );
 									}
 								}
@@ -146,7 +146,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 									// ahead of the per-user rows.
 									if ( lockFailureIds.Contains( userId ) )
 									{
-										outcomes.Add( new OutcomeSummary( theUserInfo.FullName, Outcome.Failure, Reason.FailedToGetExclusiveAccess,
+										outcomes.Add( new OutcomeSummary( user.FullName, Outcome.Failure, Reason.FailedToGetExclusiveAccess,
 																		 AdministrationAddIn.Instance.Localizer.GetLabelLocalized( UnableToAcquireLockMetadataId ) ) );
 									}
 								}

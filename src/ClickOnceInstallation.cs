@@ -93,14 +93,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             Technician technician = new Technician();
             // The list starts with room for 2 entries but grows to hold every Technician property
             // except Name. Those names are hidden in the picker, so only Name is shown.
-            List<String> lstStr = new List<string>(2);
+            List<String> fieldNamesToHide = new List<string>(2);
             Type type = technician.GetType();
             PropertyInfo[] properties = type.GetProperties();
             foreach (PropertyInfo pi in properties)
             {
                 if (pi.Name != "Name")
                 {
-                    lstStr.Add(pi.Name);
+                    fieldNamesToHide.Add(pi.Name);
                 }
             }
 
@@ -125,7 +125,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // Starts with nothing picked, so the send button stays disabled until
             // SelectedItemsChanged reports at least one pick.
             _brariVanListPickerControl1.PickedList = new TechnicianCollection();
-            _brariVanListPickerControl1.FieldNamesToHide = lstStr;
+            _brariVanListPickerControl1.FieldNamesToHide = fieldNamesToHide;
             _brariVanListPickerControl1.FieldNamesToAlwaysShow = new List<string>(new string[] {"Name"});
 
         }

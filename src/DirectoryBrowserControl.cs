@@ -604,9 +604,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			string nodePath = GetPathForNode(this.dirTreeView.FocusedNode);
 			if (String.IsNullOrEmpty(nodePath))
 				return false;
-			DirectoryEntry sr = DirectorySearchHelper.GetDirectoryEntry(nodePath, DirectoryLocation.UserName, DirectoryLocation.DecryptedPassword);
+			DirectoryEntry directoryEntry = DirectorySearchHelper.GetDirectoryEntry(nodePath, DirectoryLocation.UserName, DirectoryLocation.DecryptedPassword);
 			Item.ObjectClass = GetItemClass(dirTreeView.FocusedNode.Tag as DirectoryAsyncSearchResult);
-			Item.FullPath = DirectorySearchHelper.UnescapeDirectoryPath(sr.Path);
+			Item.FullPath = DirectorySearchHelper.UnescapeDirectoryPath(directoryEntry.Path);
 			DirectoryAsyncSearchResult item = dirTreeView.FocusedNode.Tag as DirectoryAsyncSearchResult;
 			try
 			{
@@ -614,7 +614,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 					Item.Name = item.Name;
 				// here we should have something unescaped
 				else
-					Item.Name = sr.Name;
+					Item.Name = directoryEntry.Name;
 			}
 			catch (Exception e)
 			{

@@ -193,11 +193,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
                     case DialogResult.Yes:
                         // save current settings
-                        AdministrationConsoleShell awc = AdministrationConsole as AdministrationConsoleShell;
+                        AdministrationConsoleShell consoleShell = AdministrationConsole as AdministrationConsoleShell;
 
                         // Saves every open configuration panel, not only this one, before the run
                         // starts. This assumes the console is an AdministrationConsoleShell.
-                        awc.SaveConfigurationPanels();
+                        consoleShell.SaveConfigurationPanels();
                         break;
 
                     case DialogResult.Cancel:
@@ -225,8 +225,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         private void OpenConfigPanel(string panelName)
         {
             // This assumes the hosting console is an AdministrationConsoleShell.
-            AdministrationConsoleShell awc = AdministrationConsole as AdministrationConsoleShell;
-            awc.OpenConfigPanel(panelName);
+            AdministrationConsoleShell consoleShell = AdministrationConsole as AdministrationConsoleShell;
+            consoleShell.OpenConfigPanel(panelName);
         }
 
         #endregion 

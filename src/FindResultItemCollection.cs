@@ -41,12 +41,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			// Splits only on commas without a leading backslash, so escaped commas stay inside
 			// their part.
 			string[] subpaths = Regex.Split(pathString, @"(?<!\\),");
-			string tempString;
+			string restoredSubpath;
 			string[] keyValuePair;
 			foreach (string subpath in subpaths)
 			{
-				tempString = subpath.Replace("\f", @"\\");
-				keyValuePair = tempString.Split(new char[] { '=' }, 2);
+				restoredSubpath = subpath.Replace("\f", @"\\");
+				keyValuePair = restoredSubpath.Split(new char[] { '=' }, 2);
 				// Keeps the text after the first '=' only, or the whole part if it has none.
 				// Inserting at the front reverses the order, so "CN=b,OU=a" gives ["a", "b"].
 				itemPath.Insert(0, keyValuePair[keyValuePair.Length - 1]);

@@ -46,19 +46,19 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         {
             get
             {
-                bool _result = false;
+                bool result = false;
                 // All three checks must pass before the licence quantity is read: the web
                 // component installed, the technician web licence and the web end-user licence.
                 if (BrariVan.Business.Administration.Administration.ConfigurationManager.SelfServiceConfiguration.IsWebInstalled &&
                     TDE.Licensing.IsItemLicensed(LicenseItemName.TechnicianWeb) &&
                     TDE.Licensing.IsItemLicensed(LicenseItemName.WebEndUsers))
                 {
-                    int _webEndUserLics = TDE.Licensing.GetItemQuantity(LicenseItemName.WebEndUsers);
+                    int webEndUserLics = TDE.Licensing.GetItemQuantity(LicenseItemName.WebEndUsers);
                     // A licensed item with a quantity of zero still leaves the command disabled;
                     // at least one web end-user licence is required.
-                    _result = _webEndUserLics > 0;
+                    result = webEndUserLics > 0;
                 }
-                return _result;
+                return result;
             }
         }
 
@@ -69,56 +69,56 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// <param name="args">The event argument.</param>
         protected override void ExecuteCore(Object sender, CommandExecutionEventArgs args)
         {
-            string _webServerUrl = BrariVan.Business.Administration.Administration.ConfigurationManager.SelfServiceConfiguration.WebServerURL;
+            string webServerUrl = BrariVan.Business.Administration.Administration.ConfigurationManager.SelfServiceConfiguration.WebServerURL;
             // An empty or missing URL is reported and nothing is launched, so no request is made.
-            if (ValueUtility.IsEmptyOrNullString(_webServerUrl))
+            if (ValueUtility.IsEmptyOrNullString(webServerUrl))
             {
-                TDE.ShowErrorDialog(SelfServiceExperienceModuleErrorCode.SelfServiceWebURLNotFoundError, _webServerUrl);
+                TDE.ShowErrorDialog(SelfServiceExperienceModuleErrorCode.SelfServiceWebURLNotFoundError, webServerUrl);
                 return;
             }
             else
             {
-                if (!_webServerUrl.EndsWith("/"))
+                if (!webServerUrl.EndsWith("/"))
                 {
-                    _webServerUrl += "/";
+                    webServerUrl += "/";
                 }
-                _webServerUrl += "SelfService";
+                webServerUrl += "SelfService";
             }
 
-            HttpWebRequest _webServerRequest = (HttpWebRequest)WebRequest.Create(_webServerUrl);
+            HttpWebRequest webServerRequest = (HttpWebRequest)WebRequest.Create(webServerUrl);
             // HEAD asks for status only, so the reachability check does not download the page
             // body.
-            _webServerRequest.Method = "HEAD";
-            _webServerRequest.ContentType = "application/x-www-form-urlencoded";
+            webServerRequest.Method = "HEAD";
+            webServerRequest.ContentType = "application/x-www-form-urlencoded";
             try
             {
-                HttpWebResponse _webResponse = (HttpWebResponse)_webServerRequest.GetResponse();
+                HttpWebResponse webResponse = (HttpWebResponse)webServerRequest.GetResponse();
                 // A reachable server that answers with any status other than 200 blocks the launch
                 // and shows its status description.
-                if (_webResponse.StatusCode != HttpStatusCode.OK)
+                if (webResponse.StatusCode != HttpStatusCode.OK)
                 {
-                    TDE.ShowErrorDialog(SelfServiceExperienceModuleErrorCode.SelfServiceWebURLNotRespondingError, _webResponse.StatusDescription);
+                    TDE.ShowErrorDialog(SelfServiceExperienceModuleErrorCode.SelfServiceWebURLNotRespondingError, webResponse.StatusDescription);
                     return;
                 }
             }
-            catch (WebException _webEx)
+            catch (WebException webEx)
             {
                 // A web exception is only logged; execution falls through and the browser is still
                 // opened, so an unreachable server does not block the launch.
-                Log.Error(_webEx, "Caught web exception when attempting to access self service web. Message: {0} Status: {1}", _webEx.Message, _webEx.Status);
+                Log.Error(webEx, "Caught web exception when attempting to access self service web. Message: {0} Status: {1}", webEx.Message, webEx.Status);
             }
 
             // launch the web browser , regardless of exceptions
-            Process.Start(_webServerUrl);
+            Process.Start(webServerUrl);
         }
 
         /// <see cref="ICloneable.Clone()"/>
         public override object Clone()
         {
             // The clone is built on the same module and then receives the base properties.
-            LaunchSelfServiceWebCommand _cloned = new LaunchSelfServiceWebCommand(Module);
-            base.CloneProperties(_cloned);
-            return _cloned;
+            LaunchSelfServiceWebCommand cloned = new LaunchSelfServiceWebCommand(Module);
+            base.CloneProperties(cloned);
+            return cloned;
         }
         #endregion
     }

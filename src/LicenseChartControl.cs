@@ -225,40 +225,40 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             string allocatedMetadataString = AdministrationModule.GetMetaString(AllocatedLabelMetadataId);
             string availableMetadataString = AdministrationModule.GetMetaString(AvailableLabelMetadataId);
 
-            Series series1 = new Series();
-            SeriesPoint seriesPoint1 = new SeriesPoint(allocatedMetadataString, new object[] { _allocatedLicenses }, 0);
-            SeriesPoint seriesPoint2 = new SeriesPoint(availableMetadataString, new object[] { _availableLicenses }, 1);
+            Series licenseSeries = new Series();
+            SeriesPoint allocatedPoint = new SeriesPoint(allocatedMetadataString, new object[] { _allocatedLicenses }, 0);
+            SeriesPoint availablePoint = new SeriesPoint(availableMetadataString, new object[] { _availableLicenses }, 1);
 
-            PieSeriesView pieSeriesView1 = new PieSeriesView();
-            PieSeriesLabel pieSeriesLabel1 = new PieSeriesLabel();
-            PiePointOptions piePointOptions1 = new PiePointOptions();
-            PiePointOptions piePointOptions2 = new PiePointOptions();
-            PieSeriesView pieSeriesView2 = new PieSeriesView();
+            PieSeriesView seriesView = new PieSeriesView();
+            PieSeriesLabel seriesLabel = new PieSeriesLabel();
+            PiePointOptions pointOptions = new PiePointOptions();
+            PiePointOptions legendPointOptions = new PiePointOptions();
+            PieSeriesView templateView = new PieSeriesView();
 
             ((System.ComponentModel.ISupportInitialize)(this.chartControlLicense)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(series1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(pieSeriesView1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(pieSeriesLabel1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(pieSeriesView2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(licenseSeries)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(seriesView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(seriesLabel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(templateView)).BeginInit();
 
-            series1.Name = "License";
-            series1.Points.AddRange(new SeriesPoint[] {
-            seriesPoint1,
-            seriesPoint2});
-            series1.View = pieSeriesView1;
-            pieSeriesLabel1.HiddenSerializableString = "to be serialized";
-            pieSeriesLabel1.Visible = false;
-            series1.Label = pieSeriesLabel1;
-            piePointOptions1.PercentOptions.ValueAsPercent = false;
-            piePointOptions1.HiddenSerializableString = "to be serialized";
-            piePointOptions1.PointView = DevExpress.XtraCharts.PointView.ArgumentAndValues;
-            series1.PointOptions = piePointOptions1;
-            piePointOptions2.PercentOptions.ValueAsPercent = false;
-            piePointOptions2.HiddenSerializableString = "to be serialized";
-            piePointOptions2.PointView = DevExpress.XtraCharts.PointView.ArgumentAndValues;
-            series1.LegendPointOptions = piePointOptions2;
-            series1.SynchronizePointOptions = false;
-            series1.PointOptionsTypeName = "PiePointOptions";
+            licenseSeries.Name = "License";
+            licenseSeries.Points.AddRange(new SeriesPoint[] {
+            allocatedPoint,
+            availablePoint});
+            licenseSeries.View = seriesView;
+            seriesLabel.HiddenSerializableString = "to be serialized";
+            seriesLabel.Visible = false;
+            licenseSeries.Label = seriesLabel;
+            pointOptions.PercentOptions.ValueAsPercent = false;
+            pointOptions.HiddenSerializableString = "to be serialized";
+            pointOptions.PointView = DevExpress.XtraCharts.PointView.ArgumentAndValues;
+            licenseSeries.PointOptions = pointOptions;
+            legendPointOptions.PercentOptions.ValueAsPercent = false;
+            legendPointOptions.HiddenSerializableString = "to be serialized";
+            legendPointOptions.PointView = DevExpress.XtraCharts.PointView.ArgumentAndValues;
+            licenseSeries.LegendPointOptions = legendPointOptions;
+            licenseSeries.SynchronizePointOptions = false;
+            licenseSeries.PointOptionsTypeName = "PiePointOptions";
 
             // A pie series does not use the XY diagram left by the designer or by the bar view, so
             // the diagram is cleared.
@@ -271,14 +271,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // Assigning SeriesSerializable replaces all series. Points from an earlier refresh do
             // not pile up.
             this.chartControlLicense.SeriesSerializable = new Series[] {
-            series1};
-            this.chartControlLicense.SeriesTemplate.View = pieSeriesView2;
+            licenseSeries};
+            this.chartControlLicense.SeriesTemplate.View = templateView;
             this.chartControlLicense.SeriesTemplate.PointOptionsTypeName = "PiePointOptions";
 
-            ((System.ComponentModel.ISupportInitialize)(pieSeriesView1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(pieSeriesLabel1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(series1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(pieSeriesView2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(seriesView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(seriesLabel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(licenseSeries)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(templateView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chartControlLicense)).EndInit();
             }
 
@@ -295,9 +295,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             DevExpress.XtraCharts.Series allocatedLicenseSeries = new DevExpress.XtraCharts.Series();
             // Each bar is its own series, so the two bars stand side by side and take separate
             // palette entries.
-            SeriesPoint seriesPoint1 = new SeriesPoint(allocatedMetadataString, new object[] { _allocatedLicenses });
+            SeriesPoint allocatedPoint = new SeriesPoint(allocatedMetadataString, new object[] { _allocatedLicenses });
             DevExpress.XtraCharts.Series ownedLicenseSeries = new DevExpress.XtraCharts.Series();
-            SeriesPoint seriesPoint2 = new SeriesPoint(ownedMetadataString, new object[] { _totalLicenses });
+            SeriesPoint ownedPoint = new SeriesPoint(ownedMetadataString, new object[] { _totalLicenses });
 
             SideBySideBarSeriesLabel labelAllocated = new SideBySideBarSeriesLabel();
             SideBySideBarSeriesLabel labelOwned = new SideBySideBarSeriesLabel();
@@ -325,13 +325,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // Series are named with the localized texts, because the legend is hidden and the
             // names are the only place these texts appear in the chart.
             allocatedLicenseSeries.Name = allocatedMetadataString;
-            allocatedLicenseSeries.Points.AddRange(new SeriesPoint[] { seriesPoint1 });
+            allocatedLicenseSeries.Points.AddRange(new SeriesPoint[] { allocatedPoint });
             allocatedLicenseSeries.PointOptionsTypeName = "PointOptions";
 
             // Owned Series.
             ownedLicenseSeries.Label = labelOwned;
             ownedLicenseSeries.Name = ownedMetadataString;
-            ownedLicenseSeries.Points.AddRange(new SeriesPoint[] { seriesPoint2 });
+            ownedLicenseSeries.Points.AddRange(new SeriesPoint[] { ownedPoint });
             ownedLicenseSeries.PointOptionsTypeName = "PointOptions";
 
             // The legend is shown in pie mode and hidden here, so switching kinds does not leave a
