@@ -431,7 +431,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             catch (BrariVan.Framework.ErrorHandling.BaseException bex)
             {
                 success = false;
-                if (bex.ErrorCode == (ErrorCode)BrariVan.Application.TechnicianClient.AddIn.Administration.AdministrationModuleErrorCode.AdministrationConsolePanelValidationError)
+                if (bex.ErrorCode == BrariVan.Application.TechnicianClient.AddIn.Administration.AdministrationModuleErrorCode.AdministrationConsolePanelValidationError)
                 {
                     this.ShowValidationErrorDialog();
                 }

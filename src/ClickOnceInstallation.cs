@@ -217,13 +217,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
                 //system error was thrown
                 TDE.ShowErrorDialog(
-                    (ErrorCode)AdministrationModuleErrorCode.SendingClickOnceEmailError, errorStringBuilder.ToString());
+                    AdministrationModuleErrorCode.SendingClickOnceEmailError, errorStringBuilder.ToString());
             }
             else if (message == null)
             {
                 //Could not get return message from the SystemNotification service
                 TDE.ShowErrorDialog(
-                    (ErrorCode)AdministrationModuleErrorCode.SendingClickOnceEmailUnknownError);
+                    AdministrationModuleErrorCode.SendingClickOnceEmailUnknownError);
             }
             else
             {

@@ -170,7 +170,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 						Visible = false;
 						// The title text at this point may still be the previous panel's if
 						// loading failed before it was set.
-						throw new ApplicationErrorException( ex, (ErrorCode) AdministrationModuleErrorCode.ConfigurationPanelLoadError, titleLabel.Text );
+						throw new ApplicationErrorException( ex, AdministrationModuleErrorCode.ConfigurationPanelLoadError, titleLabel.Text );
 					}
 				}
 				else

@@ -59,7 +59,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     throw new ArgumentException("Panel is null: " + panelName);
                 }
 
-                AddWizardPanel((IWizardPanel)(object)panel);
+                AddWizardPanel((IWizardPanel)panel);
             }
         }        
     }

@@ -217,7 +217,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                             // the command's data for the error handler.
                             args.Cancel = true;
                             dbSession.RollbackTransaction();
-                            throw new ApplicationErrorException(exception, (ErrorCode)CommandErrorCode.InvalidPropertyValue, Data);
+                            throw new ApplicationErrorException(exception, CommandErrorCode.InvalidPropertyValue, Data);
                         }
 
                         // clear the index avoid doing it more than once
@@ -252,7 +252,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             MethodInfo serviceMethod = service.GetType().GetMethod(serviceMethodName, new Type[] { typeof(DBSession), typeof(object) });
             if (serviceMethod == null)
             {
-                throw new ApplicationErrorException((ErrorCode)AddInErrorCode.ServiceMethodNotFound,
+                throw new ApplicationErrorException(AddInErrorCode.ServiceMethodNotFound,
                     serviceMethodName);
             }
 
@@ -279,7 +279,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 MethodInfo deleteMethod = service.GetType().GetMethod(serviceMethodName);
                 if (deleteMethod == null)
                 {
-                    throw new ApplicationErrorException((ErrorCode)AddInErrorCode.ServiceMethodNotFound,
+                    throw new ApplicationErrorException(AddInErrorCode.ServiceMethodNotFound,
                         serviceMethodName);
                 }
 

@@ -212,7 +212,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 				{
 					TreeListNode node = dirTreeView.AppendNode((object)null, parent);
 					node.SetValue(0, result.Name);
-					node.Tag = (object)result;
+					node.Tag = result;
 					int image = 0;
 					if (result.Class != null)
 					{
@@ -323,7 +323,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			}
 			catch (DirectoryOperationException eo)
 			{
-				Logging.Log.Error(eo, "Expanding node {0}", (object)firstChild.GetValue(0));
+				Logging.Log.Error(eo, "Expanding node {0}", firstChild.GetValue(0));
 			}
 		}
 
@@ -466,7 +466,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			DirectoryAsyncSearchResult item = new DirectoryAsyncSearchResult(entryName,
 				entryPath ?? DirectorySearchHelper.RetrieveDistinguishedName(DirectoryLocation));
 			item.Class = new string[] { schemaClassName };
-			root.Tag = (object)item;
+			root.Tag = item;
 			InsertDummyNode(root);
 			dirTreeView.Columns[0].SortOrder = SortOrder.Ascending;
 			if (AllowSelection && AfterFocusNode != null)

@@ -365,7 +365,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// </summary>
         private string GetUserName(DirectoryBrowser browser)
         {
-            ImportItem item = (ImportItem)browser.Item;
+            ImportItem item = browser.Item;
 
             if (item == null)
                 return null;
