@@ -358,8 +358,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 	        // Inactive technicians are included only when the area's configuration has the
 	        // ShowInactive coverage; otherwise the active-only cached list is returned. The cached
 	        // collection itself is returned, not a copy.
-	        TechnicianInfoCollection techInfos = showInactive ? AdministrationAddIn.Instance.DataCache.AllTechnicianInfos : AdministrationAddIn.Instance.DataCache.TechnicianInfos;
-	        return techInfos;
+	        return showInactive ? AdministrationAddIn.Instance.DataCache.AllTechnicianInfos : AdministrationAddIn.Instance.DataCache.TechnicianInfos;
         }
 	}
 }

@@ -123,7 +123,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             if (htmlDoc != null)
             {
-                IHTMLElement targetLink;
                 foreach (IHTMLElement link in htmlDoc.links)
                 {
                     String className = link.className;
@@ -132,8 +131,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     // removing the element, so the page structure is left as it is.
                     if (!String.IsNullOrEmpty(className) && className.Equals(ShowButtonClassName))
                     {
-                        targetLink = link;
-                        targetLink.innerText = "";
+                        link.innerText = "";
 
                         break;
                     }
@@ -146,10 +144,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // Launch the help system in this help topic dialog instead of launching
             // another instance of Internet Explorer.
 
-            object urlObj = e.bstrUrl;
             // The popup's URL is loaded in this same dialog, which replaces whatever topic was
             // shown.
-            DisplayHelpTopic((string)urlObj);
+            DisplayHelpTopic(e.bstrUrl);
 
             // Set cancel to True as we have consumed the event.
             e.cancel = true;

@@ -98,10 +98,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         private string BuildScanDate(double numberOfDays,string scanText)
         {
             // A negative or very large value makes AddDays throw ArgumentOutOfRangeException.
-            var lastScanDate = _timeValue.AddDays(numberOfDays);
+            var scanDate = _timeValue.AddDays(numberOfDays);
             // "f" gives the long date and short time in the current culture.
-            var scanDate = scanText + " " + lastScanDate.ToString("f");
-            return scanDate;
+            return scanText + " " + scanDate.ToString("f");
         }
 
         protected override void PostBindPanelToData()

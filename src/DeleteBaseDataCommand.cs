@@ -203,8 +203,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                         {
                             // The locked-object text is formatted with an empty argument, so no
                             // record name appears in it.
-                            string param0 = "";
-                            string objMsg = string.Format(AdministrationAddIn.Instance.Localizer[_objectLockedTextID], param0);
+                            string objMsg = string.Format(AdministrationAddIn.Instance.Localizer[_objectLockedTextID], "");
                             TDE.ShowDialog(objMsg,
                                 AdministrationAddIn.Instance.Localizer[_objectLockedTitleID],
                                 System.Windows.Forms.MessageBoxButtons.OK,
@@ -256,11 +255,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     serviceMethodName);
             }
 
-            object obj = serviceMethod.Invoke(
+            return serviceMethod.Invoke(
                 service,
                 new object[] { dbSession, entityID });
-
-            return obj;
         }
 
         private void PerformDelete(object entity, DBSession dbSession, object service, string serviceMethodName)

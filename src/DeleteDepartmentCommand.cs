@@ -109,10 +109,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     catch (ProviderException)
                     {
                         // The Data Access Provider has thrown a Optimistic Lock Exception notify user.
-                        string param0 = "";
                         // The locked text is formatted with an empty argument, so no department
                         // name appears in it.
-                        string objMsg = string.Format(AdministrationAddIn.Instance.Localizer.GetLabelLocalized(DeleteDepartmentCommand.DepartmentLockedMessage), param0);
+                        string objMsg = string.Format(AdministrationAddIn.Instance.Localizer.GetLabelLocalized(DeleteDepartmentCommand.DepartmentLockedMessage), "");
                         TDE.ShowDialog(objMsg,
                             AdministrationAddIn.Instance.Localizer.GetLabelLocalized(DeleteDepartmentCommand.DepartmentLockedTitle),
                             System.Windows.Forms.MessageBoxButtons.OK,

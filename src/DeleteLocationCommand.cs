@@ -110,8 +110,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     catch (ProviderException)
                     {
                         // The Data Access Provider has thrown a Optimistic Lock Exception notify user.
-                        string param0 = "";
-                        string objMsg = string.Format(AdministrationAddIn.Instance.Localizer.GetLabelLocalized(DeleteLocationCommand.LocationLockedMessage), param0);
+                        string objMsg = string.Format(AdministrationAddIn.Instance.Localizer.GetLabelLocalized(DeleteLocationCommand.LocationLockedMessage), "");
                         TDE.ShowDialog(objMsg,
                             AdministrationAddIn.Instance.Localizer.GetLabelLocalized(DeleteLocationCommand.LocationLockedTitle),
                             System.Windows.Forms.MessageBoxButtons.OK,

@@ -68,11 +68,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         internal static ConfigurationPanelDescriptor GetDescriptor()
         {
-            ConfigurationPanelDescriptor descriptor =  new ConfigurationPanelDescriptor(AdministrationConfigurationPanelFactory.Instance,
+            return new ConfigurationPanelDescriptor(AdministrationConfigurationPanelFactory.Instance,
                 "DirectoryImportSchedulePanel",
                 PanelTitleMetadataId, Resources.automated_schedule_small);
-
-            return descriptor;
         }
 
         #endregion 

@@ -61,8 +61,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             {
                 return null;
             }
-            ExperienceExplorer explorer = new ExperienceExplorer(this, commandBars);
-            return explorer;
+            return new ExperienceExplorer(this, commandBars);
         }
 
         public override NavigationBarItem CreateNavigationBarItem()

@@ -480,8 +480,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration {
         /// </summary>
         private string GetUrlWithLanguageCode(string urlConfigurationParameterName, string languageCode) {
             var url = AdministrationAddIn.Instance.Configuration.GetStringParameterValue(urlConfigurationParameterName);
-            var urlWithLanguageCode = string.Format(url, languageCode);
-            return urlWithLanguageCode;
+            return string.Format(url, languageCode);
         }
 
         /// <summary>
@@ -492,8 +491,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration {
         private static string GetLanguageCode() {
             var language = Localization.ConfigurationManager.GetTechnicianLanguageConfiguration(TDE.Session.PrincipalName).LanguagePreference;
             var hyphenIndex = language.CultureName.IndexOf("-");
-            var languageCode = hyphenIndex < 0 ? language.CultureName : language.CultureName.Substring(0, hyphenIndex);
-            return languageCode;
+            return hyphenIndex < 0 ? language.CultureName : language.CultureName.Substring(0, hyphenIndex);
         }
 
         /// <summary>

@@ -260,9 +260,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 string imageName = GetImageNameByResultType(help);
                 // Every field is HTML-encoded, single quotes included, because the template puts
                 // the link and image values inside single-quoted attributes.
-                string ResultItemHtml = string.Format(ResultsItemHtml, HtmlEncode(help.PageUrl), HtmlEncode(imageName), HtmlEncode(help.PageTitle), HtmlEncode(help.Excerpt));
-
-                helpResultsPageBuilder.AppendLine(ResultItemHtml);
+                helpResultsPageBuilder.AppendLine(string.Format(ResultsItemHtml, HtmlEncode(help.PageUrl), HtmlEncode(imageName), HtmlEncode(help.PageTitle), HtmlEncode(help.Excerpt)));
             }
 
             helpResultsPageBuilder.Append(EndOfResultsPage);

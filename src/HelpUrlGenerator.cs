@@ -143,8 +143,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             }
             helpStartPagePath.Append(HelpConfiguration.HelpStartPage);
 
-            string fileUriHelpStartPagePath = helpStartPagePath.ToString();
-            return fileUriHelpStartPagePath;
+            return helpStartPagePath.ToString();
         }
         #endregion Url Generation Methods
     }
