@@ -180,9 +180,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             switch ((LicenseAllocationType)licenseAllocationType)
             {
                 case LicenseAllocationType.Normal:
-                    return AdministrationModule.GetMetaString(7033);
+                    return AdministrationModule.GetMetaString(DirectoryGroupDialog.AllocateSelfServiceLicenseMetadataId);
                 case LicenseAllocationType.Retirement:
-                    return AdministrationModule.GetMetaString(7034);
+                    return AdministrationModule.GetMetaString(DirectoryGroupDialog.SkipUserLicenseAllocationMetadataId);
             }
 
             return null;
@@ -195,11 +195,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             switch ((LicenseAllocationType)licenseAllocationType)
             {
                 case LicenseAllocationType.Console:
-                    return AdministrationModule.GetMetaString(7042);
+                    return AdministrationModule.GetMetaString(DirectoryGroupDialog.AllocateConcurrentLicenseMetadataId);
                 case LicenseAllocationType.ReadOnly:
-                    return AdministrationModule.GetMetaString(7041);
+                    return AdministrationModule.GetMetaString(DirectoryGroupDialog.AllocateNamedLicenseMetadataId);
                 case LicenseAllocationType.Retirement:
-                    return AdministrationModule.GetMetaString(7043);
+                    return AdministrationModule.GetMetaString(DirectoryGroupDialog.SkipTechLicenseAllocationMetadataId);
             }
 
             return null;

@@ -469,18 +469,18 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         // registered in LoadCommands under the same condition.
         if (!IsDemo())
         {
-            MenuBarItem launchSupportCenterMenuItem = toolsMenuItem.Add("Tools.SupportCenter", 2082, Properties.Resources.support_center);
+            MenuBarItem launchSupportCenterMenuItem = toolsMenuItem.Add("Tools.SupportCenter", AdministrationMenuBarKeys.ToolsSupportCenterId, Properties.Resources.support_center);
             // The item is still shown to everyone, but only administrators can click it.
             launchSupportCenterMenuItem.Enabled = TDE.Security.IsAdministrator();
             launchSupportCenterMenuItem.Click += new EventHandler<ItemEventArgs>(ToolsMenu_LaunchSupportCenterClicked);
         }
 
-        MenuBarItem adminConsoleMenuItem = toolsMenuItem.Add("Tools.AdminConsole", 1870, Properties.Resources.AdminConsole_16x16);
+        MenuBarItem adminConsoleMenuItem = toolsMenuItem.Add("Tools.AdminConsole", AdministrationMenuBarKeys.ToolsAdminConsoleId, Properties.Resources.AdminConsole_16x16);
         adminConsoleMenuItem.Click += new EventHandler<ItemEventArgs>(ToolsMenu_DisplayAdminConsoleClicked);
         adminConsoleMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F9;
         adminConsoleMenuItem.Enabled = TDE.Security.IsAdministrator();
         
-        MenuBarItem configWizardMenuItem = toolsMenuItem.Add("Tools.ConfigurationWizard", 3579, Properties.Resources.ConfigWizard_16x16);
+        MenuBarItem configWizardMenuItem = toolsMenuItem.Add("Tools.ConfigurationWizard", AdministrationMenuBarKeys.ToolsConfigurationWizardId, Properties.Resources.ConfigWizard_16x16);
         // The click handler is attached only when the wizard is available, so a hidden item has no
         // handler.
         if (DisplayConfigurationWizardCommand.IsConfigWizardAvailable)
@@ -498,14 +498,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         // anyone who is not an administrator.
         configWizardMenuItem.Enabled = TDE.Security.IsAdministrator();
 
-        MenuBarItem UserPreferences = toolsMenuItem.Add("Tools.UserPreferences", 3866, Properties.Resources.userprefs);
+        MenuBarItem UserPreferences = toolsMenuItem.Add("Tools.UserPreferences", AdministrationMenuBarKeys.ToolsUserPreferencesId, Properties.Resources.userprefs);
         UserPreferences.Click += new EventHandler<ItemEventArgs>(ToolsMenu_DisplayUserPreferencesClicked);
 
         // The Getting Started entry is added to the Help menu only for administrators. It is not
         // added and then disabled for others.
         if (TDE.Security.IsAdministrator())
         {
-            MenuBarItem displayGettingStartedItem = helpMenuItem.Add("Help.GettingStarted", 3744, Properties.Resources.gettingstarted);
+            MenuBarItem displayGettingStartedItem = helpMenuItem.Add("Help.GettingStarted", AdministrationMenuBarKeys.HelpGettingStartedId, Properties.Resources.gettingstarted);
             displayGettingStartedItem.Click += new EventHandler<ItemEventArgs>(displayGettingStartedItem_Click);
         }
     }
