@@ -203,8 +203,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                         {
                             // The locked-object text is formatted with an empty argument, so no
                             // record name appears in it.
-                            string param0 = "";
-                            string objMsg = string.Format(AdministrationAddIn.Instance.Localizer[_objectLockedTextID], param0);
+                            string objMsg = string.Format(AdministrationAddIn.Instance.Localizer[_objectLockedTextID], "");
                             TDE.ShowDialog(objMsg,
                                 AdministrationAddIn.Instance.Localizer[_objectLockedTitleID],
                                 System.Windows.Forms.MessageBoxButtons.OK,
@@ -217,7 +216,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                             // the command's data for the error handler.
                             args.Cancel = true;
                             dbSession.RollbackTransaction();
-                            throw new ApplicationErrorException(exception, (ErrorCode)CommandErrorCode.InvalidPropertyValue, Data);
+                            throw new ApplicationErrorException(exception, CommandErrorCode.InvalidPropertyValue, Data);
                         }
 
                         // clear the index avoid doing it more than once
@@ -252,15 +251,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             MethodInfo serviceMethod = service.GetType().GetMethod(serviceMethodName, new Type[] { typeof(DBSession), typeof(object) });
             if (serviceMethod == null)
             {
-                throw new ApplicationErrorException((ErrorCode)AddInErrorCode.ServiceMethodNotFound,
+                throw new ApplicationErrorException(AddInErrorCode.ServiceMethodNotFound,
                     serviceMethodName);
             }
 
-            object obj = serviceMethod.Invoke(
+            return serviceMethod.Invoke(
                 service,
                 new object[] { dbSession, entityID });
-
-            return obj;
         }
 
         private void PerformDelete(object entity, DBSession dbSession, object service, string serviceMethodName)
@@ -279,7 +276,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 MethodInfo deleteMethod = service.GetType().GetMethod(serviceMethodName);
                 if (deleteMethod == null)
                 {
-                    throw new ApplicationErrorException((ErrorCode)AddInErrorCode.ServiceMethodNotFound,
+                    throw new ApplicationErrorException(AddInErrorCode.ServiceMethodNotFound,
                         serviceMethodName);
                 }
 

@@ -212,7 +212,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 				{
 					TreeListNode node = dirTreeView.AppendNode((object)null, parent);
 					node.SetValue(0, result.Name);
-					node.Tag = (object)result;
+					node.Tag = result;
 					int image = 0;
 					if (result.Class != null)
 					{
@@ -323,7 +323,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			}
 			catch (DirectoryOperationException eo)
 			{
-				Logging.Log.Error(eo, "Expanding node {0}", (object)firstChild.GetValue(0));
+				Logging.Log.Error(eo, "Expanding node {0}", firstChild.GetValue(0));
 			}
 		}
 
@@ -466,7 +466,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			DirectoryAsyncSearchResult item = new DirectoryAsyncSearchResult(entryName,
 				entryPath ?? DirectorySearchHelper.RetrieveDistinguishedName(DirectoryLocation));
 			item.Class = new string[] { schemaClassName };
-			root.Tag = (object)item;
+			root.Tag = item;
 			InsertDummyNode(root);
 			dirTreeView.Columns[0].SortOrder = SortOrder.Ascending;
 			if (AllowSelection && AfterFocusNode != null)
@@ -604,9 +604,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			string nodePath = GetPathForNode(this.dirTreeView.FocusedNode);
 			if (String.IsNullOrEmpty(nodePath))
 				return false;
-			DirectoryEntry sr = DirectorySearchHelper.GetDirectoryEntry(nodePath, DirectoryLocation.UserName, DirectoryLocation.DecryptedPassword);
+			DirectoryEntry directoryEntry = DirectorySearchHelper.GetDirectoryEntry(nodePath, DirectoryLocation.UserName, DirectoryLocation.DecryptedPassword);
 			Item.ObjectClass = GetItemClass(dirTreeView.FocusedNode.Tag as DirectoryAsyncSearchResult);
-			Item.FullPath = DirectorySearchHelper.UnescapeDirectoryPath(sr.Path);
+			Item.FullPath = DirectorySearchHelper.UnescapeDirectoryPath(directoryEntry.Path);
 			DirectoryAsyncSearchResult item = dirTreeView.FocusedNode.Tag as DirectoryAsyncSearchResult;
 			try
 			{
@@ -614,7 +614,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 					Item.Name = item.Name;
 				// here we should have something unescaped
 				else
-					Item.Name = sr.Name;
+					Item.Name = directoryEntry.Name;
 			}
 			catch (Exception e)
 			{
