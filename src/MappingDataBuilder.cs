@@ -144,21 +144,21 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 				}
 			}
 
-			FieldMapping userField2;
+			FieldMapping existingMapping;
 			foreach (ImportField techField in technicianFields)
 			{
 				if (techField.IsVisible)
 				{
 					//see if the field name exists in the userField map with the same external name
 					//if it does, then it must have been added as a userField, therefore it should be mapped directly
-					if (dict.TryGetValue(techField.FieldName, out userField2) && String.Equals(userField2.Source, techField.ExternalName, StringComparison.InvariantCultureIgnoreCase))
+					if (dict.TryGetValue(techField.FieldName, out existingMapping) && String.Equals(existingMapping.Source, techField.ExternalName, StringComparison.InvariantCultureIgnoreCase))
 					{
-						userField2.TechnicianMappingName = techField.ColumnName;
-						userField2.TechnicianMappingEnabled = techField.IsMappingEnabled;
+						existingMapping.TechnicianMappingName = techField.ColumnName;
+						existingMapping.TechnicianMappingEnabled = techField.IsMappingEnabled;
 						// A metadata id of -1 means no database metadata, so the technician
 						// field's id is used when the user side had none.
-						if (userField2.MetadataId == -1)
-							userField2.MetadataId = techField.MetadataId;
+						if (existingMapping.MetadataId == -1)
+							existingMapping.MetadataId = techField.MetadataId;
 					}
 					//if this field exists in the user fields, it would already have been added with the same fieldname, so use name + external name for the hash
 					else
@@ -171,11 +171,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 							UseOnCreation = techField.UseOnCreation
 						};
 						SetDisplayName(fieldMap, false);
-						// userField2 is non-null only when a user mapping exists with this field
+						// existingMapping is non-null only when a user mapping exists with this field
 						// name but a different source, so the key becomes name plus external name
 						// to keep both rows. Otherwise the technician row takes the plain field
 						// name.
-						string key = userField2 != null ? techField.FieldName + techField.ExternalName : techField.FieldName;
+						string key = existingMapping != null ? techField.FieldName + techField.ExternalName : techField.FieldName;
 						dict[key] = fieldMap;
 					}
 				}
@@ -183,8 +183,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 			// Row order follows dictionary enumeration: user rows first, then unmatched technician
 			// rows, provided no entries were removed.
-			foreach (var kv in dict.Values)
-				dataSource.Add(kv);
+			foreach (var mapping in dict.Values)
+				dataSource.Add(mapping);
 
 			return dataSource;
 		}

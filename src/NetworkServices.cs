@@ -27,7 +27,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// <summary>
         /// Size in bytes of the unmanaged buffer handed to WNetEnumResource on each call.
         /// </summary>
-        private uint _bufferSizeKey = 16384;
+        private uint _bufferSize = 16384;
         private ArrayList _serverData = new ArrayList();
         #endregion
 
@@ -69,16 +69,16 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// </summary>
         private void EnumerateServers(NETRESOURCE pRsrc, ResourceScope scope, ResourceType type, ResourceUsage usage, ResourceDisplayType displayType)
         {
-            uint bufferSize = _bufferSizeKey;
+            uint bufferSize = _bufferSize;
 
-            IntPtr ptrReleaseBufferSize = Marshal.AllocHGlobal((int)bufferSize);
+            IntPtr buffer = Marshal.AllocHGlobal((int)bufferSize);
             IntPtr hEnum = IntPtr.Zero;
 
             ErrorCodes err;
             // Asks for one entry per WNetEnumResource call, so the buffer needs to hold a single
             // resource.
             uint lpCount = 1;
-            bool dnList = false;
+            bool recordedAsContainer = false;
 
             err = WNetOpenEnum(scope, type, usage, pRsrc, out hEnum);
 
@@ -86,24 +86,24 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             {
                 do
                 {
-                    err = WNetEnumResource(hEnum, ref lpCount, ptrReleaseBufferSize, ref bufferSize);
+                    err = WNetEnumResource(hEnum, ref lpCount, buffer, ref bufferSize);
                     if (err == ErrorCodes.NO_ERROR)
                     {
                         // Copies the entry into pRsrc, which the recursive calls below then use as
                         // their starting container.
-                        Marshal.PtrToStructure(ptrReleaseBufferSize, pRsrc);
+                        Marshal.PtrToStructure(buffer, pRsrc);
 
                         // A container that matches the requested display type is recorded and
-                        // descended into. dnList then stops the fallback checks below from adding
+                        // descended into. recordedAsContainer then stops the fallback checks below from adding
                         // it a second time.
                         if (pRsrc.dwDisplayType == displayType && pRsrc.dwType == ResourceType.RESOURCETYPE_ANY)
                         {
                             _serverData.Add(pRsrc.lpRemoteName);
                             EnumerateServers(pRsrc, scope, type, usage, displayType);
-                            dnList = true;
+                            recordedAsContainer = true;
                         }
 
-                        if (!dnList)
+                        if (!recordedAsContainer)
                         {
                             if (pRsrc.dwDisplayType == ResourceDisplayType.RESOURCEDISPLAYTYPE_SHARE)
                             {
@@ -120,7 +120,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                         }
                         else
                         {
-                            dnList = false;
+                            recordedAsContainer = false;
                         }
                         // An entry whose remote name equals its provider name is descended into so
                         // its children are listed.
@@ -140,14 +140,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             }
             // The buffer is freed even when WNetOpenEnum fails, but not if an exception is thrown
             // before this line.
-            Marshal.FreeHGlobal(ptrReleaseBufferSize);
+            Marshal.FreeHGlobal(buffer);
         }
         private void GetNetworkDomains()
         {
             // A second instance does the enumeration in its constructor. Its collected names are
             // then copied over as strings.
-            NetworkServices dm = new NetworkServices(ResourceScope.RESOURCE_GLOBALNET, ResourceType.RESOURCETYPE_DISK, ResourceUsage.RESOURCEUSAGE_ALL, ResourceDisplayType.RESOURCEDISPLAYTYPE_SERVER);
-            foreach (string domain in dm)
+            NetworkServices serverEnumeration = new NetworkServices(ResourceScope.RESOURCE_GLOBALNET, ResourceType.RESOURCETYPE_DISK, ResourceUsage.RESOURCEUSAGE_ALL, ResourceDisplayType.RESOURCEDISPLAYTYPE_SERVER);
+            foreach (string domain in serverEnumeration)
             {
                 if (_networkDomains == null)
                 {

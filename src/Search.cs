@@ -75,25 +75,25 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 					using (dbSession = dbSession.Connect())
 					{
 						SearchHandler searchHandler = administration.SearchDepartments(dbSession, searchString);
-						SearchEventHandler analysisEventHandler = new SearchEventHandler(searchHandler);
+						SearchEventHandler searchEventHandler = new SearchEventHandler(searchHandler);
 
 						// The search is started before the wait dialog is built, so the dialog
 						// watches a search already in progress through the event handler.
 						searchHandler.Search();
 
 						Form searchOwnerForm = sender as Form;
-						SearchWaitDialog dialog = new SearchWaitDialog(searchOwnerForm, analysisEventHandler);
+						SearchWaitDialog dialog = new SearchWaitDialog(searchOwnerForm, searchEventHandler);
 
 						// A cancel only aborts a search that has not yet completed; a search that
 						// finished just as the user cancelled keeps its results.
-						if (dialog.DialogCanceled && !analysisEventHandler.IsCompleted)
+						if (dialog.DialogCanceled && !searchEventHandler.IsCompleted)
 						{
 							searchHandler.AbortSearch();
 						}
 						// Results are read only after a completed search; after an abort Result
 						// stays null, which differs from the empty DataSet returned for empty
 						// input.
-						if (analysisEventHandler.IsCompleted)
+						if (searchEventHandler.IsCompleted)
 						{
 							dsSearchResults = administration.GetDepartmentSearchResults(dbSession, searchHandler);
 						}
@@ -176,18 +176,18 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 					using (dbSession = dbSession.Connect())
 					{
 						SearchHandler searchHandler = administration.SearchLocations(dbSession, searchString);
-						SearchEventHandler analysisEventHandler = new SearchEventHandler(searchHandler);
+						SearchEventHandler searchEventHandler = new SearchEventHandler(searchHandler);
 
 						searchHandler.Search();
 
 						Form searchOwnerForm = sender as Form;
-						SearchWaitDialog dialog = new SearchWaitDialog(searchOwnerForm, analysisEventHandler);
+						SearchWaitDialog dialog = new SearchWaitDialog(searchOwnerForm, searchEventHandler);
 
-						if (dialog.DialogCanceled && !analysisEventHandler.IsCompleted)
+						if (dialog.DialogCanceled && !searchEventHandler.IsCompleted)
 						{
 							searchHandler.AbortSearch();
 						}
-						if (analysisEventHandler.IsCompleted)
+						if (searchEventHandler.IsCompleted)
 						{
 							dsSearchResults = administration.GetLocationSearchResults(dbSession, searchHandler);
 						}
@@ -268,18 +268,18 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 					using (dbSession = dbSession.Connect())
 					{
 						SearchHandler searchHandler = administration.SearchUsers(dbSession, searchString);
-						SearchEventHandler analysisEventHandler = new SearchEventHandler(searchHandler);
+						SearchEventHandler searchEventHandler = new SearchEventHandler(searchHandler);
 
 						searchHandler.Search();
 
 						Form searchOwnerForm = sender as Form;
-						SearchWaitDialog dialog = new SearchWaitDialog(searchOwnerForm, analysisEventHandler);
+						SearchWaitDialog dialog = new SearchWaitDialog(searchOwnerForm, searchEventHandler);
 
-						if (dialog.DialogCanceled && !analysisEventHandler.IsCompleted)
+						if (dialog.DialogCanceled && !searchEventHandler.IsCompleted)
 						{
 							searchHandler.AbortSearch();
 						}
-						if (analysisEventHandler.IsCompleted)
+						if (searchEventHandler.IsCompleted)
 						{
 							IdCollection idsToRemove = new IdCollection();
 							// With no attributes an empty collection is passed, so no users are

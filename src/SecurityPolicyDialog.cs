@@ -182,15 +182,15 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         private void assignTechniciansButton_Click(object sender, EventArgs e)
         {
-            AssignTechnicianDialog newTechnicianDialog = new AssignTechnicianDialog(this.SecurityRole);
-            DialogResult dialogResult = newTechnicianDialog.ShowDialog();
+            AssignTechnicianDialog assignTechnicianDialog = new AssignTechnicianDialog(this.SecurityRole);
+            DialogResult dialogResult = assignTechnicianDialog.ShowDialog();
             if (dialogResult == DialogResult.OK)
             {
                 // The role's list is replaced rather than merged, so technicians removed in the
                 // child dialog are dropped. On Cancel the list stays unchanged and the dialog is
                 // not marked dirty.
                 this.SecurityRole.Technicians.Clear();
-                foreach (Technician technician in newTechnicianDialog.AssignedTechnicians)
+                foreach (Technician technician in assignTechnicianDialog.AssignedTechnicians)
                 {
                     this.SecurityRole.Technicians.Add(technician);
                 }

@@ -42,7 +42,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             SecurableDataPermission defaultPermission;
             SecurableData secureData;
             SecurableDataPermissionsGridWrapper gridObject;
-            foreach (DepartmentInfo userLoc in collection)
+            foreach (DepartmentInfo department in collection)
             {
                 // Reset on every pass because the variable is reused and may hold the previous
                 // department's stored permission.
@@ -50,8 +50,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
                 //We use the department name as the secured value.
                 //
-                secureData = new SecurableData(SecureDataField.Department, userLoc.Name, defaultPermission)
-                    { LocalizedName = userLoc.Name };
+                secureData = new SecurableData(SecureDataField.Department, department.Name, defaultPermission)
+                    { LocalizedName = department.Name };
 
                 // Without a stored entry the row keeps the default permission.
                 if (SecurityRole.HasPermission(secureData) == true)

@@ -222,21 +222,21 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             //
             _assignedSecurityPolicyPanel = new SecurityPolicyGridViewResponsible(ParentBrariVanForm);
 
-            string assignedLocationTitle = AdministrationAddIn.Instance.Localizer[AssignedTabTitleMetadataID];
-            var locationAssignedTabPage = new BrariVanTabPage(assignedLocationTitle, "assignedTab", _assignedSecurityPolicyPanel );
-            _brariVanTabControl.AddPage(locationAssignedTabPage, true);
+            string assignedTitle = AdministrationAddIn.Instance.Localizer[AssignedTabTitleMetadataID];
+            var assignedTabPage = new BrariVanTabPage(assignedTitle, "assignedTab", _assignedSecurityPolicyPanel );
+            _brariVanTabControl.AddPage(assignedTabPage, true);
 
             //specific Locations
             //
             _locationSecurityPolicyPanel = new SecurityPolicyGridViewLocations(ParentBrariVanForm);
             string mySitesTitle = AdministrationAddIn.Instance.Localizer[LocationTabTitleMetadataID];
-            var SpecificLocationsTabPage = new BrariVanTabPage(mySitesTitle, "locationsTab", _locationSecurityPolicyPanel);
+            var locationsTabPage = new BrariVanTabPage(mySitesTitle, "locationsTab", _locationSecurityPolicyPanel);
 
             // The location grid is always built and fed a role; only the tab page depends on the
             // license.
             if (TDE.Licensing.IsItemLicensed(LicenseItemName.SecurityLocation) == true)
             {
-                _brariVanTabControl.AddPage(SpecificLocationsTabPage, true);
+                _brariVanTabControl.AddPage(locationsTabPage, true);
             }
 
             //Specific Departments

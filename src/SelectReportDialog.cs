@@ -112,17 +112,17 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 		private void RenameDefaultReport()
 		{
-			BrariVanGridView accountsView = reportsGrid.ActiveView;
-			GridColumn typeColumn = accountsView.Columns.ColumnByFieldName(TypeColumnName);
-			GridColumn titleColumn = accountsView.Columns.ColumnByFieldName(TitleColumnName);
+			BrariVanGridView reportsView = reportsGrid.ActiveView;
+			GridColumn typeColumn = reportsView.Columns.ColumnByFieldName(TypeColumnName);
+			GridColumn titleColumn = reportsView.Columns.ColumnByFieldName(TitleColumnName);
 
 			// DataRowCount covers only the rows that pass the current filter, so this must run
 			// after the filter is applied.
-			for (int row = 0; row < accountsView.DataRowCount; row++)
+			for (int row = 0; row < reportsView.DataRowCount; row++)
 			{
-				if (PrintingTypeName.Equals(accountsView.GetRowCellValue(row, typeColumn)))
+				if (PrintingTypeName.Equals(reportsView.GetRowCellValue(row, typeColumn)))
 				{
-					accountsView.SetRowCellValue(row, titleColumn, DefaultPrintReport);
+					reportsView.SetRowCellValue(row, titleColumn, DefaultPrintReport);
 				}
 			}
 		}
@@ -216,14 +216,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 				args.DisplayText = displayText;
 
 				//Set new width according to the filter text length
-				int new_filterLabelSize = e.Appearance.CalcTextSize(e.Graphics, args.DisplayText, Int32.MaxValue).ToSize().Width + 50;
-				args.TextBounds = new Rectangle(args.TextBounds.Location, new Size(new_filterLabelSize, args.TextBounds.Height));
+				int filterTextWidth = e.Appearance.CalcTextSize(e.Graphics, args.DisplayText, Int32.MaxValue).ToSize().Width + 50;
+				args.TextBounds = new Rectangle(args.TextBounds.Location, new Size(filterTextWidth, args.TextBounds.Height));
 
 				//Re-set position of the MRU button.
 				Rectangle oldMRUButtonBounds = args.MRUButtonInfo.Bounds;
 				// The MRU button is moved to start at the new text width, so it sits after the
 				// widened text rather than over it.
-				args.MRUButtonInfo.Bounds = new Rectangle(new_filterLabelSize, oldMRUButtonBounds.Top, oldMRUButtonBounds.Width, oldMRUButtonBounds.Height);
+				args.MRUButtonInfo.Bounds = new Rectangle(filterTextWidth, oldMRUButtonBounds.Top, oldMRUButtonBounds.Width, oldMRUButtonBounds.Height);
 			}
 		}
 

@@ -77,37 +77,37 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 // "SignUpForWebinar" observers by key.
                 SetUpCommands();
 
-                MainNavigationBar _mainNavBar = (MainNavigationBar)CommandBars[CommandBarName.NavigationBar];
+                MainNavigationBar mainNavBar = (MainNavigationBar)CommandBars[CommandBarName.NavigationBar];
                 // The navigation item is found by the module name, so it must already exist in the
                 // main navigation bar.
-                NavigationBarItem = _mainNavBar[((ApplicationModule)Module).Name];
+                NavigationBarItem = mainNavBar[((ApplicationModule)Module).Name];
 
-                _mainNavBar.AddContainerControl(NavigationBarItem, NavigationBarPanel);
+                mainNavBar.AddContainerControl(NavigationBarItem, NavigationBarPanel);
             }
 
             private void SetUpCommands()
             {
                 // The launch command is taken from the add-in's module instance, while the other
                 // two come from this explorer's Module.
-                ApplicationCommand _cmd = AdministrationAddIn.Instance.SelfServiceExperienceModule.Commands[ "LaunchSelfServiceWeb" ];
-                _cmd.ApplicationWindow = this;
-                CommandObserver _observer = new CommandObserver( _cmd );
-                ExplorerCommands.Add( _cmd );
+                ApplicationCommand cmd = AdministrationAddIn.Instance.SelfServiceExperienceModule.Commands[ "LaunchSelfServiceWeb" ];
+                cmd.ApplicationWindow = this;
+                CommandObserver observer = new CommandObserver( cmd );
+                ExplorerCommands.Add( cmd );
                 // The observer keys must match the strings the navigation bar uses to attach its
                 // items.
-                ExplorerCommandObservers.Add( "LaunchSelfServiceWeb", _observer );
+                ExplorerCommandObservers.Add( "LaunchSelfServiceWeb", observer );
 
-                _cmd = Module.Commands["SendUsAQuestion"];
-                _cmd.ApplicationWindow = this;
-                _observer = new CommandObserver(_cmd);
-                ExplorerCommands.Add(_cmd);
-                ExplorerCommandObservers.Add("SendUsAQuestion", _observer);
+                cmd = Module.Commands["SendUsAQuestion"];
+                cmd.ApplicationWindow = this;
+                observer = new CommandObserver(cmd);
+                ExplorerCommands.Add(cmd);
+                ExplorerCommandObservers.Add("SendUsAQuestion", observer);
 
-                _cmd = Module.Commands["SignUpForWebinar"];
-                _cmd.ApplicationWindow = this;
-                _observer = new CommandObserver(_cmd);
-                ExplorerCommands.Add(_cmd);
-                ExplorerCommandObservers.Add("SignUpForWebinar", _observer);
+                cmd = Module.Commands["SignUpForWebinar"];
+                cmd.ApplicationWindow = this;
+                observer = new CommandObserver(cmd);
+                ExplorerCommands.Add(cmd);
+                ExplorerCommandObservers.Add("SignUpForWebinar", observer);
             }
 
             protected override void ActivateCore()
@@ -135,9 +135,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             private void SetEditMenuVisible(bool show)
             {
-                MainMenuBar _mainMenu = (MainMenuBar)CommandBars[CommandBarName.MenuBar];
-                MenuBarItem _editMenu = _mainMenu["Edit"];
-                _editMenu.Visible = show;
+                MainMenuBar mainMenu = (MainMenuBar)CommandBars[CommandBarName.MenuBar];
+                MenuBarItem editMenu = mainMenu["Edit"];
+                editMenu.Visible = show;
             }
 
             /// <see cref="ApplicationExplorer.DeactivateCore"/>

@@ -95,8 +95,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 }
 
                 // A new explorer is created on every call; nothing is cached here.
-                SelfServiceExperienceExplorer _explorer = new SelfServiceExperienceExplorer( this, commandBars );
-                return _explorer;
+                SelfServiceExperienceExplorer explorer = new SelfServiceExperienceExplorer( this, commandBars );
+                return explorer;
             }
 
             /// <see cref="ApplicationModule.CreateNavigationBarItem"/>

@@ -54,18 +54,18 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             selfServiceExperienceNavBar.Groups.Clear();
             selfServiceExperienceNavBar.Items.Clear();
 
-            BrariVanNavBarGroup _actionsNavBarGroup = BuildNavBarGroup("actionsNavBarGroup", "Actions", 6716, selfServiceExperienceNavBar);
+            BrariVanNavBarGroup actionsNavBarGroup = BuildNavBarGroup("actionsNavBarGroup", "Actions", 6716, selfServiceExperienceNavBar);
             // This overrides the collapsed default set in BuildNavBarGroup.
-            _actionsNavBarGroup.Expanded = true;
+            actionsNavBarGroup.Expanded = true;
 
-            _sendUsAQuestionNavBarItem = BuildNavBarItem("sendUsAQuestionNavBarItem", "Send us a question", Resources.Email_Contents, 6711, selfServiceExperienceNavBar, _actionsNavBarGroup);
+            _sendUsAQuestionNavBarItem = BuildNavBarItem("sendUsAQuestionNavBarItem", "Send us a question", Resources.Email_Contents, 6711, selfServiceExperienceNavBar, actionsNavBarGroup);
             _sendUsAQuestionNavBarItem.LinkClicked += new NavBarLinkEventHandler(sendUsAQuestionNavBarItem_LinkClicked);
 
-            _signUpForWebinarNavBarItem = BuildNavBarItem("signUpForWebinarNavBarItem", "Sign up for a webinar", Resources.Webcam, 6712, selfServiceExperienceNavBar, _actionsNavBarGroup);
+            _signUpForWebinarNavBarItem = BuildNavBarItem("signUpForWebinarNavBarItem", "Sign up for a webinar", Resources.Webcam, 6712, selfServiceExperienceNavBar, actionsNavBarGroup);
             _signUpForWebinarNavBarItem.LinkClicked += new NavBarLinkEventHandler(signUpForWebinarNavBarItem_LinkClicked);
 
             // The group is made active only after both items have been linked into it.
-            selfServiceExperienceNavBar.ActiveGroup = _actionsNavBarGroup;
+            selfServiceExperienceNavBar.ActiveGroup = actionsNavBarGroup;
         }
 
         /// <summary>

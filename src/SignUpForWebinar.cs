@@ -44,14 +44,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         protected override void ExecuteCore(object sender, CommandExecutionEventArgs args)
         {
-            string queryString;
+            string url;
             using (new WaitCursor())
             {
                 // The configured value must be a valid format string; extra braces make
                 // string.Format throw, and a URL with no placeholder simply leaves the language
                 // out.
-                queryString = string.Format(WebinarUrlFormat, HelpConfiguration.LanguageCode);
-                Process.Start(queryString);
+                url = string.Format(WebinarUrlFormat, HelpConfiguration.LanguageCode);
+                Process.Start(url);
             }
         }
     }

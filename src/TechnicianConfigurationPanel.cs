@@ -103,13 +103,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 			// The cast throws if the "NewTechnician" command is missing or of another type, so
 			// that registration must exist before the panel is created.
-			NewTechnicianCommand CreateTechnician =
+			NewTechnicianCommand addTechnicianCommand =
 				(NewTechnicianCommand) adminModule.Commands["NewTechnician"];
 
 			// Fetching goes through TechnicianGetMethodName and deletion through
 			// TechnicianDeleteMethodName on AdministrationFactory. Renaming either method there
 			// breaks deletion at run time, not at compile time.
-			DeleteBaseDataCommand DeleteTechnicianCommand =
+			DeleteBaseDataCommand deleteTechnicianCommand =
                 new DeleteBaseDataCommand(
                     adminModule,
                     typeof(BrariVan.Business.Administration.AdministrationFactory),
@@ -152,9 +152,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 				"StaffBaseDataConfigurationPanel",
 				AdministrationAddIn.Instance.Localizer.GetLabelLocalized(TechnicianTableMetadataId),
 				AdministrationAddIn.Instance.Localizer.GetLabelLocalized(TechnicianTableSingleMetadataId),
-				viewTechnician, CreateTechnician,
+				viewTechnician, addTechnicianCommand,
 				(OpenLookupTableEntityCommand) AdministrationAddIn.Instance.AdministrationModule.Commands["OpenTechnician"],
-				DeleteTechnicianCommand,
+				deleteTechnicianCommand,
 				TechnicianId,
 				Properties.Resources.Technicians_48x48,
 				Properties.Resources.technician_16,
@@ -397,14 +397,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         IGuidedStepHost IGuidedStepHost.UnregisterStepHandlers(GuidedStep guidedStep)
         {
             // Always returns null; no follow-up host is handed on.
-            IGuidedStepHost dialog = null;
+            IGuidedStepHost nextStepHost = null;
             switch (guidedStep.FullName)
             {
                 case "CreateTechnician.ClickAddButton":
                     BrariVanForm.FormActivated -= this.BrariVanForm_FormActivated;
                     break;
             }
-            return dialog;
+            return nextStepHost;
         }
 
         private void BrariVanForm_FormActivated(object sender, EventArgs e)

@@ -352,8 +352,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         void TechnicianGeneralPanel_Format(object sender, ConvertEventArgs e)
         {
             //decrypt
-            string decryptedValue = (string)e.Value;
-            e.Value = ComponentEncryption.DecryptData(decryptedValue);
+            string encryptedValue = (string)e.Value;
+            e.Value = ComponentEncryption.DecryptData(encryptedValue);
         }
         
         void authenticationCheckBox_Format(object sender, ConvertEventArgs e)

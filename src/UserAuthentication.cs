@@ -6,7 +6,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 {
 	public class UserAuthentication
 	{
-        private char _domainSeparatorCharkey = '\\';
+        private char _domainSeparatorChar = '\\';
 
         public UserAuthentication()
 		{
@@ -17,7 +17,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         private string ExtractUserName(string path)
         {
             char[] splitChars = new char[1];
-            splitChars[0] = _domainSeparatorCharkey;
+            splitChars[0] = _domainSeparatorChar;
             // Only the text after the last backslash is kept, so "DOMAIN\jdoe" gives "jdoe"; a
             // path with no backslash is returned whole.
             string[] controlUserPath = path.Split(splitChars);

@@ -193,8 +193,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
     {
       DirectoryImporterConfigurationManager configManager = new DirectoryImporterConfigurationManager();
       // Both synchroniser license items are required. Otherwise the notice is always hidden.
-      bool userSynchronizpermission = TDE.Licensing.IsItemLicensed(LicenseItemName.UserSynchonizer) && TDE.Licensing.IsItemLicensed(LicenseItemName.UserSynchonizerService);
-      if (userSynchronizpermission)
+      bool isUserSyncLicensed = TDE.Licensing.IsItemLicensed(LicenseItemName.UserSynchonizer) && TDE.Licensing.IsItemLicensed(LicenseItemName.UserSynchonizerService);
+      if (isUserSyncLicensed)
       {
         // The notice shows only when the monitor schedule is enabled. For example, a 34-pixel
         // notice raises a 550 minimum height to 584.

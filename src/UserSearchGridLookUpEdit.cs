@@ -74,8 +74,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 		private void OnCustomDisplayText(object sender, DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs e)
 		{
-			BrariVanGridLookUpEditCustomDisplayTextEventArgs tde = e as BrariVanGridLookUpEditCustomDisplayTextEventArgs;
-			if (tde != null)
+			BrariVanGridLookUpEditCustomDisplayTextEventArgs displayTextArgs = e as BrariVanGridLookUpEditCustomDisplayTextEventArgs;
+			if (displayTextArgs != null)
 			{
 				UserInfo selectedUserInfo = SelectedItem as UserInfo;
 				if (selectedUserInfo != null)
@@ -83,8 +83,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     // Resolves the display member captured before it was overwritten with
                     // FullName, so the edit box shows that property while the list shows names.
                     PropertyInfo fieldToDisplay = selectedUserInfo.GetType().GetProperty(this._customDisplayMember);
-                    tde.DisplayText = Convert.ToString(fieldToDisplay.GetValue(selectedUserInfo, null));
-					tde.Handled = true;
+                    displayTextArgs.DisplayText = Convert.ToString(fieldToDisplay.GetValue(selectedUserInfo, null));
+					displayTextArgs.Handled = true;
 				}
 			}
 		}
