@@ -351,7 +351,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 		private void changeButton_Click(object sender, EventArgs e)
 		{
 			// The menu opens just below the button: x is 0 and y is the button's height.
-			rightsButtonMenu.Show((Control)this.changeButton, 0, ((Control)sender).Height);
+			rightsButtonMenu.Show(this.changeButton, 0, ((Control)sender).Height);
 		}
 
 

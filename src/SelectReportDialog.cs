@@ -172,7 +172,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 		private void UnBindViewEvents()
 		{
-			((GridView)reportsGrid.ActiveView).CustomDrawCell -= new RowCellCustomDrawEventHandler(ActiveView_CustomDrawCell);
+			reportsGrid.ActiveView.CustomDrawCell -= new RowCellCustomDrawEventHandler(ActiveView_CustomDrawCell);
 			reportsGrid.ActiveView.ShowFilterPopupListBox -= new FilterPopupListBoxEventHandler(ActiveView_ShowFilterPopupListBox);
 			reportsGrid.ActiveView.CustomDrawFilterPanel -= new CustomDrawObjectEventHandler(ActiveView_CustomDrawFilterPanel);
 			reportsGrid.ActiveView.FocusedRowChanged -= new FocusedRowChangedEventHandler(ActiveViewFocuseRowChanged);
@@ -180,7 +180,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 		private void BindViewEvents()
 		{
-			((GridView)reportsGrid.ActiveView).CustomDrawCell += new RowCellCustomDrawEventHandler(ActiveView_CustomDrawCell);
+			reportsGrid.ActiveView.CustomDrawCell += new RowCellCustomDrawEventHandler(ActiveView_CustomDrawCell);
 			reportsGrid.ActiveView.ShowFilterPopupListBox += new FilterPopupListBoxEventHandler(ActiveView_ShowFilterPopupListBox);
 			reportsGrid.ActiveView.CustomDrawFilterPanel += new CustomDrawObjectEventHandler(ActiveView_CustomDrawFilterPanel);
 			reportsGrid.ActiveView.FocusedRowChanged += new FocusedRowChangedEventHandler(ActiveViewFocuseRowChanged);

@@ -80,7 +80,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 MainNavigationBar mainNavBar = (MainNavigationBar)CommandBars[CommandBarName.NavigationBar];
                 // The navigation item is found by the module name, so it must already exist in the
                 // main navigation bar.
-                NavigationBarItem = mainNavBar[((ApplicationModule)Module).Name];
+                NavigationBarItem = mainNavBar[Module.Name];
 
                 mainNavBar.AddContainerControl(NavigationBarItem, NavigationBarPanel);
             }

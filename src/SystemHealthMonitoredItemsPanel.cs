@@ -152,10 +152,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // The unbound data handler can only be attached after InitializeGrid has created the
             // active view.
             systemHealthItemsGrid.InitializeGrid(TDE.Credentials);
-            ((ColumnView)systemHealthItemsGrid.ActiveView).CustomUnboundColumnData += new CustomColumnDataEventHandler(OnCustomUnboundColumnData);
+            systemHealthItemsGrid.ActiveView.CustomUnboundColumnData += new CustomColumnDataEventHandler(OnCustomUnboundColumnData);
 
             // Manually assign the event handler that will process the hyperlink URL.
-            RepositoryItemHyperLinkEdit hyperLinkRepositoryItem = ((ColumnView)systemHealthItemsGrid.ActiveView).Columns[SupportArticleUrlColumnName].RealColumnEdit as RepositoryItemHyperLinkEdit;
+            RepositoryItemHyperLinkEdit hyperLinkRepositoryItem = systemHealthItemsGrid.ActiveView.Columns[SupportArticleUrlColumnName].RealColumnEdit as RepositoryItemHyperLinkEdit;
 
             if (hyperLinkRepositoryItem != null)
             {
@@ -468,7 +468,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             // When no row is focused, GetRow returns null for the handle and the method returns
             // null.
-            int currentRowHandle = ((ColumnView)systemHealthItemsGrid.ActiveView).FocusedRowHandle;
+            int currentRowHandle = systemHealthItemsGrid.ActiveView.FocusedRowHandle;
             DataRowView dataRowView = (DataRowView)systemHealthItemsGrid.ActiveView.GetRow(currentRowHandle);
 
             if (dataRowView != null)

@@ -429,7 +429,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // dialog the add-button step is waiting for.
             if (requestorDialog != null && requestorDialog.User.Id == 0)
             {
-                GuidedTaskManager.Instance.CompleteCurrentStep(requestorDialog as IGuidedStepHost);
+                GuidedTaskManager.Instance.CompleteCurrentStep(requestorDialog);
             }
         }
 
