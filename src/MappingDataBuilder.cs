@@ -90,8 +90,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			{
 				IsDefaultConfiguration = false;
 
-				FieldMappingCollection dataSource = BuildFieldMappings(userFields, techFields);
-				return dataSource;
+				return BuildFieldMappings(userFields, techFields);
 			}
 		}
 
@@ -215,8 +214,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 		{
 			DirectoryImporterConfigurationManager importerConfiguration = new DirectoryImporterConfigurationManager();
 			DirectoryMappingConfiguration directoryMappingConfiguration = importerConfiguration.DefaultMappingConfiguration;
-			DirectoryMapping defaultMapping = directoryMappingConfiguration.DirectoryMappings[directoryType];
-			return defaultMapping;
+			return directoryMappingConfiguration.DirectoryMappings[directoryType];
 		}
 
 		private void SetDisplayName(FieldMapping mapping, bool isUserMapping)

@@ -398,10 +398,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 // session. The schedule is returned before the close runs.
                 using (session = session.Connect())
                 {
-                    ReportSchedule schedule = 
-                        AdministrationAddIn.Instance.ReportingModule.Service.GetReportSchedule(session, EntityId);
-
-                    return schedule;
+                    return AdministrationAddIn.Instance.ReportingModule.Service.GetReportSchedule(session, EntityId);
                 }
             }
             finally

@@ -276,9 +276,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 return null;
             }
 
-            ReportingExplorer explorer = new ReportingExplorer(this, commandBars);
-
-            return explorer;
+            return new ReportingExplorer(this, commandBars);
         }
 
         /// <summary>
@@ -386,10 +384,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             // This returns the first statement-of-work report owned by the module, in registry
             // order rather than sorted order. It throws if the registry failed to load.
-            IReportConfig report = AdministrationAddIn.Instance.ReportingModule.ReportsRegistry.FirstOrDefault(
+            return AdministrationAddIn.Instance.ReportingModule.ReportsRegistry.FirstOrDefault(
               config => moduleName.Equals(config.Owner) && config.ReportType == ReportType.StatementOfWork);
-
-            return report;
         }
 
         /// <summary>

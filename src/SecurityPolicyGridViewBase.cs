@@ -457,11 +457,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 		private string GetTranslation(int metadataID)
 		{
-			string translation = "";
-
-			translation = AdministrationAddIn.Instance.Localizer[metadataID];
-
-			return translation;
+			return AdministrationAddIn.Instance.Localizer[metadataID];
 		}
 
 

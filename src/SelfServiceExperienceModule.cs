@@ -95,8 +95,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 }
 
                 // A new explorer is created on every call; nothing is cached here.
-                SelfServiceExperienceExplorer explorer = new SelfServiceExperienceExplorer( this, commandBars );
-                return explorer;
+                return new SelfServiceExperienceExplorer( this, commandBars );
             }
 
             /// <see cref="ApplicationModule.CreateNavigationBarItem"/>

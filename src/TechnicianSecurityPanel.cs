@@ -199,8 +199,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			
 			// The copy gets a fresh technician collection but takes the base role's permission
 			// objects as passed, and is marked non-public.
-			SecurityRole newSecurityRole = new SecurityRole(GetUniqueRoleName(technician), string.Empty, false, technicians, baseRole.OperationsPermissions, baseRole.DataPermissions);
-			return newSecurityRole;
+			return new SecurityRole(GetUniqueRoleName(technician), string.Empty, false, technicians, baseRole.OperationsPermissions, baseRole.DataPermissions);
 		}
 
 		private static string GetUniqueRoleName(Technician technician)

@@ -75,8 +75,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 					// While these steps run, leaving the self-service tab cancels the whole task.
 					// The balloon itself comes from the self-service panel.
 					_brariVanTabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(brariVanTabControl_SelectedPageChanged);
-					BalloonDescriptor descriptor = ((IGuidedStepHost)_userWebAccessPanel).RegisterStepHandlers(guidedStep);
-					return descriptor;
+					return ((IGuidedStepHost)_userWebAccessPanel).RegisterStepHandlers(guidedStep);
 
 				case "CreateRequestor.ClickSaveButton":
 					anchor = dialogButtonBar.AcceptButton;

@@ -196,8 +196,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             // extract the graphic file name without the directory
             int index = imagePath.LastIndexOf(Path.DirectorySeparatorChar);
-            string graphicFileName = imagePath.Substring(index+1);
-            return graphicFileName; 
+            return imagePath.Substring(index+1);
         }
 
         /// <summary>
