@@ -178,8 +178,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             if (doAdd)
             {
-                // A bare numeric label id is used here, unlike the enum ids used on the File menu.
-                RegisterMenuItem(editMenu, "Edit.DeleteReport", 526, Resources.delete_report, "DeleteReport", OnDeleteReport, Keys.Delete);
+                // The label id comes from ReportingMenuBarKeys here, unlike the enum ids used on the File menu.
+                RegisterMenuItem(editMenu, "Edit.DeleteReport", ReportingMenuBarKeys.DeleteReportId, Resources.delete_report, "DeleteReport", OnDeleteReport, Keys.Delete);
             }
             else
             {

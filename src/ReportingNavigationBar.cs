@@ -119,19 +119,19 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
       BrariVanNavBarGroup tasksNavBarGroup = BuildNavBarGroup("tasksNavBarGroup", "Tasks", 427, reportingBrowseNavBar);
       tasksNavBarGroup.Expanded = true;
 
-      _previewReportNavBarItem = BuildNavBarItem("previewReportNavBarItem", "Preview Report", Resources.previewreport, 3505, reportingBrowseNavBar, tasksNavBarGroup);
+      _previewReportNavBarItem = BuildNavBarItem("previewReportNavBarItem", "Preview Report", Resources.previewreport, ReportingMenuBarKeys.PreviewReportNavBarId, reportingBrowseNavBar, tasksNavBarGroup);
       _previewReportNavBarItem.LinkClicked += _reportingExplorer.OnPreviewReport;
 
-      _printReportNavBarItem = BuildNavBarItem("printReportNavBarItem", "Print Report", Resources.print_report, 3506, reportingBrowseNavBar, tasksNavBarGroup);
+      _printReportNavBarItem = BuildNavBarItem("printReportNavBarItem", "Print Report", Resources.print_report, ReportingMenuBarKeys.PrintReportNavBarId, reportingBrowseNavBar, tasksNavBarGroup);
       _printReportNavBarItem.LinkClicked += _reportingExplorer.OnPrintReport;
 
-      _importReportNavBarItem = BuildNavBarItem("importReportNavBarItem", "Import Report", Resources.importreport, 3507, reportingBrowseNavBar, tasksNavBarGroup);
+      _importReportNavBarItem = BuildNavBarItem("importReportNavBarItem", "Import Report", Resources.importreport, ReportingMenuBarKeys.ImportReportNavBarId, reportingBrowseNavBar, tasksNavBarGroup);
       _importReportNavBarItem.LinkClicked += _reportingExplorer.OnImportReport;
 
-      _exportReportNavBarItem = BuildNavBarItem("exportReportNavBarItem", "Export Report", Resources.exportreport, 3508, reportingBrowseNavBar, tasksNavBarGroup);
+      _exportReportNavBarItem = BuildNavBarItem("exportReportNavBarItem", "Export Report", Resources.exportreport, ReportingMenuBarKeys.ExportReportNavBarId, reportingBrowseNavBar, tasksNavBarGroup);
       _exportReportNavBarItem.LinkClicked += _reportingExplorer.OnExportReport;
 
-      _deleteReportNavBarItem = BuildNavBarItem("deleteReportNavBarItem", "Delete Report", Resources.delete_report, 3509, reportingBrowseNavBar, tasksNavBarGroup);
+      _deleteReportNavBarItem = BuildNavBarItem("deleteReportNavBarItem", "Delete Report", Resources.delete_report, ReportingMenuBarKeys.DeleteReportNavBarId, reportingBrowseNavBar, tasksNavBarGroup);
       _deleteReportNavBarItem.LinkClicked += _reportingExplorer.OnDeleteReport;
 
       BrariVanNavBarGroup seeAlsoNavBarGroup = BuildNavBarGroup("seeAlsoNavBarGroup", "See Also", 3754, reportingBrowseNavBar);

@@ -212,9 +212,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         private bool IsCustomName(string policyName)
         {
-            // A name equal to the localized string 1312 is reserved and is rejected even when no
+            // A name equal to the localized custom policy name is reserved and is rejected even when no
             // policy has that name.
-            return (policyName == AdministrationAddIn.Instance.Localizer[1312]);
+            return (policyName == AdministrationAddIn.Instance.Localizer[SecurityPolicyTabbedPanel.CustomPolicyNameMetadataID]);
         }
 
         private bool IsDuplicate(string policyName)

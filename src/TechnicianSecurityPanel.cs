@@ -266,7 +266,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
 		private string GetCustomRoleName()
 		{
-			return AdministrationAddIn.Instance.Localizer[1312];
+			return AdministrationAddIn.Instance.Localizer[SecurityPolicyTabbedPanel.CustomPolicyNameMetadataID];
 		}
 
 		private SecurityRole GetSecurityRoleByTechnician(Technician technician)
