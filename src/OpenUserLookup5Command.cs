@@ -70,7 +70,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             if (editingItem == null)
             {
                 // NOTE: The underlying client code does not check if the object we try to edit was deleted before executing the command.
-                // I.E. This lead to a bug: SGT958801 (Crashed during editing a lookup table).
+                // Without this check, editing an entry deleted meanwhile crashed.
                 DisplayItemNotInLookupTableMessage(UserLookupInfo.Value, UserLookup5LookupTableNameId);
                 return;
             }
