@@ -75,8 +75,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 					// While these steps run, leaving the self-service tab cancels the whole task.
 					// The balloon itself comes from the self-service panel.
 					_brariVanTabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(brariVanTabControl_SelectedPageChanged);
-					BalloonDescriptor descriptor = ((IGuidedStepHost)_userWebAccessPanel).RegisterStepHandlers(guidedStep);
-					return descriptor;
+					return ((IGuidedStepHost)_userWebAccessPanel).RegisterStepHandlers(guidedStep);
 
 				case "CreateRequestor.ClickSaveButton":
 					anchor = dialogButtonBar.AcceptButton;
@@ -193,8 +192,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
     {
       DirectoryImporterConfigurationManager configManager = new DirectoryImporterConfigurationManager();
       // Both synchroniser license items are required. Otherwise the notice is always hidden.
-      bool userSynchronizpermission = TDE.Licensing.IsItemLicensed(LicenseItemName.UserSynchonizer) && TDE.Licensing.IsItemLicensed(LicenseItemName.UserSynchonizerService);
-      if (userSynchronizpermission)
+      bool isUserSyncLicensed = TDE.Licensing.IsItemLicensed(LicenseItemName.UserSynchonizer) && TDE.Licensing.IsItemLicensed(LicenseItemName.UserSynchonizerService);
+      if (isUserSyncLicensed)
       {
         // The notice shows only when the monitor schedule is enabled. For example, a 34-pixel
         // notice raises a 550 minimum height to 584.
