@@ -75,6 +75,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
             using (SecurityPolicyDialog securityRoleDialog = new SecurityPolicyDialog(securityRole))
             {
+                // The dialog's title is filled in from the policy's name.
+                securityRoleDialog.Policy = policy;
                 DialogResult result = securityRoleDialog.ShowDialog();
 
                 if (result == DialogResult.OK)
@@ -89,11 +91,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                         {
                             using (Security security = SecurityFactory.GetInstance())
                             {
-                                // The role from the dialog is added with the current credentials.
+                                // The dialog has already added the role, so it is updated here
+                                // with the current credentials rather than added a second time.
                                 // The Security instance is disposed when the block ends.
-                                security.AddRole(dbSession, TDE.Credentials, securityRoleDialog.SecurityRole);
-                                NewEntity = policy;
-                                NewEntityInfo = RefreshInfoObject(policy.Id);
+                                security.UpdateRole(dbSession, TDE.Credentials, securityRoleDialog.SecurityRole);
+                                NewEntity = securityRoleDialog.SecurityRole;
+                                NewEntityInfo = RefreshInfoObject(securityRoleDialog.SecurityRole.Id);
                             }
                         }
                     }

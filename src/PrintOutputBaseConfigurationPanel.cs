@@ -206,6 +206,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
                             using (Reporting reporting = ReportingFactory.GetInstance(TDE.Credentials))
                             {
+                                // The file bytes are stored before the registry is touched, so if
+                                // reading the file or AddReport fails, the registry is left as it was.
+                                reporting.AddReport(CustomReportKey, ReportSource.Database, System.IO.File.ReadAllBytes(dlg.FileName));
+
                                 // The existing custom entry is removed first so that Add does not
                                 // meet a duplicate key.
                                 if (AdministrationAddIn.Instance.ReportingModule.ReportsRegistry.Contains(CustomReportKey))
@@ -224,10 +228,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                                 overrideReportConfig.UsesRowLevelSecurity = reportConfig.UsesRowLevelSecurity;
 
                                 AdministrationAddIn.Instance.ReportingModule.ReportsRegistry.Add(overrideReportConfig, true);
-                                // The registry entry is added before the file bytes are stored; if
-                                // reading the file or AddReport fails, the registry still holds
-                                // the new custom entry.
-                                reporting.AddReport(CustomReportKey, ReportSource.Database, System.IO.File.ReadAllBytes(dlg.FileName));
                             }
                         }
                     }

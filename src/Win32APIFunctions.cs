@@ -98,7 +98,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 			/// released with DestroyIcon.
 			/// </summary>
 			public IntPtr hIcon;
-			public IntPtr iIcon;
+			public int iIcon;
 			public uint dwAttributes;
 			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
 			public string szDisplayName;

@@ -5,6 +5,7 @@ namespace Tests.Jobs
 	using System.Windows.Forms;
 
 	using BrariVan.Application.Framework.AOM;
+	using BrariVan.Application.Framework.AOM.Database;
 	using BrariVan.Application.Framework.WinForms;
 	using BrariVan.Application.TechnicianClient.AddIn.Administration;
 	using BrariVan.Core.BOM.Administration;
@@ -241,6 +242,12 @@ namespace Tests.Jobs
 				described = Column(panel, "DESCRIPTION");
 				Module.Commands["NewPolicy"].Execute(null);
 			});
+			CreateEntityCommand newRole = (CreateEntityCommand)Module.Commands["NewSecurityRole"];
+			newRole.EntityName = "Auditors";
+			Run<SecurityPolicyDialog>(newRole, d => { });
+			Policy stored = DatabaseSessionScope.Run(session => Module.Service.FindPoliciesByName(session, "Auditors")).Cast<Policy>().Single();
+			Assert.Equal(stored.Id, ((BrariVan.Core.Security.SecurityRole)newRole.NewEntity).Id);
+			Assert.Equal(stored.Id, ((Policy)newRole.NewEntityInfo).Id);
 			Assert.Equal("edited", described[Array.IndexOf(names, "Administrator")]);
 			Assert.True(TDE.Security.IsAdministrator()); // the edited policy keeps its administrator right
 			Assert.False(addEnabled);

@@ -519,6 +519,7 @@ namespace Tests.Jobs
 		{
 			string custom = Path.Combine(Path.GetTempPath(), "JobCustom.rpt");
 			string exported = Path.Combine(Path.GetTempPath(), "JobCustomExport.rpt");
+			string empty = Path.Combine(Path.GetTempPath(), "JobEmpty.rpt");
 			File.WriteAllText(custom, "<report title=\"Custom technicians\" table=\"Technician\" />");
 			File.Delete(exported);
 			using (Form host = new Form())
@@ -526,6 +527,11 @@ namespace Tests.Jobs
 				TechniciansPrintOutputPanel panel = new TechniciansPrintOutputPanel();
 				host.Controls.Add(panel);
 				host.Show();
+				File.WriteAllText(empty, "");
+				WhenFileDialog(empty);
+				Assert.Throws<ArgumentException>(() => Named<Button>(panel, "importReportButton").PerformClick());
+				Assert.False(Module.ReportsRegistry.Contains("AD_Technicians_custom.rpt"));
+
 				WhenFileDialog(custom);
 				Named<Button>(panel, "importReportButton").PerformClick();
 				Assert.True(Module.ReportsRegistry.Contains("AD_Technicians_custom.rpt"));
