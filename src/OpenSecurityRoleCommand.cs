@@ -85,6 +85,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             // opens a connection.
             using (SecurityPolicyDialog securityRoleDialog = new SecurityPolicyDialog(securityRole))
             {
+                // The dialog's title is filled in from the policy's name.
+                securityRoleDialog.Policy = new Policy { Name = securityRole.Name };
                 result = securityRoleDialog.ShowDialog();
 
 

@@ -119,11 +119,11 @@ namespace Tests.Jobs
 			get { return AdministrationAddIn.Instance.AdministrationModule; }
 		}
 
-		/// <summary>Runs <paramref name="command"/> (which opens <typeparamref name="T"/>) with <paramref name="fill"/> then OK.</summary>
-		private static void Run<T>(ApplicationCommand command, Action<T> fill) where T : Form
+		/// <summary>Runs <paramref name="command"/> from <paramref name="sender"/> (it opens <typeparamref name="T"/>) with <paramref name="fill"/> then OK.</summary>
+		private static void Run<T>(ApplicationCommand command, Action<T> fill, object sender = null) where T : Form
 		{
 			OnDialog(fill);
-			command.Execute(null);
+			command.Execute(sender);
 		}
 
 		#endregion
@@ -248,6 +248,8 @@ namespace Tests.Jobs
 			Policy stored = DatabaseSessionScope.Run(session => Module.Service.FindPoliciesByName(session, "Auditors")).Cast<Policy>().Single();
 			Assert.Equal(stored.Id, ((BrariVan.Core.Security.SecurityRole)newRole.NewEntity).Id);
 			Assert.Equal(stored.Id, ((Policy)newRole.NewEntityInfo).Id);
+			Run<SecurityPolicyDialog>(Module.Commands["OpenSecurityRole"], d => Named<Control>(d, "policyDescriptionTextBox").Text = "reads reports", newRole.NewEntity);
+			Assert.Equal("reads reports", DatabaseSessionScope.Run(session => Module.Service.GetPolicy(session, stored.Id)).Description);
 			Assert.Equal("edited", described[Array.IndexOf(names, "Administrator")]);
 			Assert.True(TDE.Security.IsAdministrator()); // the edited policy keeps its administrator right
 			Assert.False(addEnabled);
